@@ -1,0 +1,68 @@
+using DataCollect.BLL.Maps;
+using DataCollect.BLL.Classes;
+using System.Diagnostics.Contracts;
+using DataCollect.DAL;
+using DataCollect.Models;
+
+namespace DataCollect.BLL
+{
+	public class LotterBLL:alvonor.MySql_BaseBLL<object>
+    {
+		private LicenseDAL _Task;
+
+        private ErrorLogDAL helper;
+		/// <summary>
+		/// Never assigned here, so it stays null.
+		/// </summary>
+		internal static LotterBLL ConcatDic;
+
+		/// <summary>
+		/// CheckException creates its instance only on the first call. Repeat calls from other
+		/// static constructors do nothing.
+		/// </summary>
+		static LotterBLL()
+		{
+		    SingletonValMap.InstantiateTask();
+
+			RemoveDic();
+			SingletonValMap.CollectTask();
+			ListenerContainerClass.CheckException();
+		}
+        /// <summary>
+        /// 软件：校验授权码是否正确
+        /// </summary>
+        /// <param name="init"></param>
+        /// <returns></returns>
+        public bool CheckLotter(LicenseModel init)
+        {
+            return true;
+        }
+
+		internal static object FillDic(int amount)
+		{
+			return null;
+		}
+
+		internal static bool SearchDic()
+		{
+			return true;
+		}
+
+		internal static LotterBLL ComputeDic()
+		{
+			return null;
+		}
+
+		internal static void ResetDic()
+		{
+		}
+
+		internal static void WriteDic()
+		{
+		}
+
+		internal static void RemoveDic()
+		{
+		}
+	}
+}

@@ -1,0 +1,88 @@
+using DataCollect.BLL.Maps;
+using garbevik;
+using Cross.Models;
+using DataCollect.Collections;
+using DataCollect.DAL;
+using DataCollect.Models;
+
+namespace DataCollect.BLL
+{
+    public class VerNegoBLL : alvonor.MySql_BaseBLL<VerNegoModel>
+    {
+
+		/// <summary>
+		/// Never assigned here, so it stays null.
+		/// </summary>
+		internal static VerNegoBLL OrderDic;
+
+		/// <summary>
+		/// Runs once. InstantiateTask precedes PatchList, RevertDic and InitList, which are empty.
+		/// </summary>
+		static VerNegoBLL()
+		{
+			SingletonValMap.InstantiateTask();
+
+			PatchList();
+			RevertDic();
+			InitList();
+		}
+
+
+
+
+		void RemoveTask(ref ProductModel init)
+		{
+        }
+
+        /// <summary>
+        /// Sets caller to null and returns the enum value 0 for every request. Callers must check
+        /// caller for null.
+        /// </summary>
+        public EVerNegoResult VerNegoReq(VerNegoModel res, out ProductModel caller)
+		{
+            caller = null;
+            return 0;
+        }
+
+		internal static object InsertDic(object value)
+		{
+			return null;
+		}
+
+		internal static bool InvokeDic(object first, object second)
+		{
+			return true;
+		}
+
+		internal static object ChangeDic(int amount)
+		{
+			return null;
+		}
+
+		internal static bool AddDic()
+		{
+			return true;
+		}
+
+		internal static VerNegoBLL RegisterDic()
+		{
+			return null;
+		}
+
+		internal static void RevertDic()
+		{
+		}
+
+		internal static void ForgotList()
+		{
+		}
+
+		internal static void PatchList()
+		{
+		}
+
+		internal static void InitList()
+		{
+		}
+	}
+}

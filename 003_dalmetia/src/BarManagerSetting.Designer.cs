@@ -1,0 +1,13 @@
+using System.Windows.Forms;
+using bstcs;
+using DevExpress.Utils;
+using DevExpress.XtraEditors;
+using DevExpress.Utils.Menu;
+using DevExpress.XtraBars;
+
+public class BarManagerSetting
+{
+    public static void Setting(BarManager param)
+    {
+    }
+}

@@ -1,0 +1,48 @@
+using System;
+using DevExpress.XtraEditors;
+
+namespace dalmetia
+{
+    public static class ButtonEdit_Extensions_LockedTask
+    {
+        public static void DoLockedTask(this DevExpress.XtraEditors.ButtonEdit value, Action vis) { }
+        internal static void VerifyInfo(object a) { }
+        internal static bool QueryInfo() { return true; }
+        internal static void CallInfo() { }
+        internal static void SelectInfo() { }
+
+
+        /// <summary>
+        /// The calls run RateObject, CallInfo, SelectInfo, then ViewSystem. State 0 has no case of
+        /// its own and reaches ViewSystem through default.
+        /// </summary>
+        static ButtonEdit_Extensions_LockedTask()
+        {
+            Pools.TaskMerchant.RateObject();
+            int gain = 2;
+            while (true)
+            {
+                switch (gain)
+                {
+                    case 2:
+                        CallInfo();
+                        gain = 1;
+                        continue;
+
+                    case 1:
+                        SelectInfo();
+                        gain = 0;
+                        continue;
+                    default:
+                        dalmetia.Bridges.InterceptorObjectBridge.ViewSystem();
+                        gain = 3;
+                        continue;
+                    // This break leaves only the switch; the break after the switch ends the loop.
+                    case 3:
+                        break;
+                }
+                break;
+            }
+        }
+    }
+}

@@ -1,0 +1,24 @@
+using DevExpress.XtraEditors.Repository;
+using DevExpress.XtraGrid.Columns;
+using DevExpress.XtraGrid.Views.Grid;
+using DevExpress.XtraGrid.Views.Grid.ViewInfo;
+using System;
+using System.Windows.Forms;
+using System.Runtime.CompilerServices;
+using dalmetia.Pools;
+
+namespace dalmetia
+{
+    public static class GridViewSetting_HitInfo
+    {
+        /// <summary>
+        /// Extension on GridView that takes any EventArgs, so one handler signature fits several
+        /// grid events.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static bool IsHitInRowEx(this GridView def, EventArgs cont) 
+        {
+            return true;
+        }
+    }
+}

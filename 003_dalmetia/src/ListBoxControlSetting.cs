@@ -1,0 +1,58 @@
+namespace dalmetia
+{
+    using System;
+    using System.Diagnostics;
+
+    using dalmetia.Bridges;
+    using DevExpress.XtraEditors;
+
+    /// <summary>
+    /// 列表框控件设置
+    /// </summary>
+    public class ListBoxControlSetting
+    {
+        #region 构造函数 
+
+        /// <summary>
+        /// 初始化此类的新实例
+        /// </summary>
+        public ListBoxControlSetting()
+        {
+        }
+
+        #endregion 构造函数 
+
+        #region 静态方法 
+
+        /// <summary>
+        /// 设置
+        /// </summary>
+        /// <param name="i">The i</param>
+        public static void Setting(ListBoxControl i)
+        {
+            i.Resize += new System.EventHandler((sender, e) =>
+            {
+                // 总高度
+                int searchh = i.Height;
+                // 间隔
+                int subh = i.GetItemRectangle(0).Height + 5;
+                // 计数
+                int totalnum = searchh / subh;
+                // Stops when not even one row of subh pixels fits, which also avoids dividing by
+                // zero.
+                if (totalnum == 0) return;
+
+                // Debug.WriteLine is compiled only into DEBUG builds.
+                Debug.WriteLine($"nmb {totalnum}");
+
+                // Example: height 200 with a 20-pixel row gives subh 25 and 8 rows, so (200 -
+                // 5*2)/8 = 23. Height 175 gives 7 rows, so (175 - 4*2)/7 = 23.86, truncated to 23.
+                i.ItemHeight = (int)(totalnum % 2 == 0 ?
+                                    (searchh - (totalnum / 2 + 1) * 2) / totalnum
+                                    : ((searchh - Math.Ceiling((double)totalnum / 2) * 2) / totalnum));
+            });
+        }
+
+        #endregion 静态方法 
+    }
+}

@@ -1,0 +1,58 @@
+using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Columns;
+using DevExpress.XtraGrid.Views.Grid;
+using DevExpress.XtraEditors.Repository;
+using System.Collections.Generic;
+
+using System.Windows; 
+using Newtonsoft.Json.Linq;
+using Newtonsoft.Json;
+using DevExpress.Utils.Menu;
+using DevExpress.XtraEditors;
+using DevExpress.Utils.Localization;
+using DevExpress.XtraTreeList;
+using DevExpress.XtraGrid.Registrator;
+using DevExpress.Utils;
+using DevExpress.XtraGrid.Views.Card;
+using DevExpress.XtraGrid.Drawing;
+using DevExpress.XtraEditors.Controls;
+using DevExpress.XtraEditors.Popup;
+using DevExpress.Utils.Editors;
+using DevExpress.Data.Filtering;
+using DevExpress.Utils.Frames;
+using DevExpress.XtraLayout;
+using DevExpress.XtraLayout.Utils;
+using DevExpress.XtraEditors.Frames;
+using DevExpress.Skins.Info;
+using DevExpress.Utils.Text;
+using System.Runtime.CompilerServices;
+
+namespace dalmetia
+{
+	public static partial class RepositoryItemComboBoxExtensions
+	{
+		/// <summary>
+		/// This is a partial class; the JArray overload and the SetDataSourceEx overloads are
+		/// declared in the other part.
+		/// </summary>
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public static void AddNames(this RepositoryItemComboBox first, List<string> second)
+		{ 
+
+		}
+		/// <summary>
+		/// This generic overload takes a List&lt;T&gt;; a JArray argument binds to the JArray
+		/// overload instead, since JArray is not a List&lt;T&gt;.
+		/// </summary>
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public static void AddItems<T>(this RepositoryItemComboBox key, List<T> col)
+		{
+
+		}
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public static MyComboItem AddItem(this RepositoryItemComboBox spec, string caller, object template)
+		{
+			return null;
+		}
+	}
+}

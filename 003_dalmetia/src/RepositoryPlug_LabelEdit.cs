@@ -1,0 +1,32 @@
+using System;
+using System.Windows.Forms;
+using bstcs;
+using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Repository;
+
+namespace dalmetia
+{
+    public static class RepositoryPlug_LabelEdit
+    {
+        /// <summary>
+        /// Each call adds another Click handler, so calling it twice runs the visitor twice per
+        /// click.
+        /// </summary>
+        public static void SettingActions(this RepositoryItemHypertextLabel value, Action visitor)
+        {
+            value.Click += delegate (System.Object sender, EventArgs e)
+            {
+                // A null visitor is allowed; the click is then ignored.
+                if (visitor != null)
+                {
+                    visitor();
+                }
+            };
+        }
+
+        internal static bool ValidateVal() { return true; }
+        internal static void PatchVal() { }
+        internal static void PostVal() { }
+        internal static void CheckVal() { }
+    }
+}

@@ -1,0 +1,19 @@
+using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Controls;
+using DevExpress.XtraGrid; 
+using DevExpress.XtraGrid.Views.Grid; 
+using DevExpress.XtraTabbedMdi;
+using DevExpress.XtraBars.Docking2010;
+using DevExpress.Utils;
+using DevExpress.XtraRichEdit.Commands;
+using DevExpress.XtraGrid.Views.Base;
+using DevExpress.XtraLayout;
+using System.Runtime.CompilerServices;
+ 
+
+namespace dalmetia
+{
+	public static partial class SimpleButtonExtensions
+	{
+	}
+}

@@ -1,0 +1,27 @@
+using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Controls;
+using DevExpress.XtraGrid; 
+using DevExpress.XtraGrid.Views.Grid; 
+using DevExpress.XtraTabbedMdi;
+using DevExpress.XtraBars.Docking2010;
+using DevExpress.Utils;
+using DevExpress.XtraRichEdit.Commands;
+using DevExpress.XtraGrid.Views.Base;
+using DevExpress.XtraLayout;
+using System.Runtime.CompilerServices;
+
+namespace dalmetia
+{
+	public static partial class SimpleButtonExtensions
+	{
+		/// <summary>
+		/// The LayoutControl is passed in explicitly, not looked up from the button; appendcontrol
+		/// has no default and must always be given.
+		/// </summary>
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public static bool SetLayoutItemVisible(this SimpleButton first, LayoutControl counter, bool appendcontrol)
+		{
+			return true;
+		}
+	}
+}

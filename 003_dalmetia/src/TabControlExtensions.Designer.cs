@@ -1,0 +1,12 @@
+using System.Windows.Forms;
+using bstcs;
+using DevExpress.Utils.Drawing;
+using DevExpress.Utils.Svg;
+using DevExpress.XtraEditors;
+
+public static class TabControlExtensions
+{
+    public static void AddWidget(this TabControl def, string caller, Form dic)
+    {
+    }
+}

@@ -1,0 +1,27 @@
+using System.Windows.Forms;
+using System.Runtime.CompilerServices;
+using dalmetia.Pools;
+using dalmetia.Bridges;
+using dalmetia.Expressions;
+
+namespace dalmetia
+{
+    /// <summary>
+    /// Works on the Windows Forms TabControl, not the DevExpress XtraTabControl handled by
+    /// XtraTabControlSetting.
+    /// </summary>
+    public class TabControlSetting
+    {
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static void ShowTabOption(TabControl task)
+        {
+            
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static void HidTabOption(TabControl asset)
+        {
+            
+        }
+    }
+}

@@ -1,0 +1,20 @@
+using System.Windows.Forms;
+using System.Runtime.CompilerServices;
+using dalmetia.Expressions;
+using dalmetia.Bridges;
+
+namespace dalmetia
+{
+    public class TableLayoutPanelSetting
+    {
+        /// <summary>
+        /// Callers that omit the optional arguments get max_selection 2 and applycontrol false.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static void Setting(TableLayoutPanel ident, int max_selection = 2,
+            bool applycontrol = false)
+        {
+            
+        }
+    }
+}

@@ -1,0 +1,111 @@
+using System;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+
+namespace dalmetia
+{
+    public static class TextEdit_Extensions
+    {
+
+        /// <summary>
+        /// TextEdit绑定回车事件
+        /// </summary>
+        public static void BindEvent_EnterDoSomething(this TextEdit instance, Action<string> second)
+        {
+            Action<string> _SetterModel = result =>
+            {
+                // With no action, Enter is still swallowed but nothing runs.
+                if (second == null)
+                    return;
+
+                // The action runs on a thread-pool task, so it must marshal back to the UI thread
+                // before touching controls.
+                System.Threading.Tasks.Task.Factory.StartNew(() => {  //防止锁屏
+                    second(result); return;
+                });
+            };
+
+            instance.KeyDown += (sender, e) =>
+            {
+                if (e.KeyCode != Keys.Enter)
+                {
+                    return;
+                }
+                else
+                {
+                    // Stops the editor from also handling the Enter character.
+                    e.SuppressKeyPress = true;
+                    _SetterModel(instance.Text);
+                }
+            };
+
+
+        }
+
+
+
+        /// <summary>
+        /// TextEdit绑定拖拽事件
+        /// </summary>
+        public static void BindEvent_DragFile(this TextEdit spec, Func<string, bool> b, Action<string> res)
+        {
+            spec.AllowDrop = true;
+            spec.DragOver += (sender, e) =>
+            {
+                //设置拖拽的样式
+                e.Effect = DragDropEffects.Copy;
+            };
+            spec.DragDrop += (sender, e) =>
+            {
+                //获取到拖出来的所有文件路径
+                var datas = e.Data.GetData(DataFormats.FileDrop);
+                if (datas == null)
+                    return;
+
+                // Only the first dropped file is taken.
+                var File_Path = (datas as string[])[0];
+
+                // b must not be null; it decides whether res receives the path.
+                if (b(File_Path) == false)
+                    return;
+
+                if (res != null)
+                {
+                    res(File_Path);
+                }
+
+            };
+        }
+
+        /// <summary>
+        /// TextEdit绑定聚焦切换至英文输入法
+        /// </summary>
+        public static void BindEvent_SwitchToEnglishInput(this DevExpress.XtraEditors.TextEdit instance)
+        {
+            System.EventHandler _StateModel = (sender, e) =>
+            {
+                // Switching stops if the inner text box holding the IME mode is not found.
+                var Handle = HandleView.ViewHandle(typeof(System.Windows.Forms.TextBox), "textBoxImeMode", instance) as object;
+                if (Handle == null)
+                    return;
+
+                // Editors with IME disabled keep their current layout.
+                if (instance.ImeMode == ImeMode.Disable)
+                    return;
+
+                var texbox_handle = dalmetia.Bridges.InterceptorObjectBridge.ViewSystem()
+                   .GetMemberChecking(Handle, "get_Handle", new object[] { }) as IntPtr?;
+
+                if (texbox_handle == null)
+                    return;
+
+                // Runs on every focus entry, so the layout is reloaded each time the editor is
+                // entered.
+                KeyboardInputControl.LoadKeyboardLayout(texbox_handle as IntPtr?);
+            };
+            instance.Enter += _StateModel;
+
+        }
+    }
+
+}

@@ -1,0 +1,22 @@
+using System.Windows;
+using DevExpress.XtraBars;
+using System.Windows.Forms;
+using DevExpress.Utils;
+using DevExpress.XtraEditors;
+using DevExpress.XtraBars.Docking;
+using System.Runtime.CompilerServices;
+
+namespace dalmetia
+{
+	public static class ToolTipContainerExtensions
+	{
+		/// <summary>
+		/// helper defaults to 温馨提示, and that default is compiled into each call site.
+		/// </summary>
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public static void ShowHintEx(this ToolTipController setup, string ord, string helper = "温馨提示")
+		{
+
+		}
+	}
+}

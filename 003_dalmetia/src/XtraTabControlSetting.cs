@@ -1,0 +1,20 @@
+using DevExpress.XtraTab;
+using System.Runtime.CompilerServices;
+using dalmetia.Pools;
+using dalmetia.Bridges;
+using dalmetia.Expressions;
+
+namespace dalmetia
+{
+    public class XtraTabControlSetting
+    {
+        /// <summary>
+        /// NoInlining keeps this method its own frame, so the JIT never inlines it into callers.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static void Setting(XtraTabControl info, bool hasresult = true)
+        {
+            
+        }
+    }
+}

@@ -1,0 +1,167 @@
+using DataCollect.Data;
+using DataCollect.Helper;
+using DevExpress.XtraBars;
+using System;
+using System.Data;
+using System.Data.SqlClient;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Text;
+using System.Windows.Forms;
+using app.Expressions;
+
+namespace app
+{
+    public partial class SubFormRunLog : DevExpress.XtraEditors.XtraForm
+    {
+        public SubFormRunLog()
+        {
+            // Loads the log in the constructor itself, since the Load event does not fire until
+            // the form is shown.
+            this.SubFormRunLog_Load(null, null);
+        }
+
+        private void SubFormRunLog_Load(object sender, EventArgs e)
+        {
+            int _max = 1, _j = 1;
+            richLog.IsSelectionProtected = true;
+            richLog.ActiveViewType = DevExpress.XtraRichEdit.RichEditViewType.Draft;
+            foreach (var item in SubFormDefault._RunLogger.Rows.Cast<DataRow>())
+            {
+                // Caps the display at 5000 rows; when the cap is hit it drops the last row of the
+                // shared table once and stops.
+                if (_max > 5000) {
+                    SubFormDefault._RunLogger.Rows.RemoveAt(SubFormDefault._RunLogger.Rows.Count - 1);
+                    break;
+                }
+                _max++;
+                // Alternates the header background so neighbouring entries stand apart: rows 2, 4,
+                // 6 and so on are shaded.
+                if (_j % 2 == 0)
+                    richLog.AppendHtmlText($"<h3 style=\"background:#868686;\">{item["RunTime"]}-{item["GrpName"]}</h3>\r\n");
+                else
+                    richLog.AppendHtmlText($"<h3 >{item["RunTime"]}-{item["GrpName"]}</h3>\r\n");
+                _j++;
+                richLog.AppendText(item["LogStack"] + "\r\n");
+                richLog.AppendText("\n");
+            }
+        }
+
+        /// <summary>
+        /// 初始化数据
+        /// </summary>
+        public void InitData()
+        {
+            richLog.LoadDocument(SubFormDefault._XMLPath);
+        }
+
+        /// <summary>
+        /// 暂停
+        /// </summary>
+        public void StopAll()
+        {
+            // Toggles protection, so a second pause undoes the first.
+            richLog.IsSelectionProtected = !richLog.IsSelectionProtected;
+            richLog.ActiveViewType = DevExpress.XtraRichEdit.RichEditViewType.Draft;
+        }
+
+        protected override void WndProc(ref Message m)
+        {
+            base.WndProc(ref m);
+        }
+
+        /// <summary>
+        /// 添加日志
+        /// </summary>
+        /// <param name="value"></param>
+        /// <param name="col"></param>
+        public void AddLog(string value, Color col = default(Color))
+        {
+            try
+            {
+                // Marshals to the UI thread so background threads may log; failures, such as a
+                // missing handle, are ignored.
+                this.Invoke(new Action(() =>
+                {
+                    if (value.Contains("【常规】"))
+                        richLog.AppendHtmlText($"<h3 style=\"background:#868686;\">{value}</h3>\r\n");
+                    else
+                        richLog.AppendHtmlText($"<h3 >{value}</h3>\r\n");
+
+                    // Timestamp with milliseconds, e.g. "2024-01-05 09:03:07.042: *msg".
+                    richLog.Appends(DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss.fff") + ": *" + value, col);
+
+                    richLog.AppendText("\n");
+                    richLog.ScrollToCaret();
+                }));
+            }
+            catch
+            {
+            }
+        }
+
+        /// <summary>
+        /// 菜单项点击
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void PopupMenu_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            switch (e.Item.Name + "")
+            {
+                case "stpMenu"://暂停
+                    StopAll();
+                    break;
+                case "csrMenu"://清空日志
+                    richLog.Text = "";
+                    break;
+                case "srtMenu"://保存日志
+                    SaveFileDialog _d = new SaveFileDialog();
+                    _d.FileName = $@"全部日志.txt";
+                    _d.Filter = "文本文件(*.txt)|*.txt|富文本文件(*.rtf)|*.rtf|XML文件(*.xml)|*.xml";
+                    if (_d.ShowDialog() == DialogResult.OK)
+                    {
+                        // Replaces the shown text with the file contents before saving, so the
+                        // export holds the file, not the on-screen log.
+                        richLog.Text = File.ReadAllText(SubFormDefault._XMLPath, System.Text.Encoding.UTF8);
+                        // .rtf saves as RTF and .txt as plain text; any other extension, the .xml
+                        // choice included, saves as OpenXml. The match is case-sensitive.
+                        richLog.SaveDocument(_d.FileName, System.IO.Path.GetExtension(_d.FileName).Equals(".rtf") ? DevExpress.XtraRichEdit.DocumentFormat.Rtf : System.IO.Path.GetExtension(_d.FileName).Equals(".txt") ? DevExpress.XtraRichEdit.DocumentFormat.PlainText : DevExpress.XtraRichEdit.DocumentFormat.OpenXml);
+                        PubFunc.ShowHintWin("保存成功");
+                    }
+                    break;
+                default:
+                    break;
+            }
+        }
+
+        private void RichLog_MouseDoubleClick(object sender, System.Windows.Forms.MouseEventArgs e)
+        {
+        }
+
+        /// <summary>
+        /// 释放资源
+        /// </summary>
+        /// <param name="disposing"></param>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                if (components != null)
+                    components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        /// <summary>
+        /// 保存日志到文件
+        /// </summary>
+        private void SaveLogToFile()
+        {
+            // Overwrites the whole file with the current plain text in UTF-8.
+            File.WriteAllText(SubFormDefault._XMLPath, richLog.Text, System.Text.Encoding.UTF8);
+            PubFunc.ShowHintWin("保存文件地址：" + SubFormDefault._XMLPath);
+        }
+    }
+}

@@ -1,0 +1,89 @@
+using System.Data.SqlClient;
+using System.Runtime.CompilerServices;
+/// <summary>
+/// SQL Server counterpart of MyMySqlParameterArrayExtensions. The return readers here all default
+/// to SqlParameterFactory.ReturnValueParam.
+/// </summary>
+public static class SqlParameterArrayExtensions
+{
+    [MethodImpl(MethodImplOptions.NoInlining)]
+    public static bool GetReturnBool(this SqlParameter[] value, string token = "@returnValue")
+    {
+        return true;
+    }
+
+    /// <summary>
+    /// Unlike the MySQL version, the name is optional here.
+    /// </summary>
+    [MethodImpl(MethodImplOptions.NoInlining)]
+    public static int GetReturnInt(this SqlParameter[] asset, string pred = "@returnValue")
+    {
+        return 0;
+    }
+
+    [MethodImpl(MethodImplOptions.NoInlining)]
+    public static string GetReturnString(this SqlParameter[] value, string cfg = "@returnValue")
+    {
+        return null;
+    }
+
+    /// <summary>
+    /// Defaults to SqlParameterFactory.ErrorInfo.
+    /// </summary>
+    [MethodImpl(MethodImplOptions.NoInlining)]
+    public static string GetErrorInfo(this SqlParameter[] first, string map = "@ErrorInfo")
+    {
+        return null;
+    }
+
+    [MethodImpl(MethodImplOptions.NoInlining)]
+    public static string GetStringParam(this SqlParameter[] last, string vis, string comp = "")
+    {
+        return null;
+    }
+
+    [MethodImpl(MethodImplOptions.NoInlining)]
+    public static int GetInt32Param(this SqlParameter[] ident, string col, int dic = -1)
+    {
+        return 0;
+    }
+
+    [MethodImpl(MethodImplOptions.NoInlining)]
+    public static object GetParam(this SqlParameter[] setup, string reg)
+    {
+        return null;
+    }
+
+    /// <summary>
+    /// Runs once, before the first access to the class. The three Connection calls come before
+    /// ConnectParameter.
+    /// </summary>
+    [MethodImpl(MethodImplOptions.NoInlining)]
+    static SqlParameterArrayExtensions()
+    {
+        alvonor.Workers.Connection.ForgotExpression();
+        alvonor.Workers.Connection.ValidateExpression();
+        alvonor.Workers.Connection.ExcludeExpression();
+        ConnectParameter();
+    }
+
+    internal static bool ResolveParameter()
+    {
+        return true;
+    }
+
+    internal static object CancelParameter(object b, object c)
+    {
+        return null;
+    }
+
+    internal static object InstantiateParameter(int flags_param)
+    {
+        return null;
+    }
+
+    internal static void ConnectParameter()
+    {
+
+    }
+}

@@ -1,0 +1,125 @@
+using System.Collections.Generic;
+using System.Linq.Expressions;
+using System.Data.SqlClient;
+using System.Runtime.CompilerServices;
+
+namespace alvonor
+{
+    /// <summary>
+    /// Generic base for adding, updating and deleting records of type T. T must be a reference
+    /// type.
+    /// </summary>
+    public class BaseBLL<T> : BQuery<T> where T : class
+    {
+        private BaseDAL<T> _Expression;
+
+        internal static object MapParameter;
+
+        /// <summary>
+        /// Each closed type has its own static constructor run. For example, BaseBLL&lt;A&gt; and
+        /// BaseBLL&lt;B&gt; each run these calls once.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        static BaseBLL()
+        {
+            alvonor.Workers.Connection.ForgotExpression();
+            alvonor.Workers.Connection.ValidateExpression();
+            alvonor.Workers.Connection.ExcludeExpression();
+            alvonor.Database.ContextDicEntry.TestMethod();
+        }
+
+        /// <summary>
+        /// 增加一条数据
+        /// </summary>
+        public bool Add(T setup, string selection)
+        {
+            return true;
+        }
+
+        /// <summary>
+        /// 增加一条数据
+        /// </summary>
+        public int Add<M>(M setup, string connection, ERetunType helper = ERetunType.ReturnNormal)
+            where M : T
+        {
+            return 0;
+        }
+
+
+
+        /// <summary>
+        /// 增加一条数据并返回主键id
+        /// </summary>
+        public int AddReturnId(T instance, string visitor)
+        {
+            return 0;
+        }
+
+
+        /// <summary>
+        /// 增加一个列表
+        /// </summary>
+        public bool AddList(List<T> key, string ivk)
+        {
+            return true;
+        }
+
+        /// <summary>
+        /// 修改实体.
+        /// </summary>
+        public bool Update(T last, string col)
+        {
+            return true;
+        }
+        /// <summary>
+        /// 修改实体.
+        /// </summary>
+        public bool Update<M>(M last, string ord)
+            where M : T
+        {
+            return true;
+        }
+
+        /// <summary>
+        /// 修改数据.
+        /// </summary>
+        public bool Update(T i, string cont, string control, params SqlParameter[] paras)
+        {
+            return true;
+        }
+        /// <summary>
+        /// 修改数据.
+        /// </summary>
+        public bool Update<M>(M task, string cfg, string template, params SqlParameter[] paras)
+            where M : T
+        {
+            return true;
+        }
+
+        /// <summary>
+        /// 批量修改列表
+        /// </summary>
+        public bool UpdateList(List<T> item, string pred)
+        {
+            return true;
+        }
+
+        /// <summary>
+        /// 根据PK号删除.
+        /// </summary>
+        public bool Delete(int previous_task)
+        {
+            return true;
+        }
+
+        internal static bool FlushParameter()
+        {
+            return true;
+        }
+
+        internal static object VisitParameter()
+        {
+            return null;
+        }
+    }
+}

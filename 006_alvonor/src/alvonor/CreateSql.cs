@@ -1,0 +1,860 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Text;
+using System.Data.SqlClient;
+using System.ComponentModel.DataAnnotations.Schema;
+using System.Reflection;
+using System.Data;
+using alvonor.Services;
+using alvonor.Models;
+using alvonor.Workers;
+using alvonor.Database;
+using System.Runtime.CompilerServices;
+
+namespace alvonor
+{
+    /// <summary>
+    /// Builds statement text from an entity type by reflection. The table name is always the type's
+    /// CLR name, and property names serve as column and parameter names.
+    /// </summary>
+    public class CreateSql
+    {
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static string _GetPageSelectSql <T>(string init, string b)
+        {
+            string name = typeof(T).Name;
+            string sql = string.Format(PublicSql.COMMON_PAGE_SELECT, init, name);
+            if (string.IsNullOrEmpty(b) == false)
+            {
+                // b is appended as raw SQL text after WHERE, and values in it are not
+                // parameterized here. A null or empty b leaves the statement without a WHERE
+                // clause.
+                sql = $"{sql} WHERE {b}";
+            }
+            return sql;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static string GetSelectSql<T>(string param, string visitor)
+        {
+            string name = typeof(T).Name;
+            string sql = string.Format(PublicSql.COMMON_SELECT, param, name);
+            if (string.IsNullOrEmpty(visitor) == false)
+            {
+                // visitor is appended as raw SQL text; null or empty gives no WHERE clause.
+                sql = $"{sql} WHERE {visitor}";
+            }
+            return sql;
+        }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static SqlModel GetInsertSqlModel<T>(T item, string col, ERetunType comp = ERetunType.ReturnNormal)
+        {
+            var comparator = ComparatorDicService<T>.ComparatorNormal();
+            var priName = ReflectorService.GetPriProperty(typeof(T));
+            // The primary key and col are left out here and again in _ps. Both walk the same
+            // comparator array, so column order and parameter order agree.
+            var list = comparator.Where(p => p.Name != priName).Where(p => p.Name != col).Select(p => p.Name).ToArray();
+            return _GetSqlModel(item, col, comp, comparator, priName, list);
+        }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private static SqlModel _GetSqlModel<T>(T item, string col, ERetunType comp, PropertyInfo[] comparator, string priName, string[] list)
+        {
+            return __GetSqlModel(item, col, comp, comparator, priName, list);
+        }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private static global::alvonor.SqlModel __GetSqlModel<T>(T item, string col, ERetunType comp, global::System.Reflection.PropertyInfo[] comparator, string priName, string[] list)
+        {
+            string cols = string.Join(",", list);
+            // Placeholders are "@" plus the property name, e.g. Name and Age give "@Name,@Age"
+            // next to columns "Name,Age".
+            string para_cols = string.Join(",", list.Select(p => "@" + p));
+            List<SqlParameter> ps = new List<SqlParameter>();
+            _ps(item, col, comp, comparator, priName, priName, ps);
+            string name = typeof(T).Name;
+            string sql = string.Format(PublicSql.COMMON_INSERT, name, cols, para_cols);
+            return new SqlModel(sql, ps);
+        }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private static void _ps<T>(T item, string col, ERetunType comp, PropertyInfo[] comparator, string priName, string priName2, List<SqlParameter> ps)
+
+        {
+            // Skips the primary key and col with the same tests used to build the column list.
+            foreach (var p in comparator)
+            {
+                if (p.Name == priName)
+                {
+                    continue;
+                }
+                if (p.Name == col)
+                {
+                    continue;
+                }
+                var field = typeof(T).GetMember(p.Name);
+                var sp = field[0].GetCustomAttribute<ColumnAttribute>();
+                // ReturnLowerCase changes only the parameter names, e.g. "@UserName" becomes
+                // "@username". The column list and placeholders in the statement keep the
+                // property's case.
+                if (comp == ERetunType.ReturnLowerCase)
+                {
+                    AddSqlParameterLowerCase(item, ps, p, sp);
+                }
+                else
+                {
+                    AddSqlParameter(item, ps, p, sp);
+                }
+            }
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private static void AddSqlParameter<T>(T item, List<SqlParameter> ps, PropertyInfo p, ColumnAttribute sp)
+        {
+            SqlParameter sqp = new SqlParameter($"@{p.Name}", p.GetValue(item));
+            // Only non-string values are mapped to DBNull.Value when null; a null string is passed
+            // on as it is.
+            if (p.PropertyType.Name == "String" == false)
+            {
+                if (p.GetValue(item) == null)
+                {
+                    sqp = new SqlParameter($"@{p.Name}", DBNull.Value);
+                }
+            }
+            ps.Add(sqp);
+        }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private static void AddSqlParameterLowerCase<T>(T item, List<SqlParameter> ps, PropertyInfo p, ColumnAttribute sp)
+        {
+            SqlParameter sqp = new SqlParameter($"@{p.Name.ToLower()}", p.GetValue(item));
+            if (p.PropertyType.Name == "String" == false)
+            {
+                if (p.GetValue(item) == null)
+                {
+                    sqp = new SqlParameter($"@{p.Name.ToLower()}", DBNull.Value);
+                }
+            }
+            ps.Add(sqp);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static SqlModel GetUpdateSqlModel<T>(T item, string vis, string state)
+        {
+            var comparator = ComparatorDicService<T>.ComparatorNormal();
+            var priName = ReflectorService.GetPriProperty(typeof(T));
+            var col_list = comparator.Where(p => p.Name != priName && p.Name != vis && p.Name != state).ToArray();
+            return _GetUpdateSqlModel(item, vis, state, comparator, priName, col_list);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private static global::alvonor.SqlModel _GetUpdateSqlModel<T>(T item, string vis, string state, global::System.Reflection.PropertyInfo[] comparator, string priName, global::System.Reflection.PropertyInfo[] col_list)
+        {
+            return __GetUpdateSqlModel(item, vis, state, comparator, priName, col_list);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private static global::alvonor.SqlModel __GetUpdateSqlModel<T>(T item, string vis, string state, global::System.Reflection.PropertyInfo[] comparator, string priName, global::System.Reflection.PropertyInfo[] col_list)
+        {
+            // The SET list and the parameter list are built in separate passes. Both leave out the
+            // primary key, vis and state.
+            List<string> kvs_list = ___kvs_list(col_list);
+            List<SqlParameter> ps = ___ps(item, vis, state, comparator, priName);
+            return ____GetUpdateSqlModel(item, vis, state, kvs_list, ps);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private static global::alvonor.SqlModel ____GetUpdateSqlModel<T>(T item, string vis, string state, List<string> kvs_list, List<SqlParameter> ps)
+        {
+            string kvs_str = string.Join(",", kvs_list);
+            // vis must name a public member of T. With no such member, indexing [0] throws
+            // IndexOutOfRangeException, and a member that is not a property gives null here.
+            var visitor = typeof(T).GetMember(vis)[0] as PropertyInfo;
+            // The key parameter is added last and keeps the property's case, while the SET
+            // parameters before it have lowercased names.
+            ps.Add(new global::System.Data.SqlClient.SqlParameter($"@{vis}", visitor.GetValue(item)));
+            string name = typeof(T).Name;
+            // vis is both the WHERE column and the name of the parameter added above. state is
+            // left out of both the SET list and the parameters.
+            string sql = string.Format(PublicSql.COMMON_UPDATE, name, kvs_str, vis);
+            SqlModel model = new SqlModel(sql, ps);
+            return model;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private static List<SqlParameter> ___ps<T>(T item, string vis, string state, PropertyInfo[] comparator, string priName)
+
+        {
+            List<SqlParameter> ps = ____ps(item, vis, state, comparator, priName);
+            return ps;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private static List<SqlParameter> ____ps<T>(T item, string vis, string state, PropertyInfo[] comparator, string priName)
+        {
+            List<SqlParameter> ps = new List<SqlParameter>();
+            foreach (var p in comparator)
+            {
+                if (p.Name == priName)
+                {
+                    continue;
+                }
+                if (p.Name == vis)
+                {
+                    continue;
+                }
+                if (p.Name == state)
+                {
+                    continue;
+                }
+                var field = typeof(T).GetMember(p.Name);
+                var sp = field[0].GetCustomAttribute<ColumnAttribute>();
+                AddSqlParameterLower(item, ps, p);
+            }
+            return ps;
+        }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private static List<string> ___kvs_list(PropertyInfo[] col_list)
+        {
+            return ____kvs_list(col_list);
+        }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private static List<string> ____kvs_list(PropertyInfo[] col_list)
+        {
+            List<string> kvs_list = new List<string>();
+            foreach (var p in col_list)
+            {
+                var field = p.ReflectedType.GetMember(p.Name);
+                var sp = field[0].GetCustomAttribute<ColumnAttribute>();
+                kvs_list.Add($"{p.Name}=@{p.Name}");
+            }
+            return kvs_list;
+        }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private static void AddSqlParameterLower<T>(T item, List<SqlParameter> ps, PropertyInfo p)
+        {
+            _AddSqlParameterLower(item, ps, p);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private static void _AddSqlParameterLower<T>(T item, List<SqlParameter> ps, PropertyInfo p)
+        {
+            SqlParameter sqp = new SqlParameter($"@{p.Name.ToLower()}", p.GetValue(item));
+            if (p.PropertyType.Name == "String" == false)
+            {
+                if (p.GetValue(item) == null)
+                {
+                    sqp = new SqlParameter($"@{p.Name.ToLower()}", DBNull.Value);
+                }
+            }
+            ps.Add(sqp);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static string GetDeleteSql<T>(string config)
+        {
+            string table_name = typeof(T).Name;
+            // Builds "config=@config" from the one column name, so the caller must add a parameter
+            // with exactly that name.
+            return string.Format(PublicSql.COMMON_DELETE, table_name, $"{config}=@{config}");
+        }
+
+        /// <summary>
+        /// Builds a logical delete for T. length_value is bound to every non-key parameter.
+        /// token_max defaults to 1, so by default only IsToken1 is checked.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static SqlModel GetLogicDeleteSqlModel<T>(int length_value, int token_max = 1)
+        {
+            var comparator = ComparatorDicService<T>.ComparatorNormal();
+            var priName = ReflectorService.GetPriProperty(typeof(T));
+
+            List<string> tokenEnumerate = __Z_ExpTokenEnumerate(token_max);
+
+            // One parameter per non-key property, each named with the property's own case and each
+            // carrying the same length_value.
+            List<SqlParameter> ps = __Z_PsCallback(length_value, comparator, priName);
+            // Only properties named IsToken1 up to IsToken{token_max} that exist on T enter the
+            // condition. With token_max 2 and both present this gives "IsToken1 =1 OR IsToken2
+            // =1". If token_max is 0 or less, or no such property exists, the condition text is
+            // empty.
+            var xidentifier = comparator.Where(p => tokenEnumerate.Contains(p.Name));
+            var list = xidentifier.Select(p => p.Name + " =1").ToArray();
+            string wtilt = string.Join(" OR ", list);
+            string table_name = typeof(T).Name;
+            string sql = string.Format(PublicSql.COMMON_LOGIC_DELETE, table_name, wtilt);
+            return new SqlModel(sql, ps);
+        }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private static List<string> __Z_ExpTokenEnumerate(int token_max)
+        {
+            List<string> tokenEnumerate = new List<string>();
+            for (int i = 0; i < token_max; i++)
+            {
+                // The numbering uses i + 1 so names start at IsToken1, not IsToken0.
+                tokenEnumerate.Add("IsToken" + (i + 1) + "");
+            }
+
+            return tokenEnumerate;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private static List<SqlParameter> __Z_PsCallback(int length_value, PropertyInfo[] comparator, string priName)
+        {
+            return comparator.Where(p => p.Name != priName).Select(p => new SqlParameter($"@{p.Name}", length_value)).ToList();
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static string GetRowsSelectSql<T>(string task, string selection)
+        {
+            string name = typeof(T).Name;
+            if (string.IsNullOrEmpty(selection))
+            {
+                return string.Format(PublicSql.COMMON_ROWS_SELECT, task, name);
+            }
+            else
+            {
+                // selection goes in as a format argument, so braces inside it are not read as
+                // placeholders.
+                return string.Format(PublicSql.COMMON_ROWS_SELECT + " WHERE {2}", task, name, selection);
+            }
+
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private static SqlParameter[] DestroyCallback<T>(object config, T token)
+        {
+            if (config is string)
+            {
+                // Only a string config yields a parameter; any other type yields null rather than
+                // an empty array.
+                return new SqlParameter[] { new SqlParameter($"@{config}", token) };
+            }
+            else
+            {
+                return null;
+            }
+        }
+
+        static CreateSql()
+        {
+            Connection.ForgotExpression();
+            for (;;)
+            {
+                EnableWriter();
+                break;
+            }
+            Connection.ExcludeExpression();
+            ContextDicEntry.TestMethod();
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void ForgotWriter()
+        {
+
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void CalcWriter()
+        {
+
+
+        }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static bool InterruptWriter()
+        {
+            return true;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static CreateSql DestroyWriter()
+        {
+
+            return null;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void EnableWriter()
+        {
+        }
+        internal static CreateSql FindWriter;
+
+    }
+    /// <summary>
+    /// Marked Serializable, so binary serialization writes every instance field, the private ones
+    /// included.
+    /// </summary>
+    [Serializable]
+    public class SHeaderCookies
+    {
+        private string m_Decorator;
+
+        private int strategy;
+
+        private string m_Observer;
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void ClearCookies()
+        {
+            nCzyId = 0;
+            bRemoteHelp = false;
+            ConnectStr = string.Empty;
+        }
+
+        private bool m_Tokenizer;
+
+        private string m_List;
+
+        public string sSuperName
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get; [MethodImpl(MethodImplOptions.NoInlining)]
+            set;
+        }
+
+
+        public int nCzyId
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get; [MethodImpl(MethodImplOptions.NoInlining)]
+            set;
+        }
+
+        public string sOS
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get; [MethodImpl(MethodImplOptions.NoInlining)]
+            set;
+        }
+
+        public bool bRemoteHelp
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get; [MethodImpl(MethodImplOptions.NoInlining)]
+            set;
+        }
+
+        public string ConnectStr
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get; [MethodImpl(MethodImplOptions.NoInlining)]
+            set;
+        }
+
+        public string sToken
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get; [MethodImpl(MethodImplOptions.NoInlining)]
+            set;
+        }
+
+
+        static SHeaderCookies()
+        {
+            Connection.ForgotExpression();
+            Connection.ValidateExpression();
+            Connection.ExcludeExpression();
+            SortExporter();
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static bool PushWriter()
+        {
+            return true;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static SHeaderCookies RevertWriter()
+        {
+
+            return null;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static object PrepareExporter(int flags_param)
+        {
+            return null;
+        }
+
+
+
+        internal static SHeaderCookies RestartWriter;
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void SetupExporter()
+        {
+
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void SortExporter()
+        {
+        }
+
+        private string _Params;
+    }
+    public class DBUtility
+    {
+
+        /// <summary>
+        /// 是否是数据库中的NULL值
+        /// </summary>
+        /// <param name="param"></param>
+        /// <returns></returns>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static bool IsDBNull(object param)
+        {
+            // Treats both DBNull.Value and a plain null as a database NULL, so callers can pass
+            // raw column values or missing entries alike.
+            return param == DBNull.Value || param == null;
+        }
+
+        /// <summary>
+        /// 非数据库中的NULL值
+        /// </summary>
+        /// <param name="param"></param>
+        /// <returns></returns>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static bool IsNotDBNull(object init)
+        {
+            return !IsDBNull(init);
+        }
+
+        /// <summary>
+        /// 获取字符串字段中的数据
+        /// </summary>
+        /// <param name="param"></param>
+        /// <returns></returns>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static string GetStringField(object setup, string cfg = "")
+        {
+            // cfg is returned for null and DBNull; any other value is turned into text through
+            // ToString, e.g. 12 becomes "12".
+            if (!IsNotDBNull(setup))
+            {
+                return cfg;
+            }
+            return string.Format("{0}", setup);
+        }
+        /// <summary>
+        /// 获取整形字段的值
+        /// </summary>
+        /// <param name="param"></param>
+        /// <returns></returns>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static int GetInt32Field(object spec, int map_min = 0)
+        {
+
+            // map_min is returned only for null or DBNull. Text that does not parse as an integer,
+            // such as "12.5" or "abc", yields 0 instead.
+            if (IsDBNull(spec))
+            {
+                return map_min;
+            }
+            int.TryParse(spec.ToString(), out int b);
+            return b;
+        }
+        /// <summary>
+        /// 从存储过程文本中获取不含开头含有PRODUCE等字样的参数和存储过程名称文本
+        /// </summary>
+        /// <param name="param"></param>
+        /// <returns></returns>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static string GetPureProcedureText(string first)
+        {
+            // Needs CRLF line endings: text with only "\n" after AS gives an empty string, as does
+            // a match at index 0. The cut is at b + 1, so for "CREATE PROC p\r\nAS\r\nSELECT 1"
+            // (AS at index 15) the result starts at index 16 with "S\r\n".
+            int b = first.IndexOf("AS\r\n");
+            if (b > 0)
+            {
+                return first.Substring(b + 1);
+            }
+            return string.Empty;
+        }
+        /// <summary>
+        /// 从函数文本中获取不含开头含有PRODUCE等字样的参数和函数名称文本
+        /// </summary>
+        /// <param name="param"></param>
+        /// <returns></returns>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static string GetPureFunctionText(string v)
+        {
+            // Finds the first ")" followed by CRLF. The result begins just after that bracket, so
+            // it starts with "\r\n". No match, or a match at index 0, gives an empty string.
+            int b = v.IndexOf(")" + "\r\n");
+            if (b > 0)
+            {
+                return v.Substring(b + 1);
+            }
+            return string.Empty;
+        }
+        /// <summary>
+        /// 进行MD5散列返回散列文本
+        /// </summary>
+        /// <param name="param"></param>
+        /// <returns></returns>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static string GetContentMd5(string def, bool injectcaller = true)
+        {
+            // The text is hashed as UTF-8 bytes, so the same string gives the same hash on any
+            // machine. A null def throws ArgumentNullException from GetBytes.
+            Encoding utf8 = Encoding.UTF8;
+            if (injectcaller)
+            {
+                // injectcaller defaults to true and selects GetMd5Hmac; false selects GetMd5.
+                return Md5Helper.GetMd5Hmac(utf8.GetBytes(def));
+            }
+            else
+            {
+                return Md5Helper.GetMd5(utf8.GetBytes(def));
+            }
+        }
+
+
+
+
+
+
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        static DBUtility()
+        {
+            Connection.ForgotExpression();
+            for (;;)
+            {
+                VerifyExporter();
+
+
+                break;
+
+            }
+            CreateExporter();
+            ComputeExporter();
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static bool IncludeExporter()
+        {
+            return true;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static DBUtility ChangeExporter()
+        {
+
+            return null;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static object ConcatExporter(int flags_param)
+        {
+            return null;
+        }
+
+
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void CreateExporter()
+        {
+
+
+
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void VerifyExporter()
+        {
+
+
+
+        }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void ComputeExporter()
+        {
+
+
+        }
+
+        internal static DBUtility ReadExporter;
+    }
+    public class MySqlLikeHelper
+    {
+        /// <summary>
+        /// 获取安全的关键字字符串
+        /// </summary>
+        /// <param name="key"></param>
+        /// <returns></returns>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static string GetSafedKeywrod(string key)
+        {
+            // Doubles single quotes and wraps [, ], % and _ in brackets so a LIKE pattern matches
+            // them literally, e.g. "50%_off" becomes "50[%][_]off". A null key throws
+            // NullReferenceException.
+            return key.Replace("'", "''")
+                .Replace("[", "[[]")
+                .Replace("]", "[]]")
+            .Replace("%", "[%]")
+                .Replace("_", "[_]");
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static string GetLikeParamedSql(string param, string b, bool ishelper = true)
+        {
+            if (ishelper)
+            {
+                // Contains match: b "abc" gives "%abc%". b is used as given, so any wildcards in
+                // it stay active.
+                param = $"%{b}%";
+            }
+            // When ishelper is false the incoming param comes back unchanged.
+            return param;
+        }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static string GetRightLikeParamedSql(string spec, string b, bool isutil = true)
+        {
+            if (isutil)
+            {
+                // Prefix match: b "abc" gives "abc%". With isutil false, spec comes back
+                // unchanged.
+                spec = $"{b}%";
+            }
+            return spec;
+        }
+        static MySqlLikeHelper()
+        {
+            Connection.ForgotExpression();
+            for (;;)
+            {
+                RateExporter();
+                break;
+            }
+            LoginExporter();
+            ContextDicEntry.TestMethod();
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static object CustomizeExporter(int flags_param)
+        {
+            return null;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static bool StopExporter()
+        {
+            return true;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static MySqlLikeHelper SetExporter()
+        {
+
+            return null;
+        }
+
+
+        internal static MySqlLikeHelper GetExporter;
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void LoginExporter()
+        {
+
+
+
+
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void InsertExporter()
+        {
+
+
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void RateExporter()
+        {
+        }
+    }
+    public class WhereClauseEx
+    {
+
+
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static string GetWhereClause<T>(string var1, EDataQueryType cust)
+        {
+            // The text starts with " where " so it can be appended directly to a statement. The
+            // condition is the WhereClause stored for cust.
+            return $" where " + VerifyCallback(cust);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private static string VerifyCallback(EDataQueryType init)
+        {
+            {
+                var extraData = EnumExtraData.GetExtraData(init);
+                return extraData.WhereClause;
+            }
+
+        }
+        static WhereClauseEx()
+        {
+            Connection.ForgotExpression();
+            for (;;)
+            {
+                PrintExporter();
+                break;
+            }
+            AwakeExporter();
+            TestExporter();
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static object ReflectExporter(int flags_param)
+        {
+            return null;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static bool MoveExporter()
+        {
+
+            return true;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static WhereClauseEx CloneExporter()
+        {
+
+            return null;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void AwakeExporter()
+        {
+
+
+
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void ResetExporter()
+        {
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void PrintExporter()
+        {
+
+
+        }
+
+
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void TestExporter()
+        {
+
+        }
+
+        internal static WhereClauseEx ManageExporter;
+    }
+}

@@ -1,0 +1,260 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Runtime.CompilerServices;
+
+namespace alvonor {
+    /// <summary>
+    /// Reads the table list and the column details from SQLite's own catalog.
+    /// </summary>
+    public class SQLiteMetaHelper {
+        [MethodImpl (MethodImplOptions.NoInlining)]
+        public static List<string> GetTableList() {
+            List<string> list = new List<string> ();
+            DataTable dt = null;
+            // sqlite_sequence is the internal table that AUTOINCREMENT keeps, so it is left out.
+            // Names are lowercased, so "Users" comes back as "users".
+            dt = SQLiteHelper.ExecuteDatatable (CommandType.Text, "select tbl_name from sqlite_master where type ='table' and name<>'sqlite_sequence'");
+            DataRowCollection rows = dt.Rows;
+            foreach (DataRow dr in rows) {
+                string text1 = dr [0].ToString ().ToLower ();
+                list.Add (text1);
+            }
+            return list;
+        }
+
+        [MethodImpl (MethodImplOptions.NoInlining)]
+        public static List<FieldMetaModel> GetTableFieldMetaList(string item) {
+            List<FieldMetaModel> returnList = new List<FieldMetaModel> ();
+
+            // Single quotes are doubled to keep the literal valid, so O'Brien becomes 'O''Brien'.
+            // A null name becomes an empty string, which matches no table.
+            string sqlString = "select * from sqlite_master where type = 'table' and name = '" + (item ?? "").Replace ("'", "''") + "'";
+            DataTable dt = SQLiteHelper.ExecuteDatatable (CommandType.Text, sqlString);
+            // This throws when no table has the given name. Column 4 of sqlite_master is the
+            // CREATE statement. It is lowercased so the keyword checks below ignore case.
+            var metaRow = dt.Rows [0]; //唯一
+            string metaStr = metaRow [4].ToString ().ToLower ();
+
+            // This keeps the text between the first "(" and the last ")", so "create table t(a
+            // int, b text)" gives "a int, b text".
+            int startmetaIdx = metaStr.IndexOf ("(") + 1;
+            int endMetaIdx = metaStr.LastIndexOf (")");
+            string tableMeta = metaStr
+
+
+                .Substring (startmetaIdx, endMetaIdx - startmetaIdx); //內容
+
+            // Here the name is an identifier, so double quotes are doubled, not single ones.
+            string strsqlstr = "pragma table_info(\"" + (item ?? "").Replace ("\"", "\"\"") + "\")";
+            DataTable testSchema = SQLiteHelper.ExecuteDatatable (CommandType.Text, strsqlstr);
+            // This throws if the table has no columns.
+            var metaFirst = testSchema.Rows [0]; //仍只要第一筆即可
+
+        
+
+            var jsonAllProperty = Newtonsoft.Json.JsonConvert.SerializeObject (metaFirst);
+            Newtonsoft.Json.Linq.JObject recctJSonObj = Newtonsoft.Json.Linq.JObject.Parse (jsonAllProperty);
+
+        
+            var fieldMetaType = 
+typeof(FieldMetaModel);
+
+
+
+            string tempKey2 = "";
+            // Any FieldMetaModel property missing from the row is added as an empty string, so
+            // every property is present before deserializing.
+            foreach (var prop in fieldMetaType.GetProperties()) {
+                tempKey2 = prop.Name;
+                bool isFound = recctJSonObj.ContainsKey (tempKey2);
+                if (isFound == false) {
+                    recctJSonObj.Add (tempKey2, ""); // 確保全有此欄位
+                }
+            }
+            
+            jsonAllProperty = recctJSonObj.ToString ();
+            returnList.Add (
+Newtonsoft.Json.JsonConvert.DeserializeObject<FieldMetaModel>(jsonAllProperty));
+            
+            while (true) {
+                if (tableMeta.Length==0) {
+                    break; 
+                }
+                
+                char key; 
+                // Characters 39 and 34 are the single and double quote. A quoted name ends at the
+                // next matching quote that is not preceded by a backslash.
+                if (tableMeta[0]==(char)39 || tableMeta[0]==(char)34) {
+
+                    int end_idx = -1;
+                    for (var i = 1; i < tableMeta.Length; i++) {
+                        if (tableMeta[i]==tableMeta[0] && tableMeta[i-1]!=(char)92) // 且非escaped
+                        {
+                            end_idx = i;
+                            break; 
+                        }
+                    }
+                    key = tableMeta[0]; 
+                    tableMeta = tableMeta.Substring(2, end_idx-2);
+                }
+                else {
+                    key = (char)39;
+                }
+               
+                int next_pos_start = -1; 
+                for(int i = 0 ; i < tableMeta.Length;i++)
+                {
+                    if (tableMeta[i]==(char)44
+                        || tableMeta[i]==(char)40)  //可先都找此點符號，若是primary與reference，更好計算
+                    {
+                        next_pos_start = i;
+                    }
+                }
+
+                string fieldName = tableMeta.Substring(0, next_pos_start).Trim(new char[]{key});
+
+                tableMeta = tableMeta.Substring (next_pos_start + 1, tableMeta.Length-(next_pos_start+1)-1+1).Trim (); // +1表尾+
+
+                // A definition starting with "p" is read as a table-level key list. Each listed
+                // column gets primary = 1, taking type and notnull from an entry of the same name,
+                // or TEXT when there is none.
+                if (Char.ToLowerInvariant (fieldName [0]) == 'p') {
+                    int acc=1;
+                    List<string> lstTemp = new List<string>();
+                    for (var i = 0; i < tableMeta.Length; i++) {
+                        // Character 41 is ")". The count starts at 1, so the scan stops at the
+                        // parenthesis that closes the key list.
+                        if (tableMeta [i] == (char)41) {
+                            acc--;
+                        }
+                       
+
+                        if (acc == 0) {
+                            break;
+                        }
+
+                        lstTemp.Add (tableMeta.Substring (i, 1)); 
+
+                    }
+
+                    List<string> lstTemp2 = new List<string> ();
+
+                    acc=0;
+                    int acc2 = 0;
+                    for (var i = 0; i < lstTemp.Count; i++) {
+
+ 
+                        if (lstTemp [i] ==@"""" && acc2==0) {
+                            acc++; //首碰到時為1
+                        }
+
+                        if (lstTemp [i] == @",") {
+                            if (acc==0) {
+                                lstTemp [i] = @",";
+
+                                lstTemp2.Add (lstTemp [i]);
+                                continue;
+                            }
+
+                        }
+
+                        if (lstTemp [i] == @"(") {
+                            acc2++;
+                            lstTemp2.Add (lstTemp [i]);
+
+                            continue;
+                        }
+
+                        
+                        if (lstTemp [i] == @")") {
+                            acc2--;
+                            lstTemp2.Add (lstTemp [i]);
+                            continue;
+                        }
+
+
+                        lstTemp2.Add (lstTemp [i]); 
+                    }
+
+                    string fieldNameString = String.Join ("", lstTemp2); //將陣列轉
+                    string[] fieldNameStringArray = fieldNameString.Split (new char[]{','});
+                     
+                    tableMeta = tableMeta.Substring (fieldNameString.Length + 1, tableMeta.Length - (fieldNameString.Length + 1)).Trim ();
+
+                    for (var i = 0; i < fieldNameStringArray.Length; i++) {
+                        char s_key; 
+                        fieldNameStringArray[i].Trim (); 
+                        if (fieldNameStringArray[i][0] == (char)39 || fieldNameStringArray [i][0] == (char)34) {
+                            s_key = fieldNameStringArray [i] [0];
+                        }
+                        else {
+                            s_key = (char)39;
+                        }
+                        fieldNameStringArray [i] = fieldNameStringArray [i].Trim (new char[]{ s_key,' ' });
+                        var v = new FieldMetaModel();
+                        var found_rec=returnList.Where(o=>o.name==fieldNameStringArray[i]);
+                        if(found_rec.Count()!=0) {
+                            var all_s=found_rec.First();
+                            v.name=fieldNameStringArray[i];
+                            v.notnull=all_s.notnull;
+                            v.type=all_s.type;
+                        }
+                        else {
+                            v.name = fieldNameStringArray [i];
+                            v.type="TEXT";
+                        }
+                        
+                        v.primary = 1;
+                        returnList.Add (v);
+                    }
+                    continue;
+                }
+
+                if (Char.ToLowerInvariant (fieldName [0]) == 'r') {
+                    continue;
+                }
+
+	
+
+                // Any other definition sets notnull on the entry with that name. First throws if
+                // no entry has that name.
+                var obj = returnList.Where (o => o.name == fieldName).First ();
+                obj.notnull = true;
+
+
+               
+            }
+            return returnList;
+        }
+
+		[MethodImpl (MethodImplOptions.NoInlining)]
+        internal static void PrepareWriter() {
+
+        }
+
+        
+        internal static SQLiteMetaHelper RestartPrototype;
+       
+        [MethodImpl (MethodImplOptions.NoInlining)]
+        internal static void SetupWriter() {
+  
+        }
+
+         [MethodImpl (MethodImplOptions.NoInlining)]
+        internal static bool PushPrototype() {
+            return true;
+        }
+
+        [MethodImpl (MethodImplOptions.NoInlining)]
+        internal static SQLiteMetaHelper RevertPrototype() {
+            return null;
+        }
+
+        [MethodImpl (MethodImplOptions.NoInlining)]
+        internal static void SortWriter() {
+
+        }
+    }
+}

@@ -1,0 +1,76 @@
+using System.Data.SQLite;
+using System.Runtime.CompilerServices;
+
+namespace alvonor {
+    /// <summary>
+    /// One command to run: its text, its parameters, and whether it is a stored procedure.
+    /// </summary>
+    public class SQLite_CommandInfo {
+        public string CommandText;
+
+        public SQLiteParameter[] Paras;
+
+        public bool IsProc;
+
+        [MethodImpl (MethodImplOptions.NoInlining)]
+        public SQLite_CommandInfo()
+        {
+
+        }
+
+        [MethodImpl (MethodImplOptions.NoInlining)]
+        public SQLite_CommandInfo(string reference, bool iscont) {
+            CommandText = reference;
+            IsProc = iscont;
+        }
+
+        [MethodImpl (MethodImplOptions.NoInlining)]
+        public SQLite_CommandInfo(string first, bool iscont,
+                                  SQLiteParameter[] role) : this (first, iscont) {
+            Paras = role;
+        }
+
+        internal static SQLite_CommandInfo GetWriter;
+
+		[MethodImpl (MethodImplOptions.NoInlining)]
+        static SQLite_CommandInfo()
+        {
+            alvonor.Workers.Connection.ForgotExpression ();
+            LoginWriter ();
+            InsertWriter ();
+            RateWriter ();
+        }
+
+
+		[MethodImpl (MethodImplOptions.NoInlining)]
+        internal static void CustomizeWriter() {
+        
+        }
+
+         [MethodImpl (MethodImplOptions.NoInlining)]
+        internal static bool StopWriter() {
+            return true;
+        }
+
+
+        [MethodImpl (MethodImplOptions.NoInlining)]
+        internal static SQLite_CommandInfo SetWriter() {
+            return null;
+        }
+
+        [MethodImpl (MethodImplOptions.NoInlining)]
+        internal static void LoginWriter() {
+
+        }
+
+        [MethodImpl (MethodImplOptions.NoInlining)]
+        internal static void InsertWriter() {
+
+        }
+
+        [MethodImpl (MethodImplOptions.NoInlining)]
+        internal static void RateWriter() {
+
+        }
+    }
+}
