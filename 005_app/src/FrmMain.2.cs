@@ -1,0 +1,125 @@
+using System;
+using System.Drawing;
+using System.Threading.Tasks;
+using System.Windows.Forms;
+using alvonor.WCF;
+using DataCollect.CCL;
+using Newtonsoft.Json;
+
+namespace app
+{
+    /// <summary>
+    /// The main window's start, status and shutdown steps.
+    /// </summary>
+    public partial class FrmMain
+    {
+        public static bool g_bLogin = false;
+        public static string g_sDemoAlert = "";
+        bool _bLogin => g_bLogin;
+        string strAppId = "";
+        object m_sessionModel;
+
+        bool InitAppCcl()
+        {
+            try
+            {
+                AppCcl.Init();
+                return true;
+            }
+            catch (Exception ex)
+            {
+                LogHelper.AddRedLog(ex.Message);
+                return false;
+            }
+        }
+
+        /// <summary>
+        /// Builds the pages on their tabs, the purchase commands and the status bar.
+        /// </summary>
+        void LoadWindow()
+        {
+            _InitPage();
+            SubFormRunLog.Instance = new SubFormRunLog();
+            _MessageSpecification.TabPages[2].Controls.Add(SubFormRunLog.Instance);
+            foreach (TabPage page in _MessageSpecification.TabPages)
+                foreach (Control control in page.Controls)
+                    if (control is Form form)
+                    {
+                        form.TopLevel = false;
+                        form.FormBorderStyle = FormBorderStyle.None;
+                        form.Dock = DockStyle.Fill;
+                        form.Show();
+                    }
+            _StatusSpecification = new LotterCCL(this);
+            InitBottomData();
+        }
+
+        /// <summary>
+        /// True when the program is to leave right after loading.
+        /// </summary>
+        bool LoaderEntry()
+        {
+            return g_bForceExtSys;
+        }
+
+        /// <summary>
+        /// Starts the account check: once now, then on every tick of the timer.
+        /// </summary>
+        Task CalculateSpecification()
+        {
+            AddStatusLog("程序启动完成");
+            _RepositorySpecification.Start();
+            EnableSpecification(this, EventArgs.Empty);
+            return Task.CompletedTask;
+        }
+
+        void WinExit()
+        {
+            Application.Exit();
+        }
+
+        /// <summary>
+        /// Leaves the server session: the node's token is dropped and the user is logged out.
+        /// </summary>
+        void ClientEntry()
+        {
+            AppCcl.m_node.Token = "";
+            g_bLogin = false;
+        }
+
+        void DislayBottomStatus()
+        {
+            _WatcherInfo.Caption = g_bLogin ? "已登录" : "未登录";
+        }
+
+        /// <summary>
+        /// Keeps a run record in the stored log and shows it on the run-log page.
+        /// </summary>
+        void AddRichTextRecord(string tag, string text)
+        {
+            SubFormRunLog._RunLogger.Rows.Add(DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), tag, text);
+            CallStatus(text);
+        }
+
+        /// <summary>
+        /// Shows a status line on the run-log page.
+        /// </summary>
+        public static void CallStatus(string text)
+        {
+            CallStatus(text, Color.Black);
+        }
+
+        public static void CallStatus(string text, Color color)
+        {
+            SubFormRunLog.Instance.AddLog(text, color);
+        }
+
+        /// <summary>
+        /// Sends the session's details to the portal as a run log.
+        /// </summary>
+        static void PostDeveloperInfo(object session)
+        {
+            WcfCenter.GenerateAffiliateAsync.UploadClientLogsAsync(SendType.RUN, "", 0, JsonConvert.SerializeObject(session), 0, "").Wait();
+        }
+    }
+}
