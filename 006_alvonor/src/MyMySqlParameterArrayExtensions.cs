@@ -78,8 +78,6 @@ public static class MyMySqlParameterArrayExtensions
     [MethodImpl(MethodImplOptions.NoInlining)]
     static MyMySqlParameterArrayExtensions()
     {
-        alvonor.Workers.Connection.ForgotExpression();
-        alvonor.Workers.Connection.ValidateExpression();
         RegisterParameter();
         AssetParameter();
     }

@@ -20,7 +20,6 @@ public class MySqlParameterFactory
     [MethodImpl(MethodImplOptions.NoInlining)]
     static MySqlParameterFactory()
     {
-        alvonor.Workers.Connection.ForgotExpression();
         ValidateParameter();
         ExcludeParameter();
         UpdateParameter();

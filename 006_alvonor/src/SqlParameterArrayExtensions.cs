@@ -61,9 +61,6 @@ public static class SqlParameterArrayExtensions
     [MethodImpl(MethodImplOptions.NoInlining)]
     static SqlParameterArrayExtensions()
     {
-        alvonor.Workers.Connection.ForgotExpression();
-        alvonor.Workers.Connection.ValidateExpression();
-        alvonor.Workers.Connection.ExcludeExpression();
         ConnectParameter();
     }
 

@@ -21,9 +21,7 @@ public class SqlParameterFactory
     [MethodImpl(MethodImplOptions.NoInlining)]
     static SqlParameterFactory()
     {
-        alvonor.Workers.Connection.ForgotExpression();
         DisableParameter();
-        alvonor.Workers.Connection.ExcludeExpression();
         CalculateParameter();
     }
 

@@ -22,10 +22,6 @@ namespace alvonor
         [MethodImpl(MethodImplOptions.NoInlining)]
         static BaseBLL()
         {
-            alvonor.Workers.Connection.ForgotExpression();
-            alvonor.Workers.Connection.ValidateExpression();
-            alvonor.Workers.Connection.ExcludeExpression();
-            alvonor.Database.ContextDicEntry.TestMethod();
         }
 
         /// <summary>

@@ -15,10 +15,7 @@ namespace alvonor {
 
 		[MethodImpl (MethodImplOptions.NoInlining)]
         static CSLiteTool() {
-            alvonor.Workers.Connection.ForgotExpression ();
-            alvonor.Workers.Connection.ValidateExpression ();
             AwakeWriter ();
-            alvonor.Database.ContextDicEntry.TestMethod ();
             ResetWriter ();
             configuration = null;
             _Mapping = new object ();

@@ -8,8 +8,6 @@ using System.Reflection;
 using System.Data;
 using alvonor.Services;
 using alvonor.Models;
-using alvonor.Workers;
-using alvonor.Database;
 using System.Runtime.CompilerServices;
 
 namespace alvonor
@@ -335,14 +333,11 @@ namespace alvonor
 
         static CreateSql()
         {
-            Connection.ForgotExpression();
             for (;;)
             {
                 EnableWriter();
                 break;
             }
-            Connection.ExcludeExpression();
-            ContextDicEntry.TestMethod();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -448,9 +443,6 @@ namespace alvonor
 
         static SHeaderCookies()
         {
-            Connection.ForgotExpression();
-            Connection.ValidateExpression();
-            Connection.ExcludeExpression();
             SortExporter();
         }
 
@@ -617,7 +609,6 @@ namespace alvonor
         [MethodImpl(MethodImplOptions.NoInlining)]
         static DBUtility()
         {
-            Connection.ForgotExpression();
             for (;;)
             {
                 VerifyExporter();
@@ -720,14 +711,12 @@ namespace alvonor
         }
         static MySqlLikeHelper()
         {
-            Connection.ForgotExpression();
             for (;;)
             {
                 RateExporter();
                 break;
             }
             LoginExporter();
-            ContextDicEntry.TestMethod();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -797,7 +786,6 @@ namespace alvonor
         }
         static WhereClauseEx()
         {
-            Connection.ForgotExpression();
             for (;;)
             {
                 PrintExporter();

@@ -35,7 +35,6 @@ namespace alvonor {
 		[MethodImpl (MethodImplOptions.NoInlining)]
         static SQLite_CommandInfo()
         {
-            alvonor.Workers.Connection.ForgotExpression ();
             LoginWriter ();
             InsertWriter ();
             RateWriter ();

@@ -47,10 +47,8 @@ namespace alvonor {
         /// </summary>
         [MethodImpl (MethodImplOptions.NoInlining)]
         static SQLite_CreateSql() {
-            alvonor.Workers.Connection.ForgotExpression ();
             CalcPrototype ();
             EnablePrototype ();
-            alvonor.Database.ContextDicEntry.TestMethod ();
         }
 
 		[MethodImpl (MethodImplOptions.NoInlining)]
@@ -105,10 +103,6 @@ namespace alvonor {
             [MethodImpl (MethodImplOptions.NoInlining)]
             static PrimaryKeyMatcher()
             {
-                alvonor.Workers.Connection.ForgotExpression ();
-                alvonor.Workers.Connection.ValidateExpression ();
-                alvonor.Workers.Connection.ExcludeExpression ();
-                alvonor.Database.ContextDicEntry.TestMethod ();
             }
   
 			[MethodImpl (MethodImplOptions.NoInlining)]
@@ -131,11 +125,6 @@ namespace alvonor {
 			[MethodImpl (MethodImplOptions.NoInlining)]
             static ColumnNameFormatter()
             {
-                alvonor.Workers.Connection.ForgotExpression ();
-                alvonor.Workers.Connection.ValidateExpression ();
-                alvonor.Workers.Connection.ExcludeExpression ();
-                alvonor.Database.ContextDicEntry.TestMethod ();
-                alvonor.Services.ComparatorDicService.SetGetter ();
                 // Instance is assigned after the calls above, so any of them that reads Instance
                 // sees null.
                 Instance = new ColumnNameFormatter<T>();
@@ -232,10 +221,6 @@ namespace alvonor {
             [MethodImpl (MethodImplOptions.NoInlining)]
             static InsertValueBinder()
             {
-                alvonor.Workers.Connection.ForgotExpression ();
-                alvonor.Workers.Connection.ValidateExpression ();
-                alvonor.Workers.Connection.ExcludeExpression ();
-                alvonor.Database.ContextDicEntry.TestMethod ();
             }
   
             [MethodImpl (MethodImplOptions.NoInlining)]
@@ -257,11 +242,6 @@ namespace alvonor {
             [MethodImpl (MethodImplOptions.NoInlining)]
             static ParameterNameFormatter()
             {
-                alvonor.Workers.Connection.ForgotExpression ();
-                alvonor.Workers.Connection.ValidateExpression ();
-                alvonor.Workers.Connection.ExcludeExpression ();
-                alvonor.Database.ContextDicEntry.TestMethod ();
-                alvonor.Services.ComparatorDicService.SetGetter ();
                 Instance = new ParameterNameFormatter<T>();
             }
 
@@ -291,11 +271,6 @@ namespace alvonor {
 			[MethodImpl (MethodImplOptions.NoInlining)]
             static AssignmentFormatter()
             {
-                alvonor.Workers.Connection.ForgotExpression ();
-                alvonor.Workers.Connection.ValidateExpression ();
-                alvonor.Workers.Connection.ExcludeExpression ();
-                alvonor.Database.ContextDicEntry.TestMethod ();
-                alvonor.Services.ComparatorDicService.SetGetter ();
                 Instance = new AssignmentFormatter<T>();
             }
 
@@ -350,10 +325,6 @@ namespace alvonor {
             [MethodImpl (MethodImplOptions.NoInlining)]
             static ParameterFactory()
             {
-                alvonor.Workers.Connection.ForgotExpression ();
-                alvonor.Workers.Connection.ValidateExpression ();
-                alvonor.Workers.Connection.ExcludeExpression ();
-                alvonor.Database.ContextDicEntry.TestMethod ();
             }
 
 			[MethodImpl (MethodImplOptions.NoInlining)]

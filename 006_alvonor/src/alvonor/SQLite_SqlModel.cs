@@ -83,7 +83,6 @@ namespace alvonor {
 		[MethodImpl (MethodImplOptions.NoInlining)]
         static SQLite_SqlModel()
         {
-            alvonor.Workers.Connection.ForgotExpression ();
             SearchWriter ();
             WriteWriter ();
             ManageWriter ();
