@@ -7,5 +7,8 @@ namespace bstcs.Util
     {
         /// <summary>The current time as "yyyy-MM-dd HH:mm:ss".</summary>
         public static string GetCurrTime() => DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
+
+        /// <summary>The current date as "yyyyMMdd".</summary>
+        public static string GetCurrDateV2() => DateTime.Now.ToString("yyyyMMdd");
     }
 }
