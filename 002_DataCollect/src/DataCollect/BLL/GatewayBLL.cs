@@ -1,4 +1,3 @@
-using DataCollect.BLL.Maps;
 using DataCollect.Models;
 namespace DataCollect.BLL
 {
@@ -19,10 +18,8 @@ namespace DataCollect.BLL
         /// </summary>
         static GatewayBLL()
         {
-            SingletonValMap.InstantiateTask();
 
             StopDic();
-            SingletonValMap.CollectTask();
             TestDic();
         }
         /// <summary>

@@ -1,5 +1,3 @@
-using DataCollect.BLL.Maps;
-using DataCollect.BLL.Classes;
 using System.Diagnostics.Contracts;
 using DataCollect.DAL;
 using DataCollect.Models;
@@ -22,11 +20,8 @@ namespace DataCollect.BLL
 		/// </summary>
 		static LotterBLL()
 		{
-		    SingletonValMap.InstantiateTask();
 
 			RemoveDic();
-			SingletonValMap.CollectTask();
-			ListenerContainerClass.CheckException();
 		}
         /// <summary>
         /// 软件：校验授权码是否正确

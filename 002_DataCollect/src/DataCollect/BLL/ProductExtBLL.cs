@@ -1,7 +1,5 @@
 using DataCollect.Models;
 using DataCollect.DAL;
-using DataCollect.Helper;
-using DataCollect.BLL.Maps;
 
 namespace DataCollect.BLL
 {
@@ -18,9 +16,7 @@ namespace DataCollect.BLL
 		/// </summary>
 		static ProductExtBLL()
 		{
-			SingletonValMap.InstantiateTask();
 
-			SingletonValMap.PrintTask();
 			CreateDic();
 			IncludeDic();
 		}

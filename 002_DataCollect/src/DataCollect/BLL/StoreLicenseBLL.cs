@@ -1,7 +1,5 @@
-using DataCollect.BLL.Maps;
 using alvonor;
 using DataCollect.DAL;
-using DataCollect.Helper;
 using DataCollect.Models;
 
 namespace DataCollect.BLL
@@ -20,7 +18,6 @@ namespace DataCollect.BLL
         /// </summary>
         static StoreLicenseBLL()
         {
-            SingletonValMap.InstantiateTask();
 
             CloneDic();
             DefineDic();

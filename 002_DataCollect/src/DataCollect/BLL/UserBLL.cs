@@ -1,8 +1,5 @@
-using DataCollect.BLL.Maps;
-using DataCollect.BLL.Classes;
 using DataCollect.DAL;
 using DataCollect.Models;
-using DataCollect.Helper;
 
 using garbevik;
 using MySql.Data.MySqlClient;
@@ -41,11 +38,8 @@ namespace DataCollect.BLL
 		/// </summary>
 		static UserBLL()
 		{
-		    SingletonValMap.InstantiateTask();
 
 			RateDic();
-			SingletonValMap.CollectTask();
-			ListenerContainerClass.CheckException();
 		}
         #endregion
 

@@ -1,7 +1,5 @@
-using DataCollect.BLL.Maps;
 using garbevik;
 using Cross.Models;
-using DataCollect.Collections;
 using DataCollect.DAL;
 using DataCollect.Models;
 
@@ -20,7 +18,6 @@ namespace DataCollect.BLL
 		/// </summary>
 		static VerNegoBLL()
 		{
-			SingletonValMap.InstantiateTask();
 
 			PatchList();
 			RevertDic();

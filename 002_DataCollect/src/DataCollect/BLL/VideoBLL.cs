@@ -1,7 +1,5 @@
-using DataCollect.BLL.Maps;
 using DataCollect.DAL;
 using DataCollect.Models;
-using DataCollect.Helper;
 
 using garbevik;
 using MySql.Data.MySqlClient;
@@ -23,7 +21,6 @@ namespace DataCollect.BLL
 		/// </summary>
 		static VideoBLL()
 		{
-			SingletonValMap.InstantiateTask();
 
 			ResolveList();
 			VisitList();
