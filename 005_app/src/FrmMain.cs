@@ -89,7 +89,7 @@ namespace app
 
         public FrmMain()
         {
-
+            InitializeComponent();
         }
 
         /// <summary>

@@ -14,12 +14,19 @@ namespace app
             AddLog(info, System.Drawing.Color.FromName(colorName));
         }
 
+        /// <summary>
+        /// Shows the line on the splash while it is up, and on the run-log page once it exists.
+        /// </summary>
         public static void AddLog(string info, System.Drawing.Color color)
         {
+            WelcomeHelper.SendWelcomeMsg(info, color);
+            if (SubFormRunLog.Instance != null)
+                FrmMain.CallStatus(info, color);
         }
 
         public static void AddRedLog(string item)
         {
+            AddLog(item, System.Drawing.Color.Red);
         }
     }
 }

@@ -42,37 +42,37 @@ namespace app
 
         public string Title
         {
-            get => null;
+            get => this.Text;
             set
             {
-
+                this.Text = value;
             }
         }
 
         public string SoftName
         {
-            get => null;
+            get => this.label1.Text;
             set
             {
-
+                this.label1.Text = value;
             }
         }
 
         public string ServiceQQ
         {
-            get => null;
+            get => this.labelControl1.Text;
             set
             {
-                
+                this.labelControl1.Text = value;
             }
         }
 
         public string SoftPrice
         {
-            get => null;
+            get => this.label3.Text;
             set
             {
-                
+                this.label3.Text = value;
             }
         }
 
@@ -80,7 +80,7 @@ namespace app
         {
             set
             {
-
+                this.pictureBox1.Image = value;
             }
         }
 
@@ -88,21 +88,22 @@ namespace app
         {
             set
             {
-
+                this.pictureBox2.Image = value;
             }
         }
 
         public string QQ
         {
-            get => null;
+            get => this.labelControl2.Text;
             set
             {
-
+                this.labelControl2.Text = value;
             }
         }
 
         public PayDialog()
 		{
+            this.InitializeComponent();
             this.InitWindow();
 		}
 

@@ -151,6 +151,51 @@ namespace app
 
 
         /// <summary>
+        /// The run's tag: "T" holds the id of the goods whose reviews are kept.
+        /// </summary>
+        public JObject TestInfo { get; set; } = new JObject();
+
+        /// <summary>
+        /// The id read from the page link.
+        /// </summary>
+        public string ProjectId { get; set; } = "";
+
+        /// <summary>
+        /// While true, the start button stays off.
+        /// </summary>
+        public bool IsDebug { get; set; }
+
+        /// <summary>
+        /// The windows the page opened during the run.
+        /// </summary>
+        public List<object> OpenWindowDatas { get; } = new List<object>();
+
+        /// <summary>
+        /// How many reviews one run collects, and how many go on one tab page.
+        /// </summary>
+        public int CommentNum { get; set; } = 100;
+        public int TabPageNum { get; set; } = 10;
+
+        public ECollectModeType CollectModeInfo { get; set; } = ECollectModeType.All;
+
+        /// <summary>
+        /// The page a paged run starts from.
+        /// </summary>
+        public int From { get; set; } = 1;
+
+        public bool SetJsScriptIsSkip { get; set; }
+
+        /// <summary>
+        /// Readies a new run started by the given control: a fresh tag and no open windows.
+        /// </summary>
+        public void InstantiateInfo(object starter)
+        {
+            TestInfo = new JObject();
+            OpenWindowDatas.Clear();
+            CrossPageData.IsRuning = true;
+        }
+
+        /// <summary>
         /// Holds state shared across pages of one run: the running flag, the browser engine, the
         /// input parameters and the callbacks that send results, progress and log lines to the
         /// screen.

@@ -47,13 +47,10 @@ namespace app
         private static SubFormLicense _instance = null;
 
         /// <summary>
-        /// Runs once before first use of the type, restoring parameters and then running
-        /// StartInitializer.
+        /// Runs once before first use of the type, running StartInitializer.
         /// </summary>
         static SubFormLicense()
         {
-            // Must run before StartInitializer, which relies on the restored parameters.
-            ParamsModel.RevertInfo();
             StartInitializer();
         }
 

@@ -27,6 +27,7 @@ namespace app
 
         public SubFormLicense()
         {
+            InitializeComponent();
             // Double-clicking the status area pulls the newest log row into the main form.
             layoutItemStatus.Control.DoubleClick += new EventHandler(this.ShowLatestLog);
             btnLogin.Click += new EventHandler(this.BtnLogin_Click);

@@ -119,6 +119,13 @@ namespace app
         [MethodImpl(MethodImplOptions.NoInlining)]
         public SubFormPddComment()
         {
+            InitializeComponent();
+            this._Attr = new EngineControl(this.importer);
+            this._Tag = new KeywordCapRequestHandler();
+            this.m_Parameter = new PddCommentSpider();
+            this.m_Mapper = new PddComment_Default_GridConf();
+            this.m_Mapping = new List<PddCommentModel>();
+            this.ComputeSpecification();
         }
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -203,6 +210,7 @@ namespace app
 				// reported with their status code.
 				if (str.Contains("/pincredit"))
 				{
+					base.BeginInvoke(new Action(() => this.RestartTemplate(str, strMiniType, request, response, strCurURL)));
 					if (success)
 					{
 						return;
@@ -243,7 +251,7 @@ namespace app
 			}
 			if (flag)
 			{
-				base.BeginInvoke(new Action(this.AwakeTemplate));
+				base.BeginInvoke(new Action(() => this.ReadTemplate(true)));
 			}
 			
 			// The counter goes up for every response, failed or not, so it tracks requests seen,
@@ -339,6 +347,38 @@ namespace app
 			// if none exists.
 			this.StartTemplate();
 			this.FillSpecification();
+		}
+
+		/// <summary>
+		/// Takes the goods id from the link as the run's tag, sets the total to collect, binds the grid
+		/// to the run's rows and loads the link in the browser.
+		/// </summary>
+		private void FillSpecification()
+		{
+			string link = this.descriptorSpecification.GetString(string.Empty);
+			this.m_Parameter.ProjectId = link.Substring(link.IndexOf("id=") + 3).Split('&', ',')[0];
+			this.m_Parameter.TestInfo["T"] = this.m_Parameter.ProjectId;
+			this.m_Mapper.TotalNumberer = this.m_Parameter.CommentNum;
+			this.identifier["TotalCount"] = this.m_Mapper.TotalNumberer;
+			this.PopTemplate(this.m_Mapping);
+			this.ReadTemplate(true);
+			this._Attr._Start(link);
+		}
+
+		/// <summary>
+		/// Called from the main window's ribbon: starts (or starts again) the run of the link on the page.
+		/// </summary>
+		public void TransferTickets()
+		{
+			this.EnableTemplate(this, EventArgs.Empty);
+		}
+
+		/// <summary>
+		/// Makes the output folder; gives the number of rows collected so far.
+		/// </summary>
+		private Task<int> SetupSpecification()
+		{
+			return Task.Run(() => System.IO.Directory.CreateDirectory(ConstVars.DefaultHiveDir) != null ? this.m_Mapping.Count : 0);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -440,6 +480,7 @@ namespace app
 			int num = this.m_Mapper.GridDatasNumberer;
 			this.m_Mapper.GridDatasNumberer = num + 1;
 			this.m_Mapper.CompletedNumberer++;
+			this.m_Mapping.Add(config);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -458,6 +499,9 @@ namespace app
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void CalculateTemplate(string last, Color reg = default)
 		{
+			this.m_Mapper.ExceptionNumberer++;
+			FrmMain.GetRef()?.AddStatusLog(last, reg);
+			this.ReadTemplate(true);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

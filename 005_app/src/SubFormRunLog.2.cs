@@ -17,6 +17,7 @@ namespace app
     {
         public SubFormRunLog()
         {
+            InitializeComponent();
             // Loads the log in the constructor itself, since the Load event does not fire until
             // the form is shown.
             this.SubFormRunLog_Load(null, null);
@@ -27,12 +28,12 @@ namespace app
             int _max = 1, _j = 1;
             richLog.IsSelectionProtected = true;
             richLog.ActiveViewType = DevExpress.XtraRichEdit.RichEditViewType.Draft;
-            foreach (var item in SubFormDefault._RunLogger.Rows.Cast<DataRow>())
+            foreach (var item in SubFormRunLog._RunLogger.Rows.Cast<DataRow>())
             {
                 // Caps the display at 5000 rows; when the cap is hit it drops the last row of the
                 // shared table once and stops.
                 if (_max > 5000) {
-                    SubFormDefault._RunLogger.Rows.RemoveAt(SubFormDefault._RunLogger.Rows.Count - 1);
+                    SubFormRunLog._RunLogger.Rows.RemoveAt(SubFormRunLog._RunLogger.Rows.Count - 1);
                     break;
                 }
                 _max++;
@@ -53,7 +54,7 @@ namespace app
         /// </summary>
         public void InitData()
         {
-            richLog.LoadDocument(SubFormDefault._XMLPath);
+            richLog.LoadDocument(SubFormRunLog._XMLPath);
         }
 
         /// <summary>
@@ -124,7 +125,7 @@ namespace app
                     {
                         // Replaces the shown text with the file contents before saving, so the
                         // export holds the file, not the on-screen log.
-                        richLog.Text = File.ReadAllText(SubFormDefault._XMLPath, System.Text.Encoding.UTF8);
+                        richLog.Text = File.ReadAllText(SubFormRunLog._XMLPath, System.Text.Encoding.UTF8);
                         // .rtf saves as RTF and .txt as plain text; any other extension, the .xml
                         // choice included, saves as OpenXml. The match is case-sensitive.
                         richLog.SaveDocument(_d.FileName, System.IO.Path.GetExtension(_d.FileName).Equals(".rtf") ? DevExpress.XtraRichEdit.DocumentFormat.Rtf : System.IO.Path.GetExtension(_d.FileName).Equals(".txt") ? DevExpress.XtraRichEdit.DocumentFormat.PlainText : DevExpress.XtraRichEdit.DocumentFormat.OpenXml);
@@ -160,8 +161,8 @@ namespace app
         private void SaveLogToFile()
         {
             // Overwrites the whole file with the current plain text in UTF-8.
-            File.WriteAllText(SubFormDefault._XMLPath, richLog.Text, System.Text.Encoding.UTF8);
-            PubFunc.ShowHintWin("保存文件地址：" + SubFormDefault._XMLPath);
+            File.WriteAllText(SubFormRunLog._XMLPath, richLog.Text, System.Text.Encoding.UTF8);
+            PubFunc.ShowHintWin("保存文件地址：" + SubFormRunLog._XMLPath);
         }
     }
 }

@@ -37,12 +37,18 @@ namespace app
         internal static SubFormRunLog Instance;
 
         /// <summary>
-        /// Type initializer that restores parameters and then runs FillInitializer, once per
+        /// The stored run log: one row per record (RunTime, GrpName, LogStack), and the file the log is
+        /// saved to.
+        /// </summary>
+        internal static System.Data.DataTable _RunLogger = new System.Data.DataTable { Columns = { "RunTime", "GrpName", "LogStack" } };
+        internal static string _XMLPath = System.IO.Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "runlog.txt");
+
+        /// <summary>
+        /// Type initializer that runs FillInitializer, once per
         /// process.
         /// </summary>
         static SubFormRunLog()
         {
-            ParamsModel.RevertInfo();
             FillInitializer();
         }
 

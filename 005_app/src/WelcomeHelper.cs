@@ -26,10 +26,13 @@ namespace app
         /// </summary>
         public static void SendWelcomeMsg(string message, System.Drawing.Color color = default)
         {
+            if (Control.FromHandle(handler) is SM.Login.SplashScreen1 splash && !splash.IsDisposed)
+                splash.BeginInvoke(new Action(() => splash.SetInfo(message, color)));
         }
 
         public static void SendVersionMsg()
         {
+            SendWelcomeMsg($"{Main.ProductName} 版本：{Application.ProductVersion}");
         }
     }
 }

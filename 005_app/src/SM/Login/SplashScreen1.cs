@@ -42,18 +42,22 @@ namespace app.SM.Login {
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public override void ProcessCommand ( Enum ident,  object caller ) {
+            SetInfo(caller + "", labelLoading.ForeColor);
         }
         /// <summary>
         /// Shows a status text in the given colour on the splash form.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void SetInfo ( string init,  Color map ) {
+            labelLoading.Text = init;
+            labelLoading.ForeColor = map.IsEmpty ? Color.Black : map;
         }
         /// <summary>
         /// Overridden so the splash form can handle window messages itself.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         protected override void WndProc ( ref Message last ) {
+            base.WndProc(ref last);
         }
         /// <summary>
         /// isinfo is true on an explicit Dispose and false from the finalizer. Only in the first
@@ -61,6 +65,9 @@ namespace app.SM.Login {
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         protected override void Dispose ( bool isinfo ) {
+            if (isinfo && components != null)
+                components.Dispose();
+            base.Dispose(isinfo);
         }
         /// <summary>
         /// Designer-style setup that creates and places the loading bar, labels and welcome
@@ -68,6 +75,18 @@ namespace app.SM.Login {
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void SetupSpecification() {
+            components = new System.ComponentModel.Container();
+            pictureWelcome = new PictureEdit { Dock = DockStyle.Top, Height = 150, Image = app.Properties.Resources.欢迎 };
+            labelTitle = new LabelControl { Text = Main.ProductName, Dock = DockStyle.Top, Height = 40, Font = new Font(Font.FontFamily, 16F), TextAlign = ContentAlignment.MiddleCenter };
+            labelLoading = new LabelControl { Text = "正在启动...", Dock = DockStyle.Top, Height = 30, TextAlign = ContentAlignment.MiddleCenter };
+            marqueeProgressBarControl1 = new MarqueeProgressBarControl { Dock = DockStyle.Top, Height = 16 };
+            labelMaker = new LabelControl { Dock = DockStyle.Bottom, Height = 24, TextAlign = ContentAlignment.MiddleCenter };
+            Controls.AddRange(new Control[] { labelMaker, marqueeProgressBarControl1, labelLoading, labelTitle, pictureWelcome });
+            ClientSize = new Size(450, 280);
+            FormBorderStyle = FormBorderStyle.None;
+            StartPosition = FormStartPosition.CenterScreen;
+            // The welcome messages go to this window while it is up.
+            HandleCreated += (s, e) => WelcomeHelper.Handler = Handle;
         }
         #endregion
     }
