@@ -1,0 +1,92 @@
+// Stand-in for DevExpress SplashScreenManager: ShowForm creates the splash form of the given type and runs it on its own UI thread; SendCommand hands commands to it; CloseForm closes it.
+using System;
+using System.Threading;
+using System.Windows.Forms;
+
+namespace DevExpress.XtraSplashScreen
+{
+    public class SplashScreenManager
+    {
+        private static readonly object Sync = new object();
+        private static SplashScreenManager current;
+
+        private readonly ManualResetEventSlim shown = new ManualResetEventSlim(false);
+        private Form form;
+        private Exception startError;
+
+        private SplashScreenManager() { }
+
+        /// <summary>The manager of the splash form now shown; null when none is.</summary>
+        public static SplashScreenManager Default
+        {
+            get { lock (Sync) return current; }
+        }
+
+        /// <summary>Creates a form of <paramref name="type"/> (public parameterless constructor) and shows it on a new
+        /// UI thread; returns once it is on screen.</summary>
+        public static void ShowForm(Type type)
+        {
+            if (type == null) throw new ArgumentNullException(nameof(type));
+            if (!typeof(Form).IsAssignableFrom(type)) throw new ArgumentException(type + " is not a Form", nameof(type));
+            var manager = new SplashScreenManager();
+            lock (Sync)
+            {
+                if (current != null) throw new InvalidOperationException("A splash form is already shown.");
+                current = manager;
+            }
+            var thread = new Thread(() => manager.Run(type)) { IsBackground = true, Name = "Splash: " + type.Name };
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.Start();
+            manager.shown.Wait();
+            if (manager.startError != null)
+            {
+                lock (Sync) if (current == manager) current = null;
+                throw new InvalidOperationException("The splash form could not be shown.", manager.startError);
+            }
+        }
+
+        /// <summary>Closes the splash form; with none shown, throws when <paramref name="throwExceptionIfAlreadyClosed"/>.</summary>
+        public static void CloseForm(bool throwExceptionIfAlreadyClosed = true)
+        {
+            SplashScreenManager manager;
+            lock (Sync)
+            {
+                manager = current;
+                current = null;
+            }
+            if (manager == null)
+            {
+                if (throwExceptionIfAlreadyClosed) throw new InvalidOperationException("No splash form is shown.");
+                return;
+            }
+            Form splash = manager.form;
+            if (splash != null && !splash.IsDisposed && splash.IsHandleCreated)
+                splash.BeginInvoke(new MethodInvoker(splash.Close));
+        }
+
+        /// <summary>Calls the splash form's ProcessCommand(cmd, arg) on the splash form's thread and waits for it.</summary>
+        public void SendCommand(Enum cmd, object arg)
+        {
+            if (form is SplashScreen splash && !splash.IsDisposed && splash.IsHandleCreated)
+                splash.Invoke(new MethodInvoker(() => splash.ProcessCommand(cmd, arg)));
+        }
+
+        private void Run(Type type)
+        {
+            try
+            {
+                form = (Form)Activator.CreateInstance(type);
+                form.Shown += (s, e) => shown.Set();
+                form.FormClosed += (s, e) => { lock (Sync) if (current == this) current = null; };
+            }
+            catch (Exception ex)
+            {
+                startError = ex;
+                shown.Set();
+                return;
+            }
+            try { Application.Run(form); }
+            finally { shown.Set(); }
+        }
+    }
+}
