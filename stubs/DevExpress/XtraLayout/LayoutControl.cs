@@ -11,7 +11,7 @@ namespace DevExpress.XtraLayout
 {
     public class LayoutControl : Panel
     {
-        private const int Margin_ = 6;
+        private const int EdgeMargin = 6;
         private const int Gap = 4;
         private const int EmptySpaceHeight = 10;
 
@@ -111,18 +111,18 @@ namespace DevExpress.XtraLayout
                 if (row.Item is LayoutControlItem ci && HasCaption(ci))
                     captionWidth = System.Math.Max(captionWidth, TextRenderer.MeasureText(ci.Text, Font).Width + 6);
 
-            int total = Margin_ * 2;
+            int total = EdgeMargin * 2;
             int stretchCount = 0;
             foreach (var row in rows) { total += row.Height + Gap; if (row.Stretch) stretchCount++; }
             int spare = ClientSize.Height - total;
             int extra = stretchCount > 0 && spare > 0 ? spare / stretchCount : 0;
             AutoScrollMinSize = new Size(0, spare < 0 ? total : 0);
 
-            int y = Margin_ + AutoScrollPosition.Y;
-            int right = ClientSize.Width - Margin_;
+            int y = EdgeMargin + AutoScrollPosition.Y;
+            int right = ClientSize.Width - EdgeMargin;
             foreach (var row in rows)
             {
-                int x = Margin_ + row.Indent;
+                int x = EdgeMargin + row.Indent;
                 int height = row.Height + (row.Stretch ? extra : 0);
                 switch (row.Item)
                 {

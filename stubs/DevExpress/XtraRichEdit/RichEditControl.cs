@@ -111,7 +111,7 @@ namespace DevExpress.XtraRichEdit
             switch (format)
             {
                 case DocumentFormat.Rtf:
-                    SaveFile(fileName, RichTextBoxStreamType.RichText);
+                    File.WriteAllText(fileName, BuildRtf(), Encoding.ASCII);
                     break;
                 case DocumentFormat.PlainText:
                     File.WriteAllText(fileName, Text, Encoding.UTF8);
@@ -134,6 +134,52 @@ namespace DevExpress.XtraRichEdit
             SelectionColor = color;
             SelectionBackColor = back.IsEmpty ? BackColor : back;
             Select(TextLength, 0);
+        }
+
+        /// <summary>RTF of the text, one paragraph per line, each line in its colour and boldness when the whole line
+        /// shares them. Written here rather than by RichTextBox.SaveFile, because Mono's RTF writer turns characters
+        /// outside its code page (all Chinese text) into '?'; here they are written as \u escapes.</summary>
+        private string BuildRtf()
+        {
+            int selectionStart = SelectionStart, selectionLength = SelectionLength;
+            var colors = new List<Color>();
+            var body = new StringBuilder();
+            string[] lines = Text.Split('\n');
+            int offset = 0;
+            for (int i = 0; i < lines.Length; i++)
+            {
+                string line = lines[i].TrimEnd('\r');
+                Color color = Color.Empty;
+                bool bold = false;
+                if (line.Length > 0)
+                {
+                    Select(offset, line.Length);
+                    color = SelectionColor;
+                    bold = SelectionFont != null && SelectionFont.Bold;
+                }
+                int colorIndex = 0;
+                if (!color.IsEmpty && color.ToArgb() != ForeColor.ToArgb())
+                {
+                    int found = colors.FindIndex(c => c.ToArgb() == color.ToArgb());
+                    if (found < 0) { colors.Add(color); found = colors.Count - 1; }
+                    colorIndex = found + 1;
+                }
+                body.Append("\\cf").Append(colorIndex).Append(bold ? "\\b " : "\\b0 ");
+                foreach (char ch in line)
+                {
+                    if (ch == '\\' || ch == '{' || ch == '}') body.Append('\\').Append(ch);
+                    else if (ch == '\t') body.Append("\\tab ");
+                    else if (ch < 128) body.Append(ch);
+                    else body.Append("\\u").Append((int)(short)ch).Append('?');
+                }
+                if (i < lines.Length - 1) body.Append("\\par\r\n");
+                offset += lines[i].Length + 1;
+            }
+            Select(selectionStart, selectionLength);
+            var rtf = new StringBuilder("{\\rtf1\\ansi\\deff0{\\fonttbl{\\f0 ").Append(Font.Name).Append(";}}{\\colortbl ;");
+            foreach (var c in colors) rtf.Append("\\red").Append(c.R).Append("\\green").Append(c.G).Append("\\blue").Append(c.B).Append(';');
+            rtf.Append("}\r\n\\f0\\fs").Append((int)Math.Round(Font.SizeInPoints * 2)).Append(' ');
+            return rtf.Append(body).Append("}").ToString();
         }
 
         private static Color ParseColor(string value)

@@ -37,7 +37,7 @@ namespace DevExpress.XtraSplashScreen
             var thread = new Thread(() => manager.Run(type)) { IsBackground = true, Name = "Splash: " + type.Name };
             thread.SetApartmentState(ApartmentState.STA);
             thread.Start();
-            manager.shown.Wait();
+            manager.shown.Wait(TimeSpan.FromSeconds(30));
             if (manager.startError != null)
             {
                 lock (Sync) if (current == manager) current = null;
