@@ -42,14 +42,7 @@ namespace app
             SubFormRunLog.Instance = new SubFormRunLog();
             _MessageSpecification.TabPages[2].Controls.Add(SubFormRunLog.Instance);
             foreach (TabPage page in _MessageSpecification.TabPages)
-                foreach (Control control in page.Controls)
-                    if (control is Form form)
-                    {
-                        form.TopLevel = false;
-                        form.FormBorderStyle = FormBorderStyle.None;
-                        form.Dock = DockStyle.Fill;
-                        form.Show();
-                    }
+                page.Controls[0].Show();
             _StatusSpecification = new LotterCCL(this);
             InitBottomData();
         }

@@ -12,7 +12,7 @@ namespace garbevik.Helpers.Http { }
 namespace garbevik.BScript { }
 namespace Cross.Data { }
 namespace dalmetia.Panels { }
-namespace DataCollect.Conf { }
+namespace alvonor.DBHelpers { }
 namespace DataCollect.Constant { }
 namespace DataCollect.Enums { }
 namespace DevExpress.XtraEditors.Memo { }

@@ -41,6 +41,12 @@ namespace app
             this.Name = "SubFormLicense";
             this.Text = FrmMain.XPageNameSpace.Name_注册登录;
             this.ResumeLayout(false);
+            // A page shown inside the main window's tab. Its handle is made here because the connection
+            // check started by the constructor writes to the form through Invoke.
+            this.TopLevel = false;
+            this.FormBorderStyle = FormBorderStyle.None;
+            this.Dock = DockStyle.Fill;
+            this.CreateHandle();
         }
     }
 }

@@ -15,8 +15,9 @@ namespace app
         {
             this.factory = new System.ComponentModel.Container();
             this.importer = new ChromiumWebBrowser { Dock = DockStyle.Fill };
-            // Top bar: the link, the start and restart buttons and the page's options.
-            this.m_Product = new LayoutControl { Dock = DockStyle.Top, Height = 96 };
+            // Top bar: the link, the start and restart buttons and the page's options; items whose
+            // controls have no job on this page stay hidden.
+            this.m_Product = new LayoutControl { Dock = DockStyle.Top, Height = 250 };
             this._Thread = this.m_Product.Root;
             this.descriptorSpecification = new TextEdit { Width = 420 };
             this._Observer = new SimpleButton { Text = "开始采集" };
@@ -41,30 +42,30 @@ namespace app
             this.@class = new LayoutControlItem { Control = this._Observer, TextVisible = false };
             this._Wrapper = new LayoutControlItem { Control = this._Authentication, TextVisible = false };
             this.tests = new LayoutControlItem { Control = this.stub, TextVisible = false };
-            this.m_Getter = new LayoutControlItem { Control = this._ProducerSpecification, TextVisible = false };
+            this.m_Getter = new LayoutControlItem { Control = this._ProducerSpecification, TextVisible = false, Visibility = LayoutVisibility.Never };
             this._Rules = new LayoutControlItem { Control = this.modelSpecification, TextVisible = false };
-            this.m_PropertySpecification = new LayoutControlItem { Control = this.m_Params, TextVisible = false };
-            this.callbackSpecification = new LayoutControlItem { Control = this.m_Registry, TextVisible = false };
-            this.taskSpecification = new LayoutControlItem { Control = this._AdapterSpecification, TextVisible = false };
-            this.valSpecification = new LayoutControlItem { Control = this._WatcherSpecification, TextVisible = false };
-            this._IndexerSpecification = new LayoutControlItem { Control = this.m_ContextSpecification, TextVisible = false };
+            this.m_PropertySpecification = new LayoutControlItem { Control = this.m_Params, TextVisible = false, Visibility = LayoutVisibility.Never };
+            this.callbackSpecification = new LayoutControlItem { Control = this.m_Registry, TextVisible = false, Visibility = LayoutVisibility.Never };
+            this.taskSpecification = new LayoutControlItem { Control = this._AdapterSpecification, TextVisible = false, Visibility = LayoutVisibility.Never };
+            this.valSpecification = new LayoutControlItem { Control = this._WatcherSpecification, TextVisible = false, Visibility = LayoutVisibility.Never };
+            this._IndexerSpecification = new LayoutControlItem { Control = this.m_ContextSpecification, TextVisible = false, Visibility = LayoutVisibility.Never };
             this.accountSpecification = new LayoutControlItem { Control = this.invocationSpecification, TextVisible = false, Visibility = LayoutVisibility.Never };
             this.m_ParserSpecification = new LayoutControlItem { Control = this._RefSpecification, Text = "查询" };
             this.m_ConfigurationSpecification = new LayoutControlItem { Control = this.interceptorSpecification, TextVisible = false };
             this.m_ObjectSpecification = new LayoutControlItem { Control = this.m_ExceptionSpecification, Text = "排序" };
-            this.m_EventSpecification = new LayoutControlItem { Control = this._PublisherSpecification, Text = "备注" };
-            this.m_TestSpecification = new LayoutControlItem { Control = this.proxySpecification, TextVisible = false };
-            this._ComparatorSpecification = new LayoutControlItem { Control = this._IteratorSpecification, TextVisible = false };
-            this._ConnectionSpecification = new LayoutControlItem { Control = this.proccesorSpecification, TextVisible = false };
-            this.proc = new EmptySpaceItem();
-            this.m_TemplateSpecification = new EmptySpaceItem();
-            this._ReaderSpecification = new EmptySpaceItem();
-            this.processSpecification = new EmptySpaceItem();
-            this._OrderSpecification = new EmptySpaceItem();
-            this._RequestSpecification = new EmptySpaceItem();
+            this.m_EventSpecification = new LayoutControlItem { Control = this._PublisherSpecification, Text = "备注", Visibility = LayoutVisibility.Never };
+            this.m_TestSpecification = new LayoutControlItem { Control = this.proxySpecification, TextVisible = false, Visibility = LayoutVisibility.Never };
+            this._ComparatorSpecification = new LayoutControlItem { Control = this._IteratorSpecification, TextVisible = false, Visibility = LayoutVisibility.Never };
+            this._ConnectionSpecification = new LayoutControlItem { Control = this.proccesorSpecification, TextVisible = false, Visibility = LayoutVisibility.Never };
+            this.proc = new EmptySpaceItem { Visibility = LayoutVisibility.Never };
+            this.m_TemplateSpecification = new EmptySpaceItem { Visibility = LayoutVisibility.Never };
+            this._ReaderSpecification = new EmptySpaceItem { Visibility = LayoutVisibility.Never };
+            this.processSpecification = new EmptySpaceItem { Visibility = LayoutVisibility.Never };
+            this._OrderSpecification = new EmptySpaceItem { Visibility = LayoutVisibility.Never };
+            this._RequestSpecification = new EmptySpaceItem { Visibility = LayoutVisibility.Never };
             this.merchantSpecification = new SimpleSeparator();
             // Below: the browser beside the collected reviews.
-            this._Filter = new SplitContainerControl { Dock = DockStyle.Fill, SplitterDistance = 420 };
+            this._Filter = new SplitContainerControl { Size = new Size(1000, 500), SplitterDistance = 480, FixedPanel = FixedPanel.Panel2, Dock = DockStyle.Fill };
             this._Resolver = new GroupControl { Dock = DockStyle.Fill, Text = "商品评论" };
             this.container = new DevExpress.XtraGrid.GridControl { Dock = DockStyle.Fill };
             this.method = new DevExpress.XtraGrid.Views.Grid.GridView();
@@ -130,6 +131,10 @@ namespace app
             this.Text = FrmMain.XPageNameSpace.Name_业务爬虫页;
             this.Load += new System.EventHandler(this.CustomizeTemplate);
             this.ResumeLayout(false);
+            // A page shown inside the main window's tab.
+            this.TopLevel = false;
+            this.FormBorderStyle = FormBorderStyle.None;
+            this.Dock = DockStyle.Fill;
         }
     }
 }

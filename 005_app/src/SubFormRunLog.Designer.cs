@@ -43,6 +43,10 @@ namespace app
             this.Name = "SubFormRunLog";
             this.Text = FrmMain.XPageNameSpace.Name_运行日志;
             this.ResumeLayout(false);
+            // A page shown inside the main window's tab.
+            this.TopLevel = false;
+            this.FormBorderStyle = FormBorderStyle.None;
+            this.Dock = DockStyle.Fill;
         }
     }
 }

@@ -1,0 +1,9 @@
+namespace DataCollect.Conf
+{
+    /// <summary>
+    /// A spider's static settings.
+    /// </summary>
+    public class SpiderConf
+    {
+    }
+}
