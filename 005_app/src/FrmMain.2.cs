@@ -19,11 +19,15 @@ namespace app
         string strAppId = "";
         object m_sessionModel;
 
+        /// <summary>
+        /// Reads the client settings, which are also the product settings the pages read.
+        /// </summary>
         bool InitAppCcl()
         {
             try
             {
                 AppCcl.Init();
+                settings.PRODUCT_CONF = DataCollect.Data.DataConf.GetClientData.ToObject<System.Collections.Generic.Dictionary<string, object>>();
                 return true;
             }
             catch (Exception ex)

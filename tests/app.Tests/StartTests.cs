@@ -1,0 +1,29 @@
+using DevExpress.XtraTab;
+using Xunit;
+
+namespace app.Tests
+{
+    public class StartTests
+    {
+        [Fact]
+        public void MainWindow_StartsWithItsThreePagesInTheirTabs()
+        {
+            Ui.Run(() =>
+            {
+                using (var main = new FrmMain())
+                {
+                    Assert.Same(main, FrmMain.GetRef());
+                    main.Show();
+                    Assert.True(Ui.Until(() => SubFormRunLog.Instance != null && SubFormRunLog.Instance.Parent != null));
+                    var tabs = Ui.Field<XtraTabControl>(main, "_MessageSpecification");
+                    Assert.Equal(new[] { "注册登录", "拼多多评论", "运行日志" }, new[] { tabs.TabPages[0].Text, tabs.TabPages[1].Text, tabs.TabPages[2].Text });
+                    Assert.IsType<SubFormLicense>(tabs.TabPages[0].Controls[0]);
+                    Assert.IsType<SubFormPddComment>(tabs.TabPages[1].Controls[0]);
+                    Assert.IsType<SubFormRunLog>(tabs.TabPages[2].Controls[0]);
+                    Assert.Equal($"{Main.ProductName}[1.0.0]", main.Text);
+                    main.Close();
+                }
+            });
+        }
+    }
+}
