@@ -56,7 +56,7 @@ namespace app
             this.m_EventSpecification = new LayoutControlItem { Control = this._PublisherSpecification, Text = "备注", Visibility = LayoutVisibility.Never };
             this.m_TestSpecification = new LayoutControlItem { Control = this.proxySpecification, TextVisible = false, Visibility = LayoutVisibility.Never };
             this._ComparatorSpecification = new LayoutControlItem { Control = this._IteratorSpecification, TextVisible = false, Visibility = LayoutVisibility.Never };
-            this._ConnectionSpecification = new LayoutControlItem { Control = this.proccesorSpecification, TextVisible = false, Visibility = LayoutVisibility.Never };
+            this._ConnectionSpecification = new LayoutControlItem { Control = this.proccesorSpecification, TextVisible = false };
             this.proc = new EmptySpaceItem { Visibility = LayoutVisibility.Never };
             this.m_TemplateSpecification = new EmptySpaceItem { Visibility = LayoutVisibility.Never };
             this._ReaderSpecification = new EmptySpaceItem { Visibility = LayoutVisibility.Never };

@@ -440,6 +440,10 @@ namespace app
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void InvokeTemplate(object instance, LinkLabelLinkClickedEventArgs vis)
 		{
+			// Each click takes the next of the page's sorts and shows it.
+			int next = (this.facade.IndexOf(ListGlobal.SPEC_GRID_GLOBAL.SortTypeInfo) + 1) % this.facade.Count;
+			ListGlobal.SPEC_GRID_GLOBAL.SortTypeInfo = this.facade[next];
+			this.PushSpecification(this.facade);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

@@ -1,0 +1,110 @@
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using DataCollect.Models;
+using DevExpress.XtraEditors;
+using Xunit;
+
+namespace app.Tests
+{
+    public class ReviewPageTests
+    {
+        const string Review = "{\"TestsInfo\":\"123\",\"sUserName\":\"买家A\",\"CclInfo\":\"质量很好\",\"nScore\":5,\"IsInvalid\":false}";
+
+        /// <summary>
+        /// Shows the review page in a window, as the main window's tab does, and runs the test on it.
+        /// </summary>
+        static void OnPage(System.Action<SubFormPddComment> test)
+        {
+            Ui.Run(() =>
+            {
+                using (var host = new Form())
+                {
+                    var page = new SubFormPddComment();
+                    host.Controls.Add(page);
+                    host.Show();
+                    page.Show();
+                    test(page);
+                }
+            });
+        }
+
+        static void Start(SubFormPddComment page, string link)
+        {
+            Ui.Field<TextEdit>(page, "descriptorSpecification").EditValue = link;
+            Ui.Field<SimpleButton>(page, "_Observer").PerformClick();
+        }
+
+        static PddComment_Default_GridConf Counts(SubFormPddComment page) => Ui.Field<PddComment_Default_GridConf>(page, "m_Mapper");
+
+        [Fact]
+        public void Start_ShowsTheCapturedReviewInTheGridWithItsCounts()
+        {
+            using (var server = new LocalServer(200, Review))
+                OnPage(page =>
+                {
+                    Start(page, server.Root + "goods/pincredit#id=123");
+                    Assert.True(Ui.Until(() => Counts(page).CompletedNumberer == 1));
+                    var grid = Ui.Field<DevExpress.XtraGrid.GridControl>(page, "container");
+                    var rows = (List<PddCommentModel>)grid.DataSource;
+                    Assert.Equal("质量很好", rows.Single().CclInfo);
+                    Assert.Equal("商品评论:已完成【1】条,共计需采集【100】条,异常【0】条", Ui.Field<GroupControl>(page, "_Resolver").Text);
+
+                    // Restart empties the run and collects again.
+                    Ui.Field<SimpleButton>(page, "_Authentication").PerformClick();
+                    Assert.Empty(Ui.Field<List<PddCommentModel>>(page, "m_Mapping"));
+                    Assert.True(Ui.Until(() => Counts(page).CompletedNumberer == 1 && Ui.Field<List<PddCommentModel>>(page, "m_Mapping").Count == 1));
+                });
+        }
+
+        [Fact]
+        public void Start_KeepsOnlyReviewsOfTheLinkedGoods()
+        {
+            using (var server = new LocalServer(200, Review))
+                OnPage(page =>
+                {
+                    Start(page, server.Root + "pincredit#id=999");
+                    Assert.True(Ui.Until(() => Ui.Field<int>(page, "_Field") >= 2));
+                    Assert.Equal(0, Counts(page).CompletedNumberer);
+                });
+        }
+
+        [Fact]
+        public void FailedResponse_IsCountedAsAnError()
+        {
+            using (var server = new LocalServer(500, "{}"))
+                OnPage(page =>
+                {
+                    Start(page, server.Root + "pincredit#id=123");
+                    Assert.True(Ui.Until(() => Counts(page).ExceptionNumberer == 1));
+                    Assert.Equal(0, Counts(page).CompletedNumberer);
+                });
+        }
+
+        [Fact]
+        public void LinkWithoutId_IsRefusedWithItsMessage()
+        {
+            OnPage(page =>
+            {
+                string shown = null;
+                var closer = new Timer { Interval = 200 };
+                closer.Tick += (s, e) =>
+                {
+                    var box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal);
+                    if (box == null)
+                        return;
+                    // The message box paints its text itself: read what it holds.
+                    shown = string.Join(" ", box.GetType().GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                        .Where(f => f.FieldType == typeof(string)).Select(f => f.GetValue(box)));
+                    box.Close();
+                };
+                closer.Start();
+                Start(page, "http://127.0.0.1:1/goods");
+                closer.Stop();
+                Assert.Contains("无法获取项目id", shown ?? "");
+                Assert.True(Ui.Field<SimpleButton>(page, "_Observer").Enabled);
+                Assert.Equal(0, Ui.Field<int>(page, "_Field"));
+            });
+        }
+    }
+}
