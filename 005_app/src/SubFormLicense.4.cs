@@ -45,7 +45,8 @@ namespace app
         /// <param name="e"></param>
         private async void BtnLogin_Click(object sender, EventArgs e)
         {
-            await TryLoginAsync();
+            if (!await TryLoginAsync())
+                lblStatus.Text = $"授权码：{settings.EndVip} 校验失败...，回车重试...";
         }
     }
 }

@@ -87,20 +87,9 @@ namespace app.Tests
             OnPage(page =>
             {
                 string shown = null;
-                var closer = new Timer { Interval = 200 };
-                closer.Tick += (s, e) =>
-                {
-                    var box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal);
-                    if (box == null)
-                        return;
-                    // The message box paints its text itself: read what it holds.
-                    shown = string.Join(" ", box.GetType().GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
-                        .Where(f => f.FieldType == typeof(string)).Select(f => f.GetValue(box)));
-                    box.Close();
-                };
-                closer.Start();
+                var answer = Ui.Answer(box => { shown = Ui.MessageText(box); box.Close(); });
                 Start(page, "http://127.0.0.1:1/goods");
-                closer.Stop();
+                answer.Stop();
                 Assert.Contains("无法获取项目id", shown ?? "");
                 Assert.True(Ui.Field<SimpleButton>(page, "_Observer").Enabled);
                 Assert.Equal(0, Ui.Field<int>(page, "_Field"));

@@ -10,11 +10,9 @@ namespace app.Tests
         {
             Ui.Run(() =>
             {
-                using (var main = new FrmMain())
+                using (var main = Ui.StartMain())
                 {
                     Assert.Same(main, FrmMain.GetRef());
-                    main.Show();
-                    Assert.True(Ui.Until(() => SubFormRunLog.Instance != null && SubFormRunLog.Instance.Parent != null));
                     var tabs = Ui.Field<XtraTabControl>(main, "_MessageSpecification");
                     Assert.Equal(new[] { "注册登录", "拼多多评论", "运行日志" }, new[] { tabs.TabPages[0].Text, tabs.TabPages[1].Text, tabs.TabPages[2].Text });
                     Assert.IsType<SubFormLicense>(tabs.TabPages[0].Controls[0]);

@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Concurrent;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -9,21 +11,35 @@ using Xunit;
 namespace app.Tests
 {
     /// <summary>
-    /// Runs window code on its own STA thread and pumps its messages.
+    /// Runs window code on one STA thread kept for the whole test run (the windows' synchronization
+    /// context belongs to the first thread that makes a control), and pumps its messages.
     /// </summary>
     static class Ui
     {
+        private static readonly BlockingCollection<Action> s_Work = new BlockingCollection<Action>();
+
+        static Ui()
+        {
+            var thread = new Thread(() =>
+            {
+                foreach (var work in s_Work.GetConsumingEnumerable())
+                    work();
+            }) { IsBackground = true };
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.Start();
+        }
+
         public static void Run(Action body)
         {
             Exception failure = null;
-            var thread = new Thread(() =>
+            var done = new ManualResetEventSlim();
+            s_Work.Add(() =>
             {
                 try { body(); }
                 catch (Exception ex) { failure = ex; }
+                done.Set();
             });
-            thread.SetApartmentState(ApartmentState.STA);
-            thread.Start();
-            Assert.True(thread.Join(TimeSpan.FromSeconds(90)), "UI work did not end");
+            Assert.True(done.Wait(TimeSpan.FromSeconds(90)), "UI work did not end");
             if (failure != null)
                 throw new Exception("UI work failed", failure);
         }
@@ -42,6 +58,46 @@ namespace app.Tests
                 Thread.Sleep(10);
             }
             return true;
+        }
+
+        /// <summary>
+        /// While the returned timer runs, every modal window that opens is handed to answer, which closes it.
+        /// </summary>
+        public static System.Windows.Forms.Timer Answer(Action<Form> answer)
+        {
+            var timer = new System.Windows.Forms.Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form form in Application.OpenForms)
+                    if (form.Modal && form.Visible)
+                    {
+                        answer(form);
+                        return;
+                    }
+            };
+            timer.Start();
+            return timer;
+        }
+
+        /// <summary>
+        /// The text a message box paints itself.
+        /// </summary>
+        public static string MessageText(Form box)
+        {
+            return string.Join(" ", box.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic)
+                .Where(f => f.FieldType == typeof(string)).Select(f => f.GetValue(box)));
+        }
+
+        /// <summary>
+        /// Starts the main window as Program.Main does and waits until its pages are in their tabs.
+        /// </summary>
+        public static FrmMain StartMain()
+        {
+            var main = new FrmMain();
+            main.Show();
+            var tabs = Field<DevExpress.XtraTab.XtraTabControl>(main, "_MessageSpecification");
+            Assert.True(Until(() => tabs.TabPages[2].Controls.Count > 0));
+            return main;
         }
 
         public static T Field<T>(object owner, string name)

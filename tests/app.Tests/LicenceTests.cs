@@ -1,0 +1,107 @@
+using System.Windows.Forms;
+using DataCollect.CCL;
+using DataCollect.Data;
+using DevExpress.XtraEditors;
+using DevExpress.XtraTab;
+using Xunit;
+
+namespace app.Tests
+{
+    public class LicenceTests
+    {
+        [Fact]
+        public void LoadFailed_RetryRunsTheStartAgainAndCancelCloses()
+        {
+            string conf = DataConf.ConfPath;
+            DataConf.ConfPath = "missing/client.json";
+            try
+            {
+                Ui.Run(() =>
+                {
+                    int asked = 0;
+                    var answer = Ui.Answer(dialog =>
+                    {
+                        Assert.IsType<DlgLoadFailed>(dialog);
+                        dialog.DialogResult = ++asked == 1 ? DialogResult.Retry : DialogResult.Cancel;
+                    });
+                    var main = new FrmMain();
+                    main.Show();
+                    Assert.True(Ui.Until(() => main.IsDisposed));
+                    answer.Stop();
+                    Assert.Equal(2, asked);
+                });
+            }
+            finally
+            {
+                DataConf.ConfPath = conf;
+            }
+        }
+
+        [Fact]
+        public void AccountCheck_RefusedByTheLicenceServer_LogsOutAndShowsTheLicencePage()
+        {
+            using (var server = LicenseServer.Program.Start(7982))
+                Ui.Run(() =>
+                {
+                    using (var main = Ui.StartMain())
+                    {
+                        var tabs = Ui.Field<XtraTabControl>(main, "_MessageSpecification");
+                        FrmMain.g_bLogin = true;
+                        tabs.SelectedIndex = 1;
+                        // The next tick of the account check's timer.
+                        Ui.Call(main, "EnableSpecification", main, System.EventArgs.Empty);
+                        Assert.True(Ui.Until(() => !FrmMain.g_bLogin && tabs.SelectedIndex == 0), FrmMain.g_bLogin + " " + tabs.SelectedIndex + " " + DataCollect.CCL.MainCurl.GetRunSpecification());
+                        Assert.Equal(Main.ProductName + "(通用版)", Ui.Field<BottomWidget>(main, "m_ProductSpecification").AppName);
+                        main.Close();
+                    }
+                });
+        }
+
+        [Fact]
+        public void ExpiredLicence_ShowsTimedOutInTheStatusBar()
+        {
+            Ui.Run(() =>
+            {
+                using (var main = Ui.StartMain())
+                {
+                    AppCcl.m_node.ExpireTime = System.DateTime.Now.AddDays(-1);
+                    try
+                    {
+                        main.InitBottomData();
+                        Assert.Equal("已超时", Ui.Field<BottomWidget>(main, "m_ProductSpecification").AppName);
+                    }
+                    finally
+                    {
+                        AppCcl.m_node.ExpireTime = null;
+                    }
+                }
+            });
+        }
+
+        [Fact]
+        public void LicencePage_LoginIsRefused()
+        {
+            // Offline, so the page's connection check leaves the status to the login.
+            string conf = DataConf.ConfPath, offline = System.IO.Path.GetTempFileName();
+            System.IO.File.WriteAllText(offline, System.IO.File.ReadAllText(conf).Replace("\"isOffLine\": \"0\"", "\"isOffLine\": \"1\""));
+            DataConf.ConfPath = offline;
+            try
+            {
+                Ui.Run(() =>
+                {
+                    using (var main = Ui.StartMain())
+                    {
+                        var page = (SubFormLicense)Ui.Field<XtraTabControl>(main, "_MessageSpecification").TabPages[0].Controls[0];
+                        Ui.Field<dalmetia.BstBtn>(page, "btnLogin").PerformClick();
+                        var status = Ui.Field<LabelControl>(page, "lblStatus");
+                        Assert.True(Ui.Until(() => status.Text.Contains("校验失败")), status.Text);
+                    }
+                });
+            }
+            finally
+            {
+                DataConf.ConfPath = conf;
+            }
+        }
+    }
+}
