@@ -24,6 +24,8 @@ namespace app
         /// </summary>
         bool InitAppCcl()
         {
+            WelcomeHelper.SendVersionMsg();
+            LogHelper.AddLog("正在读取配置...");
             try
             {
                 AppCcl.Init();
@@ -42,6 +44,7 @@ namespace app
         /// </summary>
         void LoadWindow()
         {
+            LogHelper.AddLog("正在加载界面...");
             _InitPage();
             SubFormRunLog.Instance = new SubFormRunLog();
             _MessageSpecification.TabPages[2].Controls.Add(SubFormRunLog.Instance);

@@ -118,13 +118,14 @@ namespace app
                     richLog.Text = "";
                     break;
                 case "srtMenu"://保存日志
+                    SaveLogToFile();
                     SaveFileDialog _d = new SaveFileDialog();
                     _d.FileName = $@"全部日志.txt";
                     _d.Filter = "文本文件(*.txt)|*.txt|富文本文件(*.rtf)|*.rtf|XML文件(*.xml)|*.xml";
                     if (_d.ShowDialog() == DialogResult.OK)
                     {
-                        // Replaces the shown text with the file contents before saving, so the
-                        // export holds the file, not the on-screen log.
+                        // Reads the stored log back (just written from the shown text) before
+                        // saving it where the user chose.
                         richLog.Text = File.ReadAllText(SubFormRunLog._XMLPath, System.Text.Encoding.UTF8);
                         // .rtf saves as RTF and .txt as plain text; any other extension, the .xml
                         // choice included, saves as OpenXml. The match is case-sensitive.
