@@ -20,7 +20,6 @@ namespace app
         /// </summary>
         static ClientDataConf()
         {
-            ParamsModel.RevertInfo();
             InterruptInitializer();
         }
 

@@ -16,3 +16,7 @@ namespace alvonor.DBHelpers { }
 namespace DataCollect.Constant { }
 namespace DataCollect.Enums { }
 namespace DevExpress.XtraEditors.Memo { }
+namespace app.Common { }
+namespace app.Services { }
+namespace app.Db { }
+namespace app.Models { }

@@ -32,7 +32,6 @@ namespace app
 	    /// </summary>
 	    static PcapCatchQueue ()
 	    {
-		ParamsModel.RevertInfo();
 		ExcludeInterpreter();
 		ResolveInterpreter();
 		CalcInterpreter();

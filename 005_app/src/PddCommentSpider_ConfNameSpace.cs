@@ -43,7 +43,6 @@ namespace app
 	    /// </summary>
 	    static PddCommentSpider_ConfNameSpace ()
 	    {
-		ParamsModel.RevertInfo();
 		MapInterpreter();
 		CancelInterpreter();
 		CustomizeInterpreter();

@@ -57,7 +57,6 @@ namespace app
 	    /// </summary>
 	    static RecordExistor ()
 	    {
-		ParamsModel.RevertInfo();
 		SelectInterpreter();
 		SearchInterpreter();
 		CompareInterpreter();

@@ -52,7 +52,6 @@ namespace app
 
 	    static RedirectIOThd_评论采集 ()
 	    {
-		ParamsModel.RevertInfo();
 		AwakeInterpreter();
 		PostInterpreter();
 		StopInterpreter();

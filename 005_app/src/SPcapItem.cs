@@ -34,7 +34,6 @@ namespace app
 
 	    static SPcapItem ()
 	    {
-		ParamsModel.RevertInfo();
 		PushInterpreter();
 	    }
 
