@@ -96,13 +96,19 @@ namespace app
 
             try
             {
-
+                checkEdit1.Checked = (bool)setting[PddCommentSpider_ConfNameSpace.bEnableCharCount];
+                spinEdit1.EditValue = (int)setting[PddCommentSpider_ConfNameSpace.sMinCharCount];
+                spinEdit2.EditValue = (int)setting[PddCommentSpider_ConfNameSpace.sMaxCharCount];
+                checkEdit2.Checked = (bool)setting[PddCommentSpider_ConfNameSpace.bEnableExceptWords];
+                memoEdit1.EditValue = (string)setting[PddCommentSpider_ConfNameSpace.sExceptWords];
+                textEdit1.EditValue = SaveDirRoot;
             }
             catch (Exception xe)
             {
                 // Errors are logged instead of thrown, so a damaged config does not stop the panel
                 // from loading.
-                BasicHelper.AddErr("加载项目配置参数时失败-" + xe.Message);
+                needSave = true;
+                LogHelper.AddRedLog("加载项目配置参数时失败-" + xe.Message);
             }
 
             return needSave;
@@ -117,6 +123,11 @@ namespace app
             {
 
             });
+            jconf[PddCommentSpider_ConfNameSpace.bEnableCharCount] = checkEdit1.Checked;
+            jconf[PddCommentSpider_ConfNameSpace.sMinCharCount] = spinEdit1.Value.ToString("0");
+            jconf[PddCommentSpider_ConfNameSpace.sMaxCharCount] = spinEdit2.Value.ToString("0");
+            jconf[PddCommentSpider_ConfNameSpace.bEnableExceptWords] = checkEdit2.Checked;
+            jconf[PddCommentSpider_ConfNameSpace.sExceptWords] = memoEdit1.Text;
 
             return jconf;
         }
@@ -126,13 +137,13 @@ namespace app
         /// </summary>
         public void SaveConf()
         {
-   
+            ConfigHelper.setConfig("CommentFilaterSetting", this.GetSettingJson());
         }
 
 
         private void PrepareSchema(object sender, EventArgs e)
         {
-     
+            SaveConf();
         }
 
 
@@ -142,7 +153,27 @@ namespace app
         /// </summary>
         public static bool IsFilterDrop(string task, JObject pred, ref string serv)
         {
-
+            string text = (task ?? "").Trim();
+            if ((bool?)pred[PddCommentSpider_ConfNameSpace.bEnableCharCount] == true)
+            {
+                int min = (int?)pred[PddCommentSpider_ConfNameSpace.sMinCharCount] ?? 0, max = (int?)pred[PddCommentSpider_ConfNameSpace.sMaxCharCount] ?? 0;
+                if (text.Length < min || (max > 0 && text.Length > max))
+                {
+                    serv = $"字数 {text.Length} 不在 {min}-{(max > 0 ? max.ToString() : "不限")} 之内";
+                    return true;
+                }
+            }
+            if ((bool?)pred[PddCommentSpider_ConfNameSpace.bEnableExceptWords] == true)
+            {
+                foreach (string word in ((string)pred[PddCommentSpider_ConfNameSpace.sExceptWords] ?? "").Split(new[] { ',', '，', '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries))
+                {
+                    if (word.Trim().Length > 0 && text.Contains(word.Trim()))
+                    {
+                        serv = "含排除词：" + word.Trim();
+                        return true;
+                    }
+                }
+            }
             return false;
         }
 
