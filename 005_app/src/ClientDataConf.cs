@@ -16,7 +16,7 @@ namespace app
         public static ProductModel ProductObj { get; set; }
 
         /// <summary>
-        /// Type initializer: restores parameters, then runs InterruptInitializer, once per process.
+        /// Type initializer: runs InterruptInitializer, once per process.
         /// </summary>
         static ClientDataConf()
         {

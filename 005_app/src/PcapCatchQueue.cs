@@ -28,7 +28,7 @@ namespace app
 	    }
 
 	    /// <summary>
-	    /// The backing list is created only after RevertInfo and the other initialisers have run.
+	    /// The backing list is created only after the other initialisers have run.
 	    /// </summary>
 	    static PcapCatchQueue ()
 	    {

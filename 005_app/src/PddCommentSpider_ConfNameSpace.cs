@@ -38,8 +38,7 @@ namespace app
 	    }
 
 	    /// <summary>
-	    /// The static constructor runs once, before first use of the class, and calls
-	    /// ParamsModel.RevertInfo before anything else.
+	    /// The static constructor runs once, before first use of the class.
 	    /// </summary>
 	    static PddCommentSpider_ConfNameSpace ()
 	    {
