@@ -16,7 +16,7 @@ namespace dalmetia
         private void Btn_Click(object sender, EventArgs e)
         {
             this.Checked = !this.Checked;
-            BtnClick?.Invoke(sender, e);
+            BtnClick?.Invoke(this, e);
         }
 
         private void Btn_MouseEffect(object sender, MouseEventArgs e)

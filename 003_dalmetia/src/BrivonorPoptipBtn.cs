@@ -85,9 +85,30 @@ namespace dalmetia
 
     public static class ControlExtension_PopTipEx
     {
+        /// <summary>
+        /// The pop tip made for each control, kept so that a later call only changes its text.
+        /// </summary>
+        private static readonly System.Runtime.CompilerServices.ConditionalWeakTable<Control, BrivonorPoptipBtn> s_PopTips = new System.Runtime.CompilerServices.ConditionalWeakTable<Control, BrivonorPoptipBtn>();
 
+        /// <summary>
+        /// The first call makes the control's pop tip, shown beside it while the mouse is over it
+        /// and the tip has text; every call sets the text and where the beak points.
+        /// </summary>
         public static bool SetPopTipText(this Control value, string attr, BeakPanelBeakLocation control)
         {
+            BrivonorPoptipBtn tip;
+            if (!s_PopTips.TryGetValue(value, out tip))
+            {
+                tip = new BrivonorPoptipBtn();
+                tip.OwnerControl = value;
+                tip.FlyoutPanelObj.OwnerControl = value;
+                value.MouseEnter += (s, e) => { if (tip.Text.Trim().Length > 0) tip.FlyoutPanelObj.ShowBeakForm(); };
+                value.MouseLeave += (s, e) => tip.FlyoutPanelObj.HideBeakForm();
+                value.Disposed += (s, e) => tip.Dispose();
+                s_PopTips.Add(value, tip);
+            }
+            tip.FlyoutPanelObj.OptionsBeakPanel.BeakLocation = control;
+            tip.Text = attr;
             return true;
         }
         /// <summary>
@@ -97,7 +118,8 @@ namespace dalmetia
         /// </summary>
         public static bool SetPopTipText(this Control config, string counter, bool outputstate = true)
         {
-            return true;
+            // outputstate false leaves the tip without text, so nothing pops up.
+            return config.SetPopTipText(outputstate ? counter : string.Empty, BeakPanelBeakLocation.Default);
         }
     }
 

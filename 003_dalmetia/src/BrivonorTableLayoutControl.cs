@@ -1,4 +1,3 @@
-using DevExpress.XtraEditors.ViewInfo;
 using System;
 using System.ComponentModel;
 using System.Drawing.Drawing2D;
@@ -27,20 +26,78 @@ namespace dalmetia
             get => isDebug;
             set => isDebug = value;
         } 
-        private void CallPrototype(System.Object sender, System.EventArgs e) { }
+        /// <summary>
+        /// On load, IsDebug shows the table's cell borders.
+        /// </summary>
+        private void CallPrototype(System.Object sender, System.EventArgs e)
+        {
+            m_Connection.CellBorderStyle = isDebug ? TableLayoutPanelCellBorderStyle.Single : TableLayoutPanelCellBorderStyle.None;
+        }
         #endregion
 
         #region 构造函数
-        public BrivonorTableLayoutControl() { }
+        public BrivonorTableLayoutControl() { EnablePrototype(); }
         #endregion
 
         #region 方法
 
-        public void AddContent(string caption, Control control) { }
-        public void AddHLine() { }
-        public void AddSpanControl(Control control) { }
-        public void AddCategory(String caption, int x = 0) { }
-        public void ClearControls() { }
+        /// <summary>
+        /// Adds a row: the caption on the left, the control stretched over the right column.
+        /// </summary>
+        public void AddContent(string caption, Control control)
+        {
+            int row = AddRow();
+            m_Connection.Controls.Add(new Label { Text = caption, AutoSize = true, Anchor = AnchorStyles.Right }, 0, row);
+            control.Anchor = AnchorStyles.Left | AnchorStyles.Right;
+            m_Connection.Controls.Add(control, 1, row);
+        }
+
+        /// <summary>
+        /// Adds a row holding a separator line across both columns.
+        /// </summary>
+        public void AddHLine()
+        {
+            HLine line = new HLine { Height = 9, Offset = 4, Dock = DockStyle.Fill };
+            m_Connection.Controls.Add(line, 0, AddRow());
+            m_Connection.SetColumnSpan(line, 2);
+        }
+
+        /// <summary>
+        /// Adds a row holding the control across both columns.
+        /// </summary>
+        public void AddSpanControl(Control control)
+        {
+            control.Anchor = AnchorStyles.Left | AnchorStyles.Right;
+            m_Connection.Controls.Add(control, 0, AddRow());
+            m_Connection.SetColumnSpan(control, 2);
+        }
+
+        /// <summary>
+        /// Adds a row with a bold heading, starting in column x.
+        /// </summary>
+        public void AddCategory(String caption, int x = 0)
+        {
+            Label lbl = new Label { Text = caption, AutoSize = true, Padding = new Padding(0, 6, 0, 2) };
+            lbl.Font = new System.Drawing.Font(lbl.Font, System.Drawing.FontStyle.Bold);
+            m_Connection.Controls.Add(lbl, x, AddRow());
+            m_Connection.SetColumnSpan(lbl, 2 - x);
+        }
+
+        /// <summary>
+        /// Removes every row; the controls themselves are left to their owners.
+        /// </summary>
+        public void ClearControls()
+        {
+            m_Connection.Controls.Clear();
+            m_Connection.RowStyles.Clear();
+            m_Connection.RowCount = 0;
+        }
+
+        private int AddRow()
+        {
+            m_Connection.RowStyles.Add(new RowStyle(SizeType.AutoSize));
+            return m_Connection.RowCount++;
+        }
         #endregion
 
         #region 加载重绘
@@ -51,17 +108,44 @@ namespace dalmetia
         }
         #endregion
         #region Component Designer generated code
-        protected override void Dispose(bool disposing) { }
-        private void EnablePrototype() { }
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && m_Process != null)
+                m_Process.Dispose();
+            base.Dispose(disposing);
+        }
+        private void EnablePrototype()
+        {
+            this.m_Process = new System.ComponentModel.Container();
+            this.m_Connection = new ScrollTableLayoutPanel();
+            this.SuspendLayout();
+            // 
+            // m_Connection
+            // 
+            this.m_Connection.ColumnCount = 2;
+            this.m_Connection.ColumnStyles.Add(new ColumnStyle(SizeType.AutoSize));
+            this.m_Connection.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100F));
+            this.m_Connection.Dock = DockStyle.Fill;
+            this.m_Connection.Name = "m_Connection";
+            this.m_Connection.RowCount = 0;
+            this.m_Connection.TabIndex = 0;
+            // 
+            // BrivonorTableLayoutControl
+            // 
+            this.Controls.Add(this.m_Connection);
+            this.Name = "BrivonorTableLayoutControl";
+            this.Size = new System.Drawing.Size(400, 300);
+            this.Load += new System.EventHandler(this.CallPrototype);
+            this.ResumeLayout(false);
+        }
         private System.ComponentModel.IContainer m_Process;
         /// <summary>
         /// Runs once, before first use of the type. The switch walks states 2, 1, 0, 3, so the
-        /// calls go RateObject, VisitObject, RegisterInfo, StopInfo, then return. An exception here
+        /// calls go RegisterInfo, StopInfo, then return. An exception here
         /// leaves the type unusable.
         /// </summary>
         static BrivonorTableLayoutControl()
         {
-            Pools.TaskMerchant.RateObject();
             int proposal = 2;
             while (true)
             {
@@ -80,7 +164,6 @@ namespace dalmetia
                         continue;
                     
                     case 2:
-                        Pools.TaskMerchant.VisitObject();
                         proposal = 1;
                         continue;
                     

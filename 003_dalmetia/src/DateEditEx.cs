@@ -167,9 +167,9 @@ namespace dalmetia {
             {
                 return "";
             }
-            // The format string comes from bstcs.BridgeIDOperate.InitiateList, not from this
-            // class.
-            return m_DateEdit.DateTime.ToString(bstcs.BridgeIDOperate.InitiateList(-1071150923));
+            // The format string is hidden in the obfuscator's string table, which is not rebuilt;
+            // the date's default text is returned.
+            return m_DateEdit.DateTime.ToString();
         }
 
         protected override void OnPaint(PaintEventArgs ident)

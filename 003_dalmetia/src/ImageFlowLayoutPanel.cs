@@ -61,7 +61,7 @@ namespace dalmetia {
             // picClose
             // 
             this.picClose.BackColor = Color.FromArgb(((int)(((byte)(245)))), ((int)(((byte)(247)))), ((int)(((byte)(249)))));
-            this.picClose.Image = global::BST.UserDLL.Properties.Resources.Image_b;
+            this.picClose.Image = global::dalmetia.Properties.Resources.Image_b;
             this.picClose.Location = new System.Drawing.Point(236, 156);
             this.picClose.Name = "picClose";
             this.picClose.Size = new System.Drawing.Size(40, 32);

@@ -492,14 +492,12 @@ namespace dalmetia
         #region static - 初始化某些参数(静态构造函数)
 
         /// <summary>
-        /// Runs once, before the first instance or static member is used. The four calls run in the
+        /// Runs once, before the first instance or static member is used. The calls run in the
         /// order shown.
         /// </summary>
         static LineEditEx()
         {
-            dalmetia.Pools.TaskMerchant.RateObject();
             PrepareCache();
-            dalmetia.Pools.TaskMerchant.CancelObject();
             BuildCache();
         }
 

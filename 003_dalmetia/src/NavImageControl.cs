@@ -152,7 +152,6 @@ namespace dalmetia
         /// </summary>
         static NavImageControl()
         {
-            dalmetia.Pools.TaskMerchant.RateObject();
             ClearCache();
             PrepareCache();
             BuildCache();

@@ -166,6 +166,25 @@ namespace dalmetia
         [Category("自定义")]
         public event ExportAllEventHandler ExportAll;
 
+        /// <summary>
+        /// Choosing "导出当前页" or "导出全部页" in the export combo raises that export. The combo then
+        /// goes back to its caption so the same entry can be chosen again.
+        /// </summary>
+        void OnExport(object sender, EventArgs e)
+        {
+            int index = this.cboExport.SelectedIndex;
+            if (index <= 0)
+                return;
+            this.cboExport.SelectedIndex = 0;
+            if (index == 1)
+            {
+                if (this.ExportCurrent != null)
+                    this.ExportCurrent(this, e);
+            }
+            else if (this.ExportAll != null)
+                this.ExportAll(this, e);
+        }
+
         #endregion
         #endregion
 
@@ -319,10 +338,8 @@ namespace dalmetia
         /// </summary>
         static Pager()
         {
-            dalmetia.Pools.TaskMerchant.RateObject();
             PrepareCache();
             BuildCache();
-            dalmetia.Bridges.InterceptorObjectBridge.ViewSystem();
         }
 
         #endregion

@@ -23,7 +23,7 @@ namespace dalmetia
         private DevExpress.XtraEditors.XtraScrollableControl scrollControl;
         private JObject jsonData;
         private Action<string> actLogHandler;
-        private List<BstOptionBtn> optionButtons;
+        private List<BrivonorOptionBtn> optionButtons;
         private int selectedIndex;
         private IContainer components;
         private TableLayoutPanel tableLayoutPanel;
@@ -76,7 +76,7 @@ namespace dalmetia
             // Null while optionButtons is null. Otherwise it returns the captions of the selected
             // buttons in the order they were added, or an empty list when none is selected.
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get { return this.optionButtons?.Where(btn => btn.IsSelected).Select(btn => btn.text).ToList(); }
+            get { return this.optionButtons?.Where(btn => btn.Checked).Select(btn => btn.BtnText).ToList(); }
         }
 
         #endregion 公开属性 
@@ -89,6 +89,8 @@ namespace dalmetia
         [MethodImpl(MethodImplOptions.NoInlining)]
         public SelectDialogControl()
         {
+            this.InitializeComponent();
+            this.optionButtons = new List<BrivonorOptionBtn>();
         }
 
         #endregion 构造函数 
@@ -170,9 +172,9 @@ namespace dalmetia
             for (int i = 0; i < jsonopts.Count; ++i)
             {
                 string html = this.jsonData["options"][i]["title"]?.ToString();
-                var btnOption = new BstOptionBtn(html);
-                btnOption.CustomDraw += this.BtnOption_CustomDraw;
-                btnOption.Click += this.BtnOption_Click;
+                var btnOption = new BrivonorOptionBtn { BtnText = html };
+                btnOption.Paint += this.BtnOption_CustomDraw;
+                btnOption.BtnClick += this.BtnOption_Click;
                 btnOption.MouseDown += this.BtnOption_MouseDown;
                 btnOption.MouseUp += this.BtnOption_MouseUp;
                 btnOption.MouseDoubleClick += this.BtnOption_MouseDoubleClick;
@@ -204,6 +206,14 @@ namespace dalmetia
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void BtnOption_CustomDraw(object i, System.EventArgs pred)
         {
+            // A selected option is framed, so the choice shows.
+            BrivonorOptionBtn btn = i as BrivonorOptionBtn;
+            PaintEventArgs e = pred as PaintEventArgs;
+            if (btn == null || e == null || !btn.Checked) return;
+            using (Pen pen = new Pen(Color.Orange, 4))
+            {
+                e.Graphics.DrawRectangle(pen, 2, 2, btn.Width - 4, btn.Height - 4);
+            }
         }
 
         /// <summary>
@@ -215,7 +225,7 @@ namespace dalmetia
             this.optionButtons?.Clear();
             // This empties the same JObject the caller assigned through JsonData, because the
             // setter keeps that reference.
-            this.jsonData?.Clear();
+            this.jsonData?.RemoveAll();
             this.optionButtons = null;
             this.scrollControl = null;
             this.actLogHandler = null;
@@ -266,10 +276,10 @@ namespace dalmetia
             // state is not changed here.
             void ActionStatement(object i, object arg)
             {
-                BstOptionBtn btn = i as BstOptionBtn;
+                BrivonorOptionBtn btn = i as BrivonorOptionBtn;
                 if (btn != null && object.Equals(obj, btn) == false)
                 {
-                    btn.IsSelected = false;
+                    btn.Checked = false;
                 }
             }
             // The second argument is not read, so null only fills the signature.
@@ -277,5 +287,47 @@ namespace dalmetia
         }
 
         #endregion 私有方法 
+
+        #region 设计器
+
+        private void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
+            this.scrollControl = new DevExpress.XtraEditors.XtraScrollableControl();
+            this.tableLayoutPanel = new System.Windows.Forms.TableLayoutPanel();
+            this.scrollControl.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // scrollControl
+            // 
+            this.scrollControl.Controls.Add(this.tableLayoutPanel);
+            this.scrollControl.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.scrollControl.Location = new System.Drawing.Point(0, 0);
+            this.scrollControl.Name = "scrollControl";
+            this.scrollControl.Size = new System.Drawing.Size(580, 300);
+            this.scrollControl.TabIndex = 0;
+            // 
+            // tableLayoutPanel
+            // 
+            this.tableLayoutPanel.AutoSize = true;
+            this.tableLayoutPanel.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
+            this.tableLayoutPanel.ColumnCount = 2;
+            this.tableLayoutPanel.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.AutoSize));
+            this.tableLayoutPanel.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.AutoSize));
+            this.tableLayoutPanel.Location = new System.Drawing.Point(0, 0);
+            this.tableLayoutPanel.Name = "tableLayoutPanel";
+            this.tableLayoutPanel.TabIndex = 0;
+            // 
+            // SelectDialogControl
+            // 
+            this.Controls.Add(this.scrollControl);
+            this.Name = "SelectDialogControl";
+            this.Size = new System.Drawing.Size(580, 300);
+            this.scrollControl.ResumeLayout(false);
+            this.scrollControl.PerformLayout();
+            this.ResumeLayout(false);
+        }
+
+        #endregion 设计器
     }
 }

@@ -1,7 +1,7 @@
-// Stand-in for DevExpress RepositoryItemColorPickEdit: a colour picker; a BarEditItem shows it as a text box.
+// Stand-in for DevExpress RepositoryItemColorPickEdit: a colour picker; a BarEditItem shows it as a text box; a ColorPickEdit keeps its settings here.
 namespace DevExpress.XtraEditors.Repository
 {
-    public class RepositoryItemColorPickEdit : RepositoryItem
+    public class RepositoryItemColorPickEdit : RepositoryItemButtonEdit
     {
     }
 }
