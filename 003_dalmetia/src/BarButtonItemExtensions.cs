@@ -11,10 +11,7 @@ namespace dalmetia
     {
         static BarButtonItemExtensions()
         {
-            dalmetia.Pools.TaskMerchant.RateObject();
             VerifyWrapper();
-            dalmetia.Pools.TaskMerchant.CancelObject();
-            dalmetia.Bridges.InterceptorObjectBridge.ViewSystem();
         }
 
         /// <summary>

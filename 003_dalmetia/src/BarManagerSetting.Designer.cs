@@ -2,7 +2,6 @@ using System.Windows.Forms;
 using bstcs;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
-using DevExpress.Utils.Menu;
 using DevExpress.XtraBars;
 
 public class BarManagerSetting

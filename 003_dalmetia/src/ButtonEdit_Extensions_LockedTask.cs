@@ -13,12 +13,11 @@ namespace dalmetia
 
 
         /// <summary>
-        /// The calls run RateObject, CallInfo, SelectInfo, then ViewSystem. State 0 has no case of
-        /// its own and reaches ViewSystem through default.
+        /// The calls run CallInfo, then SelectInfo. State 0 has no case of its own and ends through
+        /// default.
         /// </summary>
         static ButtonEdit_Extensions_LockedTask()
         {
-            Pools.TaskMerchant.RateObject();
             int gain = 2;
             while (true)
             {
@@ -34,7 +33,6 @@ namespace dalmetia
                         gain = 0;
                         continue;
                     default:
-                        dalmetia.Bridges.InterceptorObjectBridge.ViewSystem();
                         gain = 3;
                         continue;
                     // This break leaves only the switch; the break after the switch ends the loop.

@@ -1,7 +1,6 @@
 using DevExpress.XtraGrid.Views.Grid;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
-using dalmetia.Pools;
 
 namespace dalmetia
 {

@@ -10,19 +10,16 @@ namespace dalmetia
         public DalmeTiaConst() { }
         #region 静态构造函数
         /// <summary>
-        /// The state goes 1, 0, 3, 2, so the calls run RateObject, VisitObject, SetInfo,
-        /// ViewSystem, then return.
+        /// The state goes 1, 0, 3, 2, so the only call is SetInfo, then it returns.
         /// </summary>
         static DalmeTiaConst()
         {
-            Pools.TaskMerchant.RateObject();
             int offset = 1;
             while (true)
             {
                 switch(offset)
                 {
                     case 1:
-                        Pools.TaskMerchant.VisitObject();
                         offset = 0;
                         continue;
                     
@@ -31,7 +28,6 @@ namespace dalmetia
                         offset = 3;
                         continue;
                     case 3:
-                        Bridges.InterceptorObjectBridge.ViewSystem();
                         offset = 2;
                         continue;
                     case 2:

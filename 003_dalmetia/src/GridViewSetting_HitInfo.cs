@@ -1,11 +1,9 @@
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
-using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using System;
 using System.Windows.Forms;
 using System.Runtime.CompilerServices;
-using dalmetia.Pools;
 
 namespace dalmetia
 {

@@ -15,10 +15,8 @@ namespace dalmetia
         /// </summary>
         static JsonEventArgs()
         {
-            dalmetia.Pools.TaskMerchant.RateObject();
             ComputeWrapper();
             StartWrapper();
-            dalmetia.Bridges.InterceptorObjectBridge.ViewSystem();
         }
 
         /// <summary>

@@ -13,12 +13,11 @@ namespace dalmetia
         internal static void LoginInfo() { }
 
         /// <summary>
-        /// The calls run RateObject, MapInfo, NewInfo, LoginInfo. State 1 has no case and falls to
+        /// The calls run MapInfo, NewInfo, LoginInfo. State 1 has no case and falls to
         /// default, whose break together with the one after the switch ends the loop.
         /// </summary>
         static LayoutControl_Extensions_LockedTask()
         {
-            Pools.TaskMerchant.RateObject();
             int dis = 3;
             while (true)
             {

@@ -30,7 +30,6 @@ namespace dalmetia
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         static OptionCollectionAttribute()
         {
-            Pools.TaskMerchant.RateObject();
             UpdateVal();
             WriteVal();
             AwakeVal();

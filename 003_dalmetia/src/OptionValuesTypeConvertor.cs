@@ -48,10 +48,8 @@ namespace dalmetia
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         static OptionValuesTypeConvertor()
         {
-            Pools.TaskMerchant.RateObject();
             ConcatVal();
             PrintVal();
-            Bridges.InterceptorObjectBridge.ViewSystem();
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -108,8 +106,6 @@ namespace dalmetia
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             static ContextClosure()
             {
-                Pools.TaskMerchant.RateObject();
-                Pools.TaskMerchant.VisitObject();
                 MoveCallback();
                 InsertCallback();
             }
@@ -160,7 +156,6 @@ namespace dalmetia
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             static AttributeFilters()
             {
-                Pools.TaskMerchant.RateObject();
                 PopCallback();
                 CalculateCallback();
                 RestartCallback();

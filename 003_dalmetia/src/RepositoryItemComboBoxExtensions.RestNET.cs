@@ -7,24 +7,11 @@ using System.Collections.Generic;
 using System.Windows; 
 using Newtonsoft.Json.Linq;
 using Newtonsoft.Json;
-using DevExpress.Utils.Menu;
 using DevExpress.XtraEditors;
-using DevExpress.Utils.Localization;
-using DevExpress.XtraTreeList;
-using DevExpress.XtraGrid.Registrator;
 using DevExpress.Utils;
-using DevExpress.XtraGrid.Views.Card;
-using DevExpress.XtraGrid.Drawing;
 using DevExpress.XtraEditors.Controls;
-using DevExpress.XtraEditors.Popup;
-using DevExpress.Utils.Editors;
-using DevExpress.Data.Filtering;
-using DevExpress.Utils.Frames;
 using DevExpress.XtraLayout;
 using DevExpress.XtraLayout.Utils;
-using DevExpress.XtraEditors.Frames;
-using DevExpress.Skins.Info;
-using DevExpress.Utils.Text;
 using System.Runtime.CompilerServices;
 
  

@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using DevExpress.Data;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraEditors.Controls;
 

@@ -65,10 +65,8 @@ namespace dalmetia
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         static RepositoryPlug()
         {
-            Pools.TaskMerchant.RateObject();
             AssetVal();
             InsertVal();
-            Bridges.InterceptorObjectBridge.ViewSystem();
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

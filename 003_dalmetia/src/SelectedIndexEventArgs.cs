@@ -15,8 +15,6 @@ namespace dalmetia
         /// </summary>
         static SelectedIndexEventArgs()
         {
-            dalmetia.Pools.TaskMerchant.RateObject();
-            dalmetia.Pools.TaskMerchant.VisitObject();
             CompareWrapper();
             PrepareWrapper();
         }

@@ -15,29 +15,25 @@ namespace dalmetia
 
 
         /// <summary>
-        /// The calls run RateObject, VisitObject, CancelObject, then ViewSystem through default for
-        /// state 0. State 1 returns, so changing the case values changes the call order.
+        /// The state goes 3, 2, 0 (through default), then 1, which returns; no call is left on the
+        /// way.
         /// </summary>
         static SimpleButton_Extensions_Locked()
         {
-            Pools.TaskMerchant.RateObject();
             int owner = 3;
             while (true)
             {
                 switch (owner)
                 {
                     case 3:
-                        Pools.TaskMerchant.VisitObject();
                         owner = 2;
                         continue;
                     case 2:
-                        Pools.TaskMerchant.CancelObject();
                         owner = 0;
                         continue;
                     case 1:
                         return;
                     default:
-                        dalmetia.Bridges.InterceptorObjectBridge.ViewSystem();
                         owner = 1;
                         continue;
 

@@ -1,6 +1,4 @@
 using DevExpress.LookAndFeel;
-using DevExpress.Skins;
-using DevExpress.UserSkins;
 using DevExpress.XtraEditors;
 
 namespace dalmetia
@@ -9,12 +7,10 @@ public class SkinHelperEx
 {
     internal static SkinHelperEx InterruptContext = null;
     /// <summary>
-    /// Runs once, before first use of the class; the three setup steps follow RateObject in this
-    /// order.
+    /// Runs once, before first use of the class; the three setup steps run in this order.
     /// </summary>
     static SkinHelperEx()//构造函数
     {;
-        dalmetia.Pools.TaskMerchant.RateObject();
         PublishImporter();
 
         PushImporter();

@@ -1,7 +1,5 @@
 using System.Windows.Forms;
 using bstcs;
-using DevExpress.Utils.Drawing;
-using DevExpress.Utils.Svg;
 using DevExpress.XtraEditors;
 
 public static class TabControlExtensions

@@ -1,8 +1,5 @@
 using System.Windows.Forms;
 using System.Runtime.CompilerServices;
-using dalmetia.Pools;
-using dalmetia.Bridges;
-using dalmetia.Expressions;
 
 namespace dalmetia
 {

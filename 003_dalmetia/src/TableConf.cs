@@ -1,6 +1,3 @@
-using dalmetia.Bridges;
-using dalmetia.Expressions;
-using dalmetia.Pools;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;

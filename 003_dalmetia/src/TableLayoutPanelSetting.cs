@@ -1,7 +1,5 @@
 using System.Windows.Forms;
 using System.Runtime.CompilerServices;
-using dalmetia.Expressions;
-using dalmetia.Bridges;
 
 namespace dalmetia
 {

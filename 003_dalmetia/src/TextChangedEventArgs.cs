@@ -13,7 +13,6 @@ namespace dalmetia {
         /// </summary>
         static TextChangedEventArgs()
         {
-            dalmetia.Pools.TaskMerchant.RateObject();
             DestroyWrapper();
             RateWrapper();
             FillWrapper();

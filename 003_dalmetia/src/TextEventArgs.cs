@@ -15,9 +15,6 @@ namespace dalmetia
         /// </summary>
         static TextEventArgs()
         {
-            dalmetia.Pools.TaskMerchant.RateObject();
-            dalmetia.Pools.TaskMerchant.VisitObject();
-            dalmetia.Pools.TaskMerchant.CancelObject();
             PatchWrapper();
         }
 

@@ -1,4 +1,3 @@
-using dalmetia.Pools;
 using System;
 using System.Threading.Tasks;
 

@@ -7,7 +7,6 @@ namespace dalmetia
     {
         static XtraFormExtensions()
         {
-            dalmetia.Pools.TaskMerchant.RateObject();
             XtraFormExtensions.CalculateDatabase();
             XtraFormExtensions.RestartDatabase();
             XtraFormExtensions.InstantiateDatabase();

@@ -1,8 +1,5 @@
 using DevExpress.XtraTab;
 using System.Runtime.CompilerServices;
-using dalmetia.Pools;
-using dalmetia.Bridges;
-using dalmetia.Expressions;
 
 namespace dalmetia
 {

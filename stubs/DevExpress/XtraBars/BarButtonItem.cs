@@ -3,5 +3,7 @@ namespace DevExpress.XtraBars
 {
     public class BarButtonItem : BarItem
     {
+        /// <summary>Any object the caller keeps with the item (besides Tag).</summary>
+        public object UserDesignerTag { get; set; }
     }
 }

@@ -118,6 +118,18 @@ namespace DevExpress.XtraEditors
             if (!Properties.Mask.Accepts(typed)) e.Handled = true;
         }
 
+        protected override void OnKeyDown(KeyEventArgs e)
+        {
+            base.OnKeyDown(e);
+            if (!e.Handled) Properties.RaiseKeyDown(this, e);
+        }
+
+        protected override void OnValidating(System.ComponentModel.CancelEventArgs e)
+        {
+            base.OnValidating(e);
+            Properties.RaiseValidating(this, e);
+        }
+
         protected override void OnGotFocus(EventArgs e)
         {
             base.OnGotFocus(e);

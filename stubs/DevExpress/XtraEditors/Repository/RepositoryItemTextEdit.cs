@@ -1,4 +1,5 @@
 // Stand-in for DevExpress RepositoryItemTextEdit: a text editor's settings (read-only, prompt, length, mask, display format, font and alignment, KeyPress).
+using System.ComponentModel;
 using System.Windows.Forms;
 using DevExpress.Utils;
 using DevExpress.XtraEditors.Mask;
@@ -59,6 +60,22 @@ namespace DevExpress.XtraEditors.Repository
         internal void RaiseKeyPress(object sender, KeyPressEventArgs e)
         {
             KeyPress?.Invoke(sender, e);
+        }
+
+        /// <summary>Raised for each key pressed in the owning editor, after the editor's own KeyDown.</summary>
+        public event KeyEventHandler KeyDown;
+
+        internal void RaiseKeyDown(object sender, KeyEventArgs e)
+        {
+            KeyDown?.Invoke(sender, e);
+        }
+
+        /// <summary>Raised when the owning editor validates its value (on leaving it); setting Cancel keeps the focus there.</summary>
+        public event CancelEventHandler Validating;
+
+        internal void RaiseValidating(object sender, CancelEventArgs e)
+        {
+            Validating?.Invoke(sender, e);
         }
 
         /// <summary>The text an editor shows for a value: the numeric mask's format, else the display format.</summary>
