@@ -272,7 +272,7 @@ namespace dalmetia
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void BtnOption_Click(object obj, System.EventArgs args)
         {
-            // Clears IsSelected on every option button except the sender. The clicked button's own
+            // Clears Checked on every option button except the sender. The clicked button's own
             // state is not changed here.
             void ActionStatement(object i, object arg)
             {
