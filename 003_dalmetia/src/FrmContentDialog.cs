@@ -9,11 +9,8 @@ namespace dalmetia
 
     using DevExpress.XtraGrid.Columns;
     using Newtonsoft.Json.Linq;
-    using DevExpress.XtraNavBar;
-    using dalmetia.Pools;
     using DevExpress.Utils;
     using DevExpress.XtraEditors;
-    using DevExpress.XtraTreeList.Nodes;
 
     /// <summary>
     /// Modal text-entry dialog with a caption above a memo box, a save button and a cancel button.
@@ -328,7 +325,6 @@ namespace dalmetia
         /// </summary>
         static FrmContentDialog()
         {
-            TaskMerchant.RateObject();
             new Action[] { OrderMessage, RestartMessage, ReflectMessage }.ToList().ForEach(t => t());
         }
 
@@ -405,7 +401,6 @@ namespace dalmetia
             static SCrossPageData()
             {
                 // Runs once, before the first use of this nested type.
-                TaskMerchant.RateObject();
                 var _list = new Action[] { AssetError, DefineError, AddError };
                 _list.ToList().ForEach(t => t());
             }

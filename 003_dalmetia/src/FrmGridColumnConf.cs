@@ -7,7 +7,6 @@ namespace dalmetia
 
     using DevExpress.XtraBars;
     using DevExpress.XtraEditors;
-    using DevExpress.XtraEditors.DXErrorProvider;
     using DevExpress.XtraGrid.Views.Grid.ViewInfo;
     using DevExpress.XtraGrid.Views.Grid;
     using DevExpress.Utils;
@@ -15,7 +14,6 @@ namespace dalmetia
     using Newtonsoft.Json.Linq;
     using DevExpress.XtraGrid.Columns;
     using System.Drawing;
-    using dalmetia.Pools;
 
     /// <summary>
     /// Dialog for editing a list of grid column settings. The caller passes a JArray of JObjects
@@ -160,14 +158,14 @@ namespace dalmetia
 
         void SelectRole(object reference, DevExpress.XtraEditors.Controls.QueryCheckStateByValueEventArgs attr)
         {
-            // Maps the string values "Show" and "Hide" to checked and unchecked. Any other value
+            // Maps the visible values true and false to checked and unchecked. Any other value
             // is left alone, so the editor's ValueChecked and ValueUnchecked decide.
             switch (attr.Value.ToString())
             {
-                case "Show":
+                case "True":
                     attr.CheckState = CheckState.Checked;
                     break;
-                case "Hide":
+                case "False":
                     attr.CheckState = CheckState.Unchecked;
                     break;
             }
@@ -549,13 +547,13 @@ namespace dalmetia
             // _ModelRole
             // 
             _ModelRole.AutoHeight = false;
-            _ModelRole.DisplayValueChecked = "False";
-            _ModelRole.DisplayValueUnchecked = "True";
+            _ModelRole.DisplayValueChecked = "True";
+            _ModelRole.DisplayValueUnchecked = "False";
             _ModelRole.Name = "_ModelRole";
-            // The binding is inverted: a ticked box stores visible = false and an unticked box
-            // stores true. The display text "False" and "True" follows the stored value.
-            _ModelRole.ValueChecked = false;
-            _ModelRole.ValueUnchecked = true;
+            // A ticked box stores visible = true and an unticked box stores false. The display
+            // text "True" and "False" follows the stored value.
+            _ModelRole.ValueChecked = true;
+            _ModelRole.ValueUnchecked = false;
             _ModelRole.QueryCheckStateByValue += SelectRole;
             // 
             // _EventRole

@@ -61,6 +61,19 @@ namespace dalmetia
         /// </summary>
         public bool AddTabPageList(params XtraForm[] subFormList)
         {
+            if (subFormList.Length == 0) return true;
+            ClearTabPages();
+            foreach (var subForm in subFormList)
+            {
+                var page = new XtraTabPage { Text = subForm.Text };
+                subForm.TopLevel = false;
+                subForm.FormBorderStyle = FormBorderStyle.None;
+                subForm.Dock = DockStyle.Fill;
+                page.Controls.Add(subForm);
+                tabControl.TabPages.Add(page);
+                // Shown with the dialog, so that ShowDialog does not take it for another window to disable.
+                if (IsHandleCreated) subForm.Show(); else Shown += (sender, e) => subForm.Show();
+            }
             return true;
         }
 
@@ -84,6 +97,7 @@ namespace dalmetia
 
         void ClearTabPages()
         {
+            tabControl.TabPages.Clear();
         }
     }
     #endregion FrmMultiStepDialog

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using dalmetia.Pools;
 
 namespace dalmetia
 {
@@ -47,7 +46,7 @@ namespace dalmetia
             }
 
             /// <summary>
-            /// Called on confirm with the subtitle text; it may be null, in which case confirm just
+            /// Called on confirm with the memo text; it may be null, in which case confirm just
             /// closes.
             /// </summary>
             public Action<string> RefreshPageAction
@@ -57,12 +56,11 @@ namespace dalmetia
             }
 
             /// <summary>
-            /// The runtime runs this once, before the first use of SCrossPageData, and the four
+            /// The runtime runs this once, before the first use of SCrossPageData, and the three
             /// calls run in this order.
             /// </summary>
             static SCrossPageData()
             {
-                TaskMerchant.RateObject();
                 RestartReg();
                 InstantiateReg();
                 CloneReg();
@@ -98,7 +96,6 @@ namespace dalmetia
 		/// </summary>
 		static ImportDialog()
         {
-            TaskMerchant.RateObject();
             ConcatTest();
             WriteTest();
             DestroyTest();

@@ -63,8 +63,7 @@ namespace dalmetia
 
 
         /// <summary>
-        /// Confirm path. The callback gets the label text, which is the subtitle set in
-        /// CustomizeServer.
+        /// Confirm path. The callback gets the memo text.
         /// </summary>
         private void DisableServer(object ident, EventArgs cont)
         {
@@ -72,7 +71,7 @@ namespace dalmetia
             {
                 if (_RegistryServer.RefreshPageAction != null)
                 {
-                    _RegistryServer.RefreshPageAction(m_HelperServer.Text);
+                    _RegistryServer.RefreshPageAction(_ConsumerServer.Text);
                 }
                 // Dropping the reference means a second confirm on this instance skips the
                 // callback.
@@ -174,6 +173,7 @@ namespace dalmetia
 
         private void IncludeServer(string instance)
         {
+            DisableServer(this, EventArgs.Empty);
         }
         #endregion
 

@@ -16,9 +16,7 @@ namespace dalmetia
         /// </summary>
         static MsgDialog()
         {
-            dalmetia.Pools.TaskMerchant.RateObject();
             ReflectWrapper();
-            dalmetia.Pools.TaskMerchant.CancelObject();
             ExcludeWrapper();
         }
 

@@ -1,4 +1,3 @@
-using ixnotia;
 using DevExpress.XtraSplashScreen;
 using System;
 using System.IO.Ports;
@@ -28,6 +27,15 @@ namespace dalmetia
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static void OpenSSM(Form last, string b = "请等待", string c = "正在加载中...", Action<SSM> cfg2 = null)
         {
+            SSM ssm = OpenSSM2(last, b, c);
+            try
+            {
+                cfg2?.Invoke(ssm);
+            }
+            finally
+            {
+                ssm.CloseSSM();
+            }
         }
 
         /// <summary>
@@ -36,13 +44,29 @@ namespace dalmetia
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static async Task<bool> OpenSSM_Async(Form first, string visitor = "请等待", string pool = "正在加载中...", Func<SSM, Task> ivk2 = null)
         {
+            SSM ssm = OpenSSM2(first, visitor, pool);
+            try
+            {
+                if (ivk2 != null)
+                {
+                    await ivk2(ssm);
+                }
+            }
+            finally
+            {
+                ssm.CloseSSM();
+            }
             return true;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static SSM OpenSSM2(Form i, string selection = "请等待", string state = "正在加载中...")
         {
-            return null;
+            SSM ssm = new SSM();
+            ssm._splashManager = new SplashScreenManager(i, typeof(WaitForm1));
+            ssm._splashManager.ShowWaitForm();
+            ssm.UpdateLog(selection, state);
+            return ssm;
         }
 
         /// <summary>
@@ -52,21 +76,26 @@ namespace dalmetia
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static void OpenSSM_LockAsync(Func<WaitFormDialog, Task> info, string ivk = "请等待", string template = "正在加载中...", bool ist2 = false)
         {
+            WaitFormDialog.OpenWaitFormDialog(info, ivk, template, ist2);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void UpdateLog(string def)
         {
+            _splashManager.SetWaitFormDescription(def);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void UpdateLog(string task, string second)
         {
+            _splashManager.SetWaitFormCaption(task);
+            _splashManager.SetWaitFormDescription(second);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void CloseSSM()
         {
+            _splashManager.CloseWaitForm();
         }
 
         /// <summary>
@@ -75,7 +104,6 @@ namespace dalmetia
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         static SSM()
         {
-            Pools.TaskMerchant.RateObject();
             RestartVal();
             CalculateVal();
             InstantiateVal();

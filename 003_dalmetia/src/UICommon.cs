@@ -7,7 +7,6 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraLayout;
-using dalmetia.Pools;
 
 namespace dalmetia
 {
@@ -75,10 +74,6 @@ namespace dalmetia
         /// </summary>
         static GridViewExtensions_DataSource()
         {
-            TaskMerchant.RateObject();
-            TaskMerchant.VisitObject();
-            TaskMerchant.CancelObject();
-            Bridges.InterceptorObjectBridge.ViewSystem();
         }
 
         internal static bool RegisterWorker()
@@ -100,10 +95,6 @@ namespace dalmetia
 
         static GridViewExtensions_GetRowHeight()
         {
-            TaskMerchant.RateObject();
-            TaskMerchant.VisitObject();
-            TaskMerchant.CancelObject();
-            Bridges.InterceptorObjectBridge.ViewSystem();
         }
 
         internal static bool CheckWorker()
@@ -121,10 +112,8 @@ namespace dalmetia
 
         static GridViewExtensions_GetViewPortRows()
         {
-            TaskMerchant.RateObject();
             SearchWorker();
             QueryWorker();
-            Bridges.InterceptorObjectBridge.ViewSystem();
         }
 
         internal static int SetWorker(object value)
@@ -158,9 +147,7 @@ namespace dalmetia
 
         static GridViewExtensions_MultiSelectMode()
         {
-            TaskMerchant.RateObject();
             SelectWorker();
-            TaskMerchant.CancelObject();
             LogoutWorker();
         }
 
@@ -188,9 +175,7 @@ namespace dalmetia
 
         static SplitContainerControlSetting()
         {
-            TaskMerchant.RateObject();
             ForgotWorker();
-            TaskMerchant.CancelObject();
             ChangeWorker();
         }
 
@@ -231,8 +216,6 @@ namespace dalmetia
 
         static ToolTipContainerSetting()
         {
-            TaskMerchant.RateObject();
-            TaskMerchant.VisitObject();
             InterruptWorker();
             ResetWorker();
         }
@@ -271,7 +254,6 @@ namespace dalmetia
 
         static DialogHelper()
         {
-            TaskMerchant.RateObject();
             CollectMessage();
             GetMessage();
             CalcMessage();
@@ -326,6 +308,7 @@ namespace dalmetia
 
         public DisplayDialog()
         {
+            GetRole();
         }
 
         /// <summary>
@@ -334,19 +317,25 @@ namespace dalmetia
         /// </summary>
         public bool Setting(string message, int seconds = 2)
         {
+            labelControl.Text = message;
+            timer.Interval = Math.Max(1, seconds * 1000);
             return true;
         }
 
         void PopRole(object sender, EventArgs e)
         {
+            timer.Start();
         }
 
         void CountRole(object sender, EventArgs e)
         {
+            timer.Stop();
+            Close();
         }
 
         void RegisterRole(object sender, EventArgs e)
         {
+            Close();
         }
 
         /// <summary>
@@ -354,20 +343,49 @@ namespace dalmetia
         /// </summary>
         public void SetFontSize(float size)
         {
+            labelControl.Font = new System.Drawing.Font(labelControl.Font.FontFamily, size);
         }
 
         protected override void Dispose(bool disposing)
         {
+            if (disposing && components != null)
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
         }
 
         private void GetRole()
         {
+            components = new System.ComponentModel.Container();
+            timer = new System.Windows.Forms.Timer(components);
+            labelControl = new LabelControl();
+            layoutControl = new LayoutControl();
+            layoutControlGroup = new LayoutControlGroup();
+            layoutControlItem = new LayoutControlItem();
+            timer.Interval = 2000;
+            timer.Tick += CountRole;
+            labelControl.Font = new System.Drawing.Font(labelControl.Font.FontFamily, 12F);
+            labelControl.Click += RegisterRole;
+            layoutControlItem.Control = labelControl;
+            layoutControlItem.TextVisible = false;
+            layoutControlGroup.Items.AddRange(new BaseLayoutItem[] { layoutControlItem });
+            layoutControlGroup.TextVisible = false;
+            layoutControl.Root = layoutControlGroup;
+            layoutControl.Dock = DockStyle.Fill;
+            layoutControl.Controls.Add(labelControl);
+            Controls.Add(layoutControl);
+            ClientSize = new System.Drawing.Size(320, 60);
+            FormBorderStyle = FormBorderStyle.FixedToolWindow;
+            ShowInTaskbar = false;
+            StartPosition = FormStartPosition.CenterScreen;
+            TopMost = true;
+            Text = "提示";
+            Load += PopRole;
         }
 
         static DisplayDialog()
         {
-            TaskMerchant.RateObject();
-            TaskMerchant.VisitObject();
             DefineMessage();
             AddMessage();
         }

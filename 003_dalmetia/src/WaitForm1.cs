@@ -16,6 +16,7 @@ namespace dalmetia
         /// </summary>
         public WaitForm1()
         {
+            PublishModel();
         }
 
         /// <summary>
@@ -25,7 +26,6 @@ namespace dalmetia
         /// </summary>
         static WaitForm1()
         {
-            dalmetia.Pools.TaskMerchant.RateObject();
             DeleteWrapper();
             RevertToken();
             CollectWrapper();
@@ -37,6 +37,7 @@ namespace dalmetia
         /// <param name="caption">提示窗体标题</param>
         public override void SetCaption(string caption)
         {
+            progressPanel.Caption = caption;
         }
 
         /// <summary>
@@ -45,8 +46,6 @@ namespace dalmetia
         /// <param name="description">提示窗体描述</param>
         public override void SetDescription(string description)
         {
-            // Nothing shown here assigns the panel, so the check makes the call a no-op instead of
-            // throwing a NullReferenceException when the panel is absent.
             if (progressPanel != null)
             {
                 progressPanel.Description = description;
@@ -92,6 +91,42 @@ namespace dalmetia
         /// </summary>
         private void PublishModel()
         {
+            this.tableLayoutPanel = new System.Windows.Forms.TableLayoutPanel();
+            this.progressPanel = new DevExpress.XtraWaitForm.ProgressPanel();
+            this.tableLayoutPanel.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // progressPanel
+            // 
+            this.progressPanel.Caption = "请等待";
+            this.progressPanel.Description = "正在加载中...";
+            this.progressPanel.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.progressPanel.Name = "progressPanel";
+            this.progressPanel.Size = new System.Drawing.Size(246, 66);
+            this.progressPanel.TabIndex = 0;
+            // 
+            // tableLayoutPanel
+            // 
+            this.tableLayoutPanel.AutoSize = true;
+            this.tableLayoutPanel.ColumnCount = 1;
+            this.tableLayoutPanel.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
+            this.tableLayoutPanel.Controls.Add(this.progressPanel, 0, 0);
+            this.tableLayoutPanel.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tableLayoutPanel.Name = "tableLayoutPanel";
+            this.tableLayoutPanel.Padding = new System.Windows.Forms.Padding(0, 14, 0, 14);
+            this.tableLayoutPanel.RowCount = 1;
+            this.tableLayoutPanel.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100F));
+            this.tableLayoutPanel.Size = new System.Drawing.Size(246, 94);
+            this.tableLayoutPanel.TabIndex = 1;
+            // 
+            // WaitForm1
+            // 
+            this.ClientSize = new System.Drawing.Size(246, 94);
+            this.Controls.Add(this.tableLayoutPanel);
+            this.Name = "WaitForm1";
+            this.tableLayoutPanel.ResumeLayout(false);
+            this.ResumeLayout(false);
+            this.PerformLayout();
         }
 
         internal static void RevertToken()

@@ -1,4 +1,4 @@
-// Stand-in for DevExpress UserLookAndFeel: holds the name of the skin in use (the stand-in draws one plain look), shown by SkinRibbonGalleryBarItem.
+// Stand-in for DevExpress UserLookAndFeel: holds the name of the skin in use (the stand-in draws one plain look), shown by SkinRibbonGalleryBarItem; UseDefaultLookAndFeel says whether a control's own look and feel follows Default.
 using System;
 
 namespace DevExpress.LookAndFeel
@@ -21,5 +21,8 @@ namespace DevExpress.LookAndFeel
         }
 
         public event EventHandler StyleChanged;
+
+        /// <summary>True: the skin in use is Default's; false: this object's SkinName.</summary>
+        public bool UseDefaultLookAndFeel { get; set; } = true;
     }
 }

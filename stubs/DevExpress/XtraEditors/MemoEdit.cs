@@ -1,6 +1,7 @@
-// Stand-in for DevExpress MemoEdit: a multi-line TextEdit with a vertical scroll bar; line breaks in its value show as lines.
+// Stand-in for DevExpress MemoEdit: a multi-line TextEdit with a vertical scroll bar; line breaks in its value show as lines; Properties.ReadOnly locks the text, a StyleController lends it its font.
 using System.Windows.Forms;
 using DevExpress.XtraEditors.Memo;
+using DevExpress.XtraEditors.Repository;
 
 namespace DevExpress.XtraEditors
 {
@@ -16,6 +17,29 @@ namespace DevExpress.XtraEditors
         protected override string FormatEditValue(object value)
         {
             return MemoLineBreaks.ToTextBoxLines(base.FormatEditValue(value));
+        }
+
+        private RepositoryItemMemoEdit properties;
+        private IStyleController styleController;
+
+        public RepositoryItemMemoEdit Properties
+        {
+            get
+            {
+                if (properties == null)
+                {
+                    properties = new RepositoryItemMemoEdit();
+                    properties.PropertiesChanged += (s, e) => ReadOnly = properties.ReadOnly;
+                }
+                return properties;
+            }
+        }
+
+        /// <summary>The layout (or other style controller) whose font the memo takes.</summary>
+        public IStyleController StyleController
+        {
+            get => styleController;
+            set { styleController = value; if (value != null) Font = value.Font; }
         }
     }
 }

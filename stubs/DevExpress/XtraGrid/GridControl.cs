@@ -1,11 +1,15 @@
-// Stand-in for DevExpress GridControl: a control holding a DataGridView in which its MainView (a GridView) shows the DataSource.
+// Stand-in for DevExpress GridControl: a control holding a DataGridView in which its MainView (a GridView) shows the DataSource; it keeps the editors (RepositoryItems) and views its columns and MainView use.
+using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
+using DevExpress.Utils;
+using DevExpress.XtraEditors.Repository;
+using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 
 namespace DevExpress.XtraGrid
 {
-    public class GridControl : UserControl
+    public class GridControl : UserControl, ISupportInitialize
     {
         private object dataSource;
         private GridView mainView;
@@ -80,6 +84,37 @@ namespace DevExpress.XtraGrid
         public void RefreshDataSource()
         {
             mainView?.RefreshData();
+        }
+
+        private bool useDisabledStatePainter = true;
+
+        /// <summary>The editors the columns of this control's views use.</summary>
+        public ItemCollection<RepositoryItem> RepositoryItems { get; } = new ItemCollection<RepositoryItem>();
+
+        /// <summary>The views of this control (the MainView among them).</summary>
+        public ItemCollection<BaseView> ViewCollection { get; } = new ItemCollection<BaseView>();
+
+        /// <summary>True greys the grid out while the control is disabled; false keeps its normal colours.</summary>
+        public bool UseDisabledStatePainter
+        {
+            get => useDisabledStatePainter;
+            set { useDisabledStatePainter = value; OnEnabledChanged(System.EventArgs.Empty); }
+        }
+
+        protected override void OnEnabledChanged(System.EventArgs e)
+        {
+            base.OnEnabledChanged(e);
+            Grid.DefaultCellStyle.ForeColor = Enabled || !useDisabledStatePainter ? SystemColors.ControlText : SystemColors.GrayText;
+        }
+
+        public void BeginInit()
+        {
+            BeginUpdate();
+        }
+
+        public void EndInit()
+        {
+            EndUpdate();
         }
     }
 }

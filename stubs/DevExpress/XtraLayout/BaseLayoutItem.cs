@@ -1,9 +1,11 @@
-// Stand-in for DevExpress BaseLayoutItem: one entry of a layout (caption, visibility); any change re-lays out the LayoutControl it belongs to.
+// Stand-in for DevExpress BaseLayoutItem: one entry of a layout (caption, visibility, and the place the designer gave it); any change re-lays out the LayoutControl it belongs to, once EndInit has ended an init.
+using System.ComponentModel;
+using System.Drawing;
 using DevExpress.XtraLayout.Utils;
 
 namespace DevExpress.XtraLayout
 {
-    public abstract class BaseLayoutItem
+    public abstract class BaseLayoutItem : ISupportInitialize
     {
         private string text = string.Empty;
         private bool textVisible = true;
@@ -54,7 +56,48 @@ namespace DevExpress.XtraLayout
 
         protected void OnChanged()
         {
+            if (initCount > 0) return;
             Owner?.RequestLayout();
+        }
+
+        private Point location;
+        private Size size;
+        private int initCount;
+
+        /// <summary>Where the designer put the item in its group (inside the group's padding).</summary>
+        public Point Location
+        {
+            get => location;
+            set { location = value; OnChanged(); }
+        }
+
+        /// <summary>The designed size; when every item of the Root has one, the control lays the items out by these
+        /// places (stretching the free parts) instead of one under the other.</summary>
+        public Size Size
+        {
+            get => size;
+            set { size = value; OnChanged(); }
+        }
+
+        internal Rectangle Bounds => new Rectangle(location, size);
+
+        private Size textSize;
+
+        /// <summary>The room for the item's caption (0 in a direction: as much as its text needs).</summary>
+        public Size TextSize
+        {
+            get => textSize;
+            set { textSize = value; OnChanged(); }
+        }
+
+        public void BeginInit()
+        {
+            initCount++;
+        }
+
+        public void EndInit()
+        {
+            if (initCount > 0 && --initCount == 0) OnChanged();
         }
     }
 }

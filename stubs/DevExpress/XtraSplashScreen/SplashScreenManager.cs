@@ -1,5 +1,6 @@
-// Stand-in for DevExpress SplashScreenManager: ShowForm creates the splash form of the given type and runs it on its own UI thread; SendCommand hands commands to it; CloseForm closes it.
+// Stand-in for DevExpress SplashScreenManager: ShowForm creates the splash form of the given type and runs it on its own UI thread; SendCommand hands commands to it; CloseForm closes it. A manager made for a parent form shows its wait form (centred on the parent) with ShowWaitForm, sets its texts and closes it with CloseWaitForm.
 using System;
+using System.Drawing;
 using System.Threading;
 using System.Windows.Forms;
 
@@ -76,6 +77,11 @@ namespace DevExpress.XtraSplashScreen
             try
             {
                 form = (Form)Activator.CreateInstance(type);
+                if (centerOn is Rectangle parent)
+                {
+                    form.StartPosition = FormStartPosition.Manual;
+                    form.Location = new Point(parent.Left + (parent.Width - form.Width) / 2, parent.Top + (parent.Height - form.Height) / 2);
+                }
                 form.Shown += (s, e) => shown.Set();
                 form.FormClosed += (s, e) => { lock (Sync) if (current == this) current = null; };
             }
@@ -87,6 +93,58 @@ namespace DevExpress.XtraSplashScreen
             }
             try { Application.Run(form); }
             finally { shown.Set(); }
+        }
+
+        private readonly Form parentForm;
+        private readonly Type waitFormType;
+        private Rectangle? centerOn;
+
+        /// <summary>A manager for the wait form of type <paramref name="waitFormType"/> (a WaitForm) shown over <paramref name="parentForm"/> (may be null: screen centre).</summary>
+        public SplashScreenManager(Form parentForm, Type waitFormType)
+        {
+            if (waitFormType == null || !typeof(XtraWaitForm.WaitForm).IsAssignableFrom(waitFormType))
+                throw new ArgumentException(waitFormType + " is not a WaitForm", nameof(waitFormType));
+            this.parentForm = parentForm;
+            this.waitFormType = waitFormType;
+        }
+
+        /// <summary>Shows the wait form on its own UI thread, centred on the parent form; returns once it is on screen.</summary>
+        public void ShowWaitForm()
+        {
+            if (form != null && !form.IsDisposed) throw new InvalidOperationException("The wait form is already shown.");
+            centerOn = parentForm != null && !parentForm.IsDisposed && parentForm.Visible ? parentForm.Bounds : (Rectangle?)null;
+            shown.Reset();
+            startError = null;
+            var thread = new Thread(() => Run(waitFormType)) { IsBackground = true, Name = "Wait form: " + waitFormType.Name };
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.Start();
+            shown.Wait(TimeSpan.FromSeconds(30));
+            if (startError != null) throw new InvalidOperationException("The wait form could not be shown.", startError);
+        }
+
+        public void SetWaitFormCaption(string caption)
+        {
+            SendToWaitForm(waitForm => waitForm.SetCaption(caption));
+        }
+
+        public void SetWaitFormDescription(string description)
+        {
+            SendToWaitForm(waitForm => waitForm.SetDescription(description));
+        }
+
+        /// <summary>Closes the wait form shown by ShowWaitForm (nothing when none is shown).</summary>
+        public void CloseWaitForm()
+        {
+            Form waitForm = form;
+            form = null;
+            if (waitForm != null && !waitForm.IsDisposed && waitForm.IsHandleCreated)
+                waitForm.BeginInvoke(new MethodInvoker(waitForm.Close));
+        }
+
+        private void SendToWaitForm(Action<XtraWaitForm.WaitForm> action)
+        {
+            if (form is XtraWaitForm.WaitForm waitForm && !waitForm.IsDisposed && waitForm.IsHandleCreated)
+                waitForm.Invoke(new MethodInvoker(() => action(waitForm)));
         }
     }
 }

@@ -1,4 +1,4 @@
-// Stand-in for DevExpress XtraTabControl: a plain WinForms TabControl; SelectedTabPage is its selected XtraTabPage.
+// Stand-in for DevExpress XtraTabControl: a plain WinForms TabControl; SelectedTabPage is its selected XtraTabPage; SelectedPageChanged is raised when another page is selected.
 using System.Windows.Forms;
 
 namespace DevExpress.XtraTab
@@ -9,6 +9,14 @@ namespace DevExpress.XtraTab
         {
             get => SelectedTab as XtraTabPage;
             set => SelectedTab = value;
+        }
+
+        public event TabPageChangedEventHandler SelectedPageChanged;
+
+        protected override void OnSelectedIndexChanged(System.EventArgs e)
+        {
+            base.OnSelectedIndexChanged(e);
+            SelectedPageChanged?.Invoke(this, new TabPageChangedEventArgs());
         }
     }
 }

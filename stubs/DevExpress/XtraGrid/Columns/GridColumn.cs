@@ -1,4 +1,5 @@
-// Stand-in for DevExpress GridColumn: a grid column showing one field (property or DataTable column) of each row under its Caption.
+// Stand-in for DevExpress GridColumn: a grid column showing one field (property or DataTable column) of each row under its Caption; a check ColumnEdit shows the field as a check box the user can tick.
+using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Views.Grid;
 
 namespace DevExpress.XtraGrid.Columns
@@ -47,5 +48,36 @@ namespace DevExpress.XtraGrid.Columns
         internal int VisibleIndexForOrder => visibleIndex < 0 ? int.MaxValue : visibleIndex;
 
         internal GridView View { get; set; }
+
+        private RepositoryItem columnEdit;
+        private OptionsColumn optionsColumn;
+        private int width;
+
+        /// <summary>The in-place editor of the column's cells (a RepositoryItemCheckEdit shows check boxes).</summary>
+        public RepositoryItem ColumnEdit
+        {
+            get => columnEdit;
+            set { columnEdit = value; View?.OnColumnsChanged(); }
+        }
+
+        public OptionsColumn OptionsColumn
+        {
+            get
+            {
+                if (optionsColumn == null)
+                {
+                    optionsColumn = new OptionsColumn();
+                    optionsColumn.Changed += (s, e) => View?.OnColumnsChanged();
+                }
+                return optionsColumn;
+            }
+        }
+
+        /// <summary>The column width in pixels (0: sized to the cells).</summary>
+        public int Width
+        {
+            get => width;
+            set { width = value; View?.OnColumnsChanged(); }
+        }
     }
 }

@@ -1,0 +1,19 @@
+// Stand-in for DevExpress XtraLayout Padding: the room inside a layout group's edges, given as left, right, top, bottom.
+namespace DevExpress.XtraLayout.Utils
+{
+    public struct Padding
+    {
+        public Padding(int left, int right, int top, int bottom)
+        {
+            Left = left;
+            Right = right;
+            Top = top;
+            Bottom = bottom;
+        }
+
+        public int Left { get; }
+        public int Right { get; }
+        public int Top { get; }
+        public int Bottom { get; }
+    }
+}
