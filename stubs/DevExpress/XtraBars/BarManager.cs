@@ -69,8 +69,13 @@ namespace DevExpress.XtraBars
             hookedForm.KeyDown += FormKeyDown;
         }
 
+        /// <summary>While the focus is in a text box, plain keys (Delete, Shift+arrows...) edit the text; only Ctrl and Alt
+        /// combinations are shortcuts there.</summary>
         private void FormKeyDown(object sender, KeyEventArgs e)
         {
+            Control focused = hookedForm;
+            while (focused is ContainerControl container && container.ActiveControl != null) focused = container.ActiveControl;
+            if (focused is TextBoxBase && (e.Modifiers & (Keys.Control | Keys.Alt)) == 0) return;
             foreach (var item in Items)
             {
                 if (item is BarButtonItem button && button.Enabled && button.ItemShortcut.Key != Keys.None && button.ItemShortcut.Key == e.KeyData)
