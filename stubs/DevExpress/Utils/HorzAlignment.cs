@@ -1,4 +1,4 @@
-// Stand-in for DevExpress HorzAlignment: horizontal text alignment in an editor.
+// Stand-in for DevExpress HorzAlignment: horizontal text alignment in an editor (where text sits across its area).
 namespace DevExpress.Utils
 {
     public enum HorzAlignment

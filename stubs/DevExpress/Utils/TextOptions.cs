@@ -1,11 +1,11 @@
-// Stand-in for DevExpress TextOptions: text alignment of an appearance; the editor aligns its text by HAlignment.
+// Stand-in for DevExpress TextOptions: text alignment of an appearance or a control; the owner aligns its text by HAlignment as soon as it changes.
 using System;
 
 namespace DevExpress.Utils
 {
     public class TextOptions
     {
-        private HorzAlignment hAlignment;
+        private HorzAlignment hAlignment = HorzAlignment.Default;
 
         public event EventHandler Changed;
 

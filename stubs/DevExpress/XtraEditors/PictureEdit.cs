@@ -1,4 +1,4 @@
-// Stand-in for DevExpress PictureEdit: a PictureBox (zoomed) whose EditValue is its Image; assigning image bytes loads them.
+// Stand-in for DevExpress PictureEdit: a PictureBox (zoomed) whose EditValue is its Image; assigning image bytes loads them; ToolTip is shown on hover; like an editor it takes the focus and the keys.
 // Once its Properties are set, they decide how the image fits, the border (and its colour) and the Copy/Paste menu.
 using System;
 using System.Drawing;
@@ -14,6 +14,8 @@ namespace DevExpress.XtraEditors
         public PictureEdit()
         {
             SizeMode = PictureBoxSizeMode.Zoom;
+            SetStyle(ControlStyles.Selectable, true);
+            TabStop = true;
         }
 
         public object EditValue
@@ -30,8 +32,11 @@ namespace DevExpress.XtraEditors
         }
 
         public event EventHandler EditValueChanged;
-            private RepositoryItemPictureEdit properties;
+
+        private RepositoryItemPictureEdit properties;
         private ContextMenuStrip menu;
+        private ToolTip toolTip;
+        private string toolTipText;
 
         public RepositoryItemPictureEdit Properties
         {
@@ -46,11 +51,24 @@ namespace DevExpress.XtraEditors
             }
         }
 
+        /// <summary>The hint shown while the mouse rests on the picture.</summary>
+        public string ToolTip
+        {
+            get => toolTipText;
+            set
+            {
+                toolTipText = value;
+                if (toolTip == null) toolTip = new ToolTip();
+                toolTip.SetToolTip(this, value);
+            }
+        }
+
         private void ApplyProperties()
         {
             switch (properties.SizeMode)
             {
                 case PictureSizeMode.Stretch: SizeMode = PictureBoxSizeMode.StretchImage; break;
+                case PictureSizeMode.Zoom: SizeMode = PictureBoxSizeMode.Zoom; break;
                 case PictureSizeMode.Squeeze: SizeMode = SqueezeMode(); break;
                 default: SizeMode = PictureBoxSizeMode.Normal; break;
             }
@@ -80,6 +98,23 @@ namespace DevExpress.XtraEditors
                 using (var pen = new Pen(properties.Appearance.BorderColor))
                     pe.Graphics.DrawRectangle(pen, 0, 0, ClientSize.Width - 1, ClientSize.Height - 1);
             }
+        }
+
+        /// <summary>Like an editor, the picture takes the focus (and so the keys) when clicked.</summary>
+        protected override void OnMouseDown(MouseEventArgs e)
+        {
+            Focus();
+            base.OnMouseDown(e);
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                toolTip?.Dispose();
+                menu?.Dispose();
+            }
+            base.Dispose(disposing);
         }
     }
 }

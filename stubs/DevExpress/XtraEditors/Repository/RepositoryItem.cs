@@ -1,5 +1,5 @@
-// Stand-in for DevExpress RepositoryItem: the editor kind a BarEditItem shows (its Edit); a plain component.
-// As an editor's Properties it holds the editor's settings and raises PropertiesChanged (held back between BeginInit and EndInit).
+// Stand-in for DevExpress RepositoryItem: the editor kind a BarEditItem shows (its Edit), or an editor's Properties; a plain component.
+// As an editor's Properties it holds the editor's settings and raises PropertiesChanged; changes made between BeginInit and EndInit reach the editor once, at EndInit.
 using System;
 using System.ComponentModel;
 
@@ -7,24 +7,36 @@ namespace DevExpress.XtraEditors.Repository
 {
     public class RepositoryItem : Component, ISupportInitialize
     {
-        private int initLock;
+        private int initCount;
+        private bool changedDuringInit;
 
-        /// <summary>Raised after a setting changes, so the owning editor applies it.</summary>
+        public string Name { get; set; }
+
+        /// <summary>Whether the editor sizes its height to its font; the stand-in's editors keep the height they are given.</summary>
+        public bool AutoHeight { get; set; } = true;
+
+        /// <summary>Raised after a setting changes, so the owning editor applies it (once, at EndInit, for changes made during init).</summary>
         public event EventHandler PropertiesChanged;
 
         public virtual void BeginInit()
         {
-            initLock++;
+            initCount++;
         }
 
         public virtual void EndInit()
         {
-            if (initLock > 0 && --initLock == 0) OnPropertiesChanged();
+            if (initCount == 0 || --initCount > 0) return;
+            if (changedDuringInit)
+            {
+                changedDuringInit = false;
+                PropertiesChanged?.Invoke(this, EventArgs.Empty);
+            }
         }
 
         protected void OnPropertiesChanged()
         {
-            if (initLock == 0) PropertiesChanged?.Invoke(this, EventArgs.Empty);
+            if (initCount > 0) changedDuringInit = true;
+            else PropertiesChanged?.Invoke(this, EventArgs.Empty);
         }
     }
 }

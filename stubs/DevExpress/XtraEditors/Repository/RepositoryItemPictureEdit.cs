@@ -1,4 +1,4 @@
-// Stand-in for DevExpress RepositoryItemPictureEdit: a picture editor's settings: how the image fits, its border, and its context menu.
+// Stand-in for DevExpress RepositoryItemPictureEdit: the settings of a PictureEdit: how the picture fits the box (SizeMode), its border, and its context menu.
 using DevExpress.Utils;
 using DevExpress.XtraEditors.Controls;
 
@@ -6,7 +6,7 @@ namespace DevExpress.XtraEditors.Repository
 {
     public class RepositoryItemPictureEdit : RepositoryItem
     {
-        private PictureSizeMode sizeMode;
+        private PictureSizeMode sizeMode = PictureSizeMode.Clip;
         private BorderStyles borderStyle;
         private bool showMenu = true;
 
