@@ -75,7 +75,57 @@ namespace dalmetia.Example
             {
                 for (int i = 1; i <= 3; i++) { ssm.UpdateLog("正在加载第" + i + "页..."); await Task.Delay(800); }
             })),
+            // Controls: each is shown in a window as a caller would place it; what it raises is written under it.
+            ("ButtonEditEx", owner => Host(owner, (f, log) => { var c = new ButtonEditEx { Width = 240, NullValuePrompt = "输入后回车" }; c.BtnClick += (s, e) => log("BtnClick " + c.EditValue); return c; })),
+            ("ButtonEditEx (HalfOpen)", owner => Host(owner, (f, log) => { var c = new ButtonEditEx { Width = 240, WorkStatus = ButtonEditEx.EWorkStatus.eWorkStatusHalfOpen }; c.BtnClick += (s, e) => c.EditValue = "已选择"; return c; })),
+            ("LineEditEx", owner => Host(owner, (f, log) => { var c = new LineEditEx { Width = 240, LineColor = Color.SteelBlue }; c.BeUsedAsDecimal(); return c; })),
+            ("DateEditEx", owner => Host(owner, (f, log) => { var c = new DateEditEx { Width = 240, Height = 24, DateTime = new DateTime(2024, 5, 3) }; c.BtnClick += (s, e) => log(c.GetDateStringEx()); return c; })),
+            ("ColorPicker", owner => Host(owner, (f, log) => new ColorPicker { Size = new Size(240, 24), TargetColor = Color.SkyBlue, ToolTip = "选择颜色" })),
+            ("CheckCode", owner => Host(owner, (f, log) => new CheckCode())),
+            ("BrivonorOptionBtn", owner => Host(owner, (f, log) => { var c = new BrivonorOptionBtn { BtnText = "选项一" }; c.BtnClick += (s, e) => log("Checked " + c.Checked); return c; })),
+            ("BrivonorPoptipBtn", owner => Host(owner, (f, log) => { var c = new Button { Text = "悬停看提示", Width = 120 }; c.SetPopTipText("这是弹出提示", DevExpress.Utils.BeakPanelBeakLocation.Default); return c; })),
+            ("BrivonorTableLayoutControl", owner => Host(owner, (f, log) => { var t = new BrivonorTableLayoutControl { Size = new Size(400, 260), IsDebug = true }; t.AddCategory("基本信息"); t.AddContent("名称", new TextBox()); t.AddHLine(); t.AddSpanControl(new CheckBox { Text = "跨两列" }); return t; })),
+            ("BoardNews", owner => Host(owner, (f, log) => { var c = new BoardNews { Width = 400, SwitchInterval = 1500, BoardMsgLst = JArray.Parse("[{id:'n1',title:'第一条公告'},{id:'n2',title:'第二条公告'}]") }; c.BtnClick += (s, e) => log(c.CurrentBoardId); return c; })),
+            ("HLine / VLine / ColorHLine / DotLine", owner => Host(owner, (f, log) => { var p = new FlowLayoutPanel { Size = new Size(320, 200) }; p.Controls.AddRange(new Control[] { new HLine { Size = new Size(300, 10), Offset = 5, X0 = 10 }, new VLine { Size = new Size(10, 150), Offset = 5, Y0 = 10, Y1 = 20, ForeColor = Color.Blue }, new ColorHLine { Size = new Size(300, 10), LineColor = Color.Red }, new DotLine { Size = new Size(300, 10) } }); return p; })),
+            ("ImageFlowLayoutPanel", owner => Host(owner, (f, log) => { var p = new ImageFlowLayoutPanel { Size = new Size(300, 200) }; for (int i = 0; i < 14; i++) p.Controls.Add(new PictureBox { Size = new Size(80, 50), BackColor = Color.FromArgb(40 + i * 12, 120, 200) }); return p; })),
+            ("Pager", owner => Host(owner, (f, log) => { var p = new Pager { PageSize = 10 }; p.InitPageInfo(45); p.PageChanged += (s, e) => log("PageChanged " + p.CurrentPageIndex); p.ExportCurrent += (s, e) => log("ExportCurrent"); p.ExportAll += (s, e) => log("ExportAll"); return p; })),
+            ("NavImageControl", owner => Host(owner, (f, log) => { var c = new NavImageControl { Size = new Size(100, 100), DefaultImage = Swatch(Color.SteelBlue) }; c.HoveredImage = Swatch(Color.Orange); c.BtnClick += (s, e) => log("BtnClick"); return c; })),
+            ("StatusImageControl (group)", owner => Host(owner, (f, log) =>
+            {
+                var p = new FlowLayoutPanel { Size = new Size(340, 110) };
+                var items = new StatusImageControl[3];
+                for (int i = 0; i < 3; i++) { items[i] = new StatusImageControl { Size = new Size(100, 100), DefaultImage = Swatch(Color.Gray), HoveredImage = Swatch(Color.Orange), PressedImage = Swatch(Color.SteelBlue), Tag = i }; p.Controls.Add(items[i]); }
+                StatusImageControlGroup.SetSameGroup((s, e) => log("checked " + ((Control)s).Tag), items);
+                return p;
+            })),
+            ("StepViewer", owner => Host(owner, (f, log) => { var c = new StepViewer { Size = new Size(440, 110), ListDataSource = new List<StepEntity> { new StepEntity(1, "填写", "第一步"), new StepEntity(2, "确认", "第二步"), new StepEntity(3, "完成", "第三步") }, CurrentStep = 1 }; c.Click += (s, e) => log("step " + c.NextStep()); return c; })),
+            ("SelectDialogControl", owner => Host(owner, (f, log) => { var c = new SelectDialogControl { Size = new Size(600, 260), JsonData = JObject.Parse("{title:'请选择',options:[{title:'苹果'},{title:'香蕉'}]}") }; c.LoadOnePage(); c.Click += (s, e) => log(string.Join(",", c.ResultList)); return c; })),
         };
+
+        /// <summary>Shows a control in its own window (Esc closes it); log writes a line under it. Gives back the last line logged.</summary>
+        static object Host(Form owner, Func<Form, Action<string>, Control> make)
+        {
+            using (var host = new Form { StartPosition = FormStartPosition.CenterParent, KeyPreview = true })
+            {
+                host.KeyDown += (s, e) => { if (e.KeyCode == Keys.Escape) host.Close(); };
+                var line = new Label { AutoSize = true };
+                var control = make(host, text => line.Text = text);
+                control.Location = new Point(12, 12);
+                line.Location = new Point(12, control.Bottom + 12);
+                host.Controls.Add(control);
+                host.Controls.Add(line);
+                host.ClientSize = new Size(Math.Max(control.Right, 200) + 12, line.Bottom + 24);
+                host.ShowDialog(owner);
+                return line.Text;
+            }
+        }
+
+        static Image Swatch(Color color)
+        {
+            var image = new Bitmap(100, 100);
+            using (var g = Graphics.FromImage(image)) g.Clear(color);
+            return image;
+        }
 
         [STAThread]
         static void Main()
