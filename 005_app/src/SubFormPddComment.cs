@@ -378,7 +378,11 @@ namespace app
 		/// </summary>
 		private Task<int> SetupSpecification()
 		{
-			return Task.Run(() => System.IO.Directory.CreateDirectory(ConstVars.DefaultHiveDir) != null ? this.m_Mapping.Count : 0);
+			return Task.Run(() =>
+			{
+				System.IO.Directory.CreateDirectory(ConstVars.DefaultHiveDir);
+				return this.m_Mapping.Count;
+			});
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
