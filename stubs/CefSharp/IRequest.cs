@@ -1,9 +1,7 @@
-// Stand-in for CefSharp's IRequest: the request the stand-in browser sent for a load.
+// Stand-in for CefSharp's IRequest: the request the stand-in browser sent for a load (the program reads nothing of it).
 namespace CefSharp
 {
     public interface IRequest
     {
-        string Url { get; }
-        string Method { get; }
     }
 }

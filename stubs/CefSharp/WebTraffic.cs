@@ -1,18 +1,10 @@
-// Stand-in for CefSharp's request/response objects: the plain values behind IRequest and IResponse.
+// Stand-in for CefSharp's request/response objects: an empty IRequest and the plain values behind IResponse.
 using System.Net;
 
 namespace CefSharp
 {
     internal sealed class WebRequestInfo : IRequest
     {
-        public WebRequestInfo(string url, string method)
-        {
-            Url = url;
-            Method = method;
-        }
-
-        public string Url { get; }
-        public string Method { get; }
     }
 
     internal sealed class WebResponseInfo : IResponse

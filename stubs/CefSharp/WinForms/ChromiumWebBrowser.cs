@@ -126,7 +126,7 @@ namespace CefSharp.WinForms
             {
                 request.UserAgent = UserAgent;
             }
-            IRequest requestInfo = new WebRequestInfo(url, request.Method);
+            IRequest requestInfo = new WebRequestInfo();
             IRequestHandler requestHandler = RequestHandler;
             bool capture = requestHandler == null || requestHandler.ShouldCapture(url, true);
 

@@ -6,7 +6,6 @@ namespace DevExpress.Utils
         Default,
         Left,
         Top,
-        Right,
-        Bottom
+        Right
     }
 }

@@ -5,8 +5,6 @@ namespace DevExpress.Utils
     {
         Default,
         Top,
-        Bottom,
-        Left,
-        Right
+        Left
     }
 }

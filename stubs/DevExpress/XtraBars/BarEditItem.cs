@@ -19,14 +19,10 @@ namespace DevExpress.XtraBars
             get => editValue;
             set
             {
-                bool changed = !Equals(editValue, value);
                 editValue = value;
                 UpdateViews();
-                if (changed) EditValueChanged?.Invoke(this, EventArgs.Empty);
             }
         }
-
-        public event EventHandler EditValueChanged;
 
         protected override ToolStripItem CreateToolStripItem(bool inMenu)
         {

@@ -1,5 +1,4 @@
 // Stand-in for DevExpress BarToggleSwitchItem: an on/off bar item shown as a checkable button; clicking flips Checked.
-using System;
 using System.Windows.Forms;
 
 namespace DevExpress.XtraBars
@@ -21,14 +20,10 @@ namespace DevExpress.XtraBars
             get => editValue;
             set
             {
-                bool wasChecked = Checked;
                 editValue = value;
                 UpdateViews();
-                if (wasChecked != Checked) CheckedChanged?.Invoke(this, EventArgs.Empty);
             }
         }
-
-        public event EventHandler CheckedChanged;
 
         protected override void OnViewClick(ToolStripItem view)
         {

@@ -5,11 +5,6 @@ namespace DevExpress.XtraBars
 {
     public class PopupMenuShowingEventArgs : EventArgs
     {
-        public PopupMenuShowingEventArgs(PopupMenu menu)
-        {
-            Menu = menu;
-        }
-
         public PopupMenu Menu { get; }
     }
 }

@@ -40,16 +40,14 @@ namespace DevExpress.XtraEditors
             var host = new ToolStripControlHost(calendar) { Margin = Padding.Empty, Padding = Padding.Empty };
             var popup = new ToolStripDropDown { Padding = Padding.Empty };
             popup.Items.Add(host);
-            bool accepted = false;
             calendar.DateSelected += (s, e) =>
             {
-                accepted = true;
                 EditValue = e.Start.Date;
                 popup.Close();
             };
             popup.Closed += (s, e) =>
             {
-                Closed?.Invoke(this, new ClosedEventArgs(accepted));
+                Closed?.Invoke(this, new ClosedEventArgs());
                 popup.Dispose();
             };
             popup.Show(this, new Point(0, Height));

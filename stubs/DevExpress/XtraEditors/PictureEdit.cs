@@ -27,11 +27,8 @@ namespace DevExpress.XtraEditors
                 else if (value is Image image) Image = image;
                 else if (value is byte[] bytes) Image = Image.FromStream(new MemoryStream(bytes));
                 else throw new ArgumentException("PictureEdit.EditValue takes an Image or image bytes", nameof(value));
-                EditValueChanged?.Invoke(this, EventArgs.Empty);
             }
         }
-
-        public event EventHandler EditValueChanged;
 
         private RepositoryItemPictureEdit properties;
         private ContextMenuStrip menu;

@@ -17,10 +17,7 @@ namespace DevExpress.XtraEditors
                 else if (value is string s) v = s.Trim().Length == 0 ? Minimum : (int)Math.Round(double.Parse(s, CultureInfo.InvariantCulture));
                 else v = (int)Math.Round(Convert.ToDouble(value, CultureInfo.InvariantCulture));
                 Value = Math.Max(Minimum, Math.Min(Maximum, v));
-                EditValueChanged?.Invoke(this, EventArgs.Empty);
             }
         }
-
-        public event EventHandler EditValueChanged;
     }
 }

@@ -15,13 +15,5 @@ namespace DevExpress.XtraEditors
                 Value = Math.Max(Minimum, Math.Min(Maximum, v));
             }
         }
-
-        public event EventHandler EditValueChanged;
-
-        protected override void OnValueChanged(EventArgs e)
-        {
-            base.OnValueChanged(e);
-            EditValueChanged?.Invoke(this, e);
-        }
     }
 }

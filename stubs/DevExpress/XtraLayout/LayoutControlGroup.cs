@@ -17,13 +17,6 @@ namespace DevExpress.XtraLayout
         /// <summary>The group's items, laid out in this order.</summary>
         public ItemCollection<BaseLayoutItem> Items { get; }
 
-        /// <summary>Adds an item at the end of the group and returns it.</summary>
-        public BaseLayoutItem AddItem(BaseLayoutItem item)
-        {
-            Items.Add(item);
-            return item;
-        }
-
         /// <summary>The LayoutControl whose Root this group is.</summary>
         internal LayoutControl OwnerControl { get; set; }
 

@@ -1,4 +1,4 @@
-// Stand-in for DevExpress SplashScreen: a borderless, centred, top-most form shown by SplashScreenManager on its own thread; commands sent to it arrive in ProcessCommand.
+// Stand-in for DevExpress SplashScreen: a borderless, centred, top-most form shown by SplashScreenManager on its own thread; a splash form may override ProcessCommand, which the stand-in never calls.
 using System;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
@@ -15,8 +15,7 @@ namespace DevExpress.XtraSplashScreen
             TopMost = true;
         }
 
-        /// <summary>Receives a command sent through SplashScreenManager.SendCommand, on the splash form's thread.
-        /// A splash form overrides it to act on its commands.</summary>
+        /// <summary>Where a splash form acts on its commands; the stand-in's manager sends none.</summary>
         public virtual void ProcessCommand(Enum cmd, object arg)
         {
         }

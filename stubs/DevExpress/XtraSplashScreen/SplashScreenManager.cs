@@ -1,4 +1,4 @@
-// Stand-in for DevExpress SplashScreenManager: ShowForm creates the splash form of the given type and runs it on its own UI thread; SendCommand hands commands to it; CloseForm closes it. A manager made for a parent form shows its wait form (centred on the parent) with ShowWaitForm, sets its texts and closes it with CloseWaitForm.
+// Stand-in for DevExpress SplashScreenManager: ShowForm creates the splash form of the given type and runs it on its own UI thread; CloseForm closes it. A manager made for a parent form shows its wait form (centred on the parent) with ShowWaitForm, sets its texts and closes it with CloseWaitForm.
 using System;
 using System.Drawing;
 using System.Threading;
@@ -16,12 +16,6 @@ namespace DevExpress.XtraSplashScreen
         private Exception startError;
 
         private SplashScreenManager() { }
-
-        /// <summary>The manager of the splash form now shown; null when none is.</summary>
-        public static SplashScreenManager Default
-        {
-            get { lock (Sync) return current; }
-        }
 
         /// <summary>Creates a form of <paramref name="type"/> (public parameterless constructor) and shows it on a new
         /// UI thread; returns once it is on screen.</summary>
@@ -63,13 +57,6 @@ namespace DevExpress.XtraSplashScreen
             Form splash = manager.form;
             if (splash != null && !splash.IsDisposed && splash.IsHandleCreated)
                 splash.BeginInvoke(new MethodInvoker(splash.Close));
-        }
-
-        /// <summary>Calls the splash form's ProcessCommand(cmd, arg) on the splash form's thread and waits for it.</summary>
-        public void SendCommand(Enum cmd, object arg)
-        {
-            if (form is SplashScreen splash && !splash.IsDisposed && splash.IsHandleCreated)
-                splash.Invoke(new MethodInvoker(() => splash.ProcessCommand(cmd, arg)));
         }
 
         private void Run(Type type)

@@ -5,8 +5,6 @@ namespace DevExpress.XtraBars.Alerter
 {
     public class AlertControl : Component
     {
-        public AlertControl() { }
-
         public AlertControl(IContainer container)
         {
             container?.Add(this);

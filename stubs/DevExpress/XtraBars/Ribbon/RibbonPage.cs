@@ -13,8 +13,6 @@ namespace DevExpress.XtraBars.Ribbon
             Groups.Changed += (s, e) => Ribbon?.RequestRebuild();
         }
 
-        public string Name { get; set; }
-
         /// <summary>The tab caption.</summary>
         public string Text
         {

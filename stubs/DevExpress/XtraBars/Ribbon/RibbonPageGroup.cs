@@ -13,8 +13,6 @@ namespace DevExpress.XtraBars.Ribbon
             ItemLinks.Changed += (s, e) => Page?.Ribbon?.RequestRebuild();
         }
 
-        public string Name { get; set; }
-
         /// <summary>The group caption.</summary>
         public string Text
         {

@@ -11,11 +11,6 @@ namespace DevExpress.XtraGrid.Columns
         {
         }
 
-        public GridColumn AddVisible(string fieldName)
-        {
-            return AddVisible(fieldName, fieldName);
-        }
-
         /// <summary>Adds a column for <paramref name="fieldName"/> after the shown columns and returns it.</summary>
         public GridColumn AddVisible(string fieldName, string caption)
         {

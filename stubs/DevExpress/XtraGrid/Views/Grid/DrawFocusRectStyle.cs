@@ -3,7 +3,6 @@ namespace DevExpress.XtraGrid.Views.Grid
 {
     public enum DrawFocusRectStyle
     {
-        None,
         CellFocus,
         RowFocus
     }

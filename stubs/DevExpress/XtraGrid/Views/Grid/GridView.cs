@@ -32,11 +32,6 @@ namespace DevExpress.XtraGrid.Views.Grid
             Columns.Changed += (s, e) => OnColumnsChanged();
         }
 
-        public GridView(IContainer container) : this()
-        {
-            container?.Add(this);
-        }
-
         public string Name { get; set; }
 
         /// <summary>The grid control showing this view (setting it makes this view the control's MainView).</summary>
@@ -237,7 +232,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             var comparer = Comparer<int>.Create((a, b) =>
             {
                 object v1 = GetValue(a, column), v2 = GetValue(b, column);
-                var args = new CustomColumnSortEventArgs(column, v1, v2, a, b, direction);
+                var args = new CustomColumnSortEventArgs();
                 CustomColumnSort?.Invoke(this, args);
                 int result = args.Handled ? args.Result : CompareValues(v1, v2);
                 return direction == SortOrder.Descending ? -result : result;
