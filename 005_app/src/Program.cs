@@ -24,6 +24,12 @@ namespace app
                     return;
                 Application.EnableVisualStyles();
                 Application.SetCompatibleTextRenderingDefault(false);
+                // An exception that leaves a UI handler is shown; the program goes on unless the user quits.
+                Application.ThreadException += (sender, e) =>
+                {
+                    if (new ThreadExceptionDialog(e.Exception).ShowDialog() == DialogResult.Abort)
+                        Application.Exit();
+                };
                 SplashScreenManager.ShowForm(typeof(SplashScreen1));
                 Application.Run(new FrmMain());
             }

@@ -33,9 +33,7 @@ namespace app
         /// <param name="e"></param>
         private void ShowLatestLog(object sender, EventArgs e)
         {
-            // Casts two parents up; if the control is not hosted in a SubFormRunLog, mainForm is
-            // null and AddLog throws.
-            var mainForm = layoutItemStatus.Control.Parent.Parent as SubFormRunLog;
+            var mainForm = SubFormRunLog.Instance;
             DataTable logTable = _userCcl.GetMssql($@"select top(1000) [CreateTime] as [RunTime],[RunMessage] as [LogStack],'交易日志' as [GrpName] from KLogMessage order by CreateTime desc");
             // Only the newest row of the 1000 fetched is logged, because the query orders by
             // CreateTime descending.

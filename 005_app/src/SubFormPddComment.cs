@@ -356,6 +356,11 @@ namespace app
 		private void FillSpecification()
 		{
 			string link = this.descriptorSpecification.GetString(string.Empty);
+			if (!link.Contains(",id=") && !link.Contains("#id="))
+			{
+				XtraMessageBox.Show("无法获取项目id，请检查页面链接");
+				return;
+			}
 			this.m_Parameter.ProjectId = link.Substring(link.IndexOf("id=") + 3).Split('&', ',')[0];
 			this.m_Parameter.TestInfo["T"] = this.m_Parameter.ProjectId;
 			this.m_Mapper.TotalNumberer = this.m_Parameter.CommentNum;
@@ -404,6 +409,7 @@ namespace app
 			this.identifier = null;
 			this._Field = 0;
 			this.m_Mapping = new List<PddCommentModel>();
+			this.m_Mapper.GridDatasNumberer = 0;
 			this.m_Mapper.CompletedNumberer = 0;
 			this.m_Mapper.TotalNumberer = 0;
 			this.m_Mapper.ExceptionNumberer = 0;

@@ -43,12 +43,14 @@ namespace app.Tests
             using (var server = new LocalServer(200, Review))
                 OnPage(page =>
                 {
+                    // A run of one row, so the restart below follows a run that reached its total.
+                    Ui.Field<PddCommentSpider>(page, "m_Parameter").CommentNum = 1;
                     Start(page, server.Root + "goods/pincredit#id=123");
                     Assert.True(Ui.Until(() => Counts(page).CompletedNumberer == 1));
                     var grid = Ui.Field<DevExpress.XtraGrid.GridControl>(page, "container");
                     var rows = (List<PddCommentModel>)grid.DataSource;
                     Assert.Equal("质量很好", rows.Single().CclInfo);
-                    Assert.Equal("商品评论:已完成【1】条,共计需采集【100】条,异常【0】条", Ui.Field<GroupControl>(page, "_Resolver").Text);
+                    Assert.Equal("商品评论:已完成【1】条,共计需采集【1】条,异常【0】条", Ui.Field<GroupControl>(page, "_Resolver").Text);
 
                     // Restart empties the run and collects again.
                     Ui.Field<SimpleButton>(page, "_Authentication").PerformClick();
@@ -93,6 +95,14 @@ namespace app.Tests
                 Assert.Contains("无法获取项目id", shown ?? "");
                 Assert.True(Ui.Field<SimpleButton>(page, "_Observer").Enabled);
                 Assert.Equal(0, Ui.Field<int>(page, "_Field"));
+
+                // A restart with no link at all gets the same answer.
+                shown = null;
+                answer = Ui.Answer(box => { shown = Ui.MessageText(box); box.Close(); });
+                Ui.Field<TextEdit>(page, "descriptorSpecification").EditValue = "";
+                Ui.Field<SimpleButton>(page, "_Authentication").PerformClick();
+                answer.Stop();
+                Assert.Contains("无法获取项目id", shown ?? "");
             });
         }
     }

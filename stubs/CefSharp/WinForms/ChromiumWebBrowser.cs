@@ -32,6 +32,8 @@ namespace CefSharp.WinForms
             _menu = new ContextMenuStrip();
             _menu.Opening += OnMenuOpening;
             _view.ContextMenuStrip = _menu;
+            // Mono's text box shows its own menu (Undo, Cut, Copy...) while it has one.
+            _view.ContextMenu = null;
             ContextMenuStrip = _menu;
             Controls.Add(_view);
         }
