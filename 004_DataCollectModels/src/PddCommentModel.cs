@@ -51,10 +51,5 @@ namespace DataCollect.Models
         [ComeFrom("pddcomment"), ComeField("ROWINFO"), HasNewName(false)]
         [CharsCountLimit(0), Remark("状态")]
         public virtual string ROWINFO { get; set; } = "";
-
-        [DataMember]
-        [ComeFrom("pddcomment"), ComeField("sInsertTime"), HasNewName(false)]
-        [CharsCountLimit(20), Remark("采集时间")]
-        public virtual string sInsertTime { get; set; } = DateTimeEx.GetCurrTime();
     }
 }

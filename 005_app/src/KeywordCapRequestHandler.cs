@@ -12,7 +12,7 @@ namespace app
         /// <summary>
         /// Called on the browser's background thread with (url, body, request, response, curUrl):
         /// url = address of the response, body = response text, curUrl = address the browser was loading.
-        /// The MIME type is response.MimeType. Called for every status; the receiver checks
+        /// Called for every status; the receiver checks
         /// <c>(int)response.Status</c>.
         /// </summary>
         public Action<string, string, IRequest, IResponse, string> OnSuccessRespCaptured { get; set; }

@@ -1,4 +1,4 @@
-// Namespaces the first-commit files import that hold nothing the program uses; declared so that
+// Namespaces the program's files import that hold nothing the program uses; declared so that
 // their using directives resolve.
 namespace app.Expressions { }
 namespace app.Expressions.Resources.Pinlun { }

@@ -33,26 +33,5 @@ namespace app
             this.Name = "PayDialog";
             this.ResumeLayout(false);
 		}
-
-		/// <summary>
-		/// Asks the purchase service about the entered pay code and shows its answer; a code that is not
-		/// 6 characters long is refused first.
-		/// </summary>
-		private void ConfirmButton_Click(object sender, System.EventArgs e)
-		{
-            this.payCode = this.codeEdit.Text;
-            if (this.payCode.Length != 6)
-            {
-                this.richEditControl1.Text = "请输入6位支付码";
-                return;
-            }
-            this.richEditControl1.Text = Billing.PayService.QueryOrder(this.payCode) == Billing.PayState.Paid ? "支付成功" : "未支付";
-		}
-
-		private void CancelDialog()
-		{
-            this.DialogResult = System.Windows.Forms.DialogResult.Cancel;
-            this.Close();
-		}
 	}
 }

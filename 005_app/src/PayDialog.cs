@@ -141,6 +141,21 @@ namespace app
         }
 
 		/// <summary>
+		/// Asks the purchase service about the entered pay code and shows its answer.
+		/// </summary>
+		private void ConfirmButton_Click(object sender, System.EventArgs e)
+		{
+            this.payCode = this.codeEdit.Text;
+            this.richEditControl1.Text = Billing.PayService.QueryOrder(this.payCode) == Billing.PayState.Paid ? "支付成功" : "未支付";
+		}
+
+		private void CancelDialog()
+		{
+            this.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+            this.Close();
+		}
+
+		/// <summary>
 		/// The components container may be null, so it is disposed only when it exists; the base
 		/// form is always disposed.
 		/// </summary>

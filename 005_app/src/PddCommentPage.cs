@@ -58,15 +58,12 @@ namespace app
 
         public string SortTypeInfo { get; set; } = "";
 
-        public Dictionary<string, object> Items { get; } = new Dictionary<string, object>();
-
         /// <summary>
-        /// Adds (or replaces) the setting item of this key; the first value is the chosen sort.
+        /// Makes the setting item of this key; its first value is the chosen sort.
         /// </summary>
         public T CreateTMAItem<T>(string key, string caption, string[] values) where T : VariantSourceSettingModel, new()
         {
             var item = new T { Key = key, Caption = caption, Values = values };
-            Items[key] = item;
             SortTypeInfo = values.Length > 0 ? values[0] : "";
             return item;
         }

@@ -1,4 +1,4 @@
-// Stand-in for CefSharp's IResponse: status line and MIME type of a response the stand-in browser received.
+// Stand-in for CefSharp's IResponse: status line of a response the stand-in browser received.
 using System.Net;
 
 namespace CefSharp
@@ -8,6 +8,5 @@ namespace CefSharp
         /// <summary>HTTP status; callers read it as <c>(int)response.Status</c>.</summary>
         HttpStatusCode Status { get; }
         string StatusText { get; }
-        string MimeType { get; }
     }
 }

@@ -1,19 +1,15 @@
-// Stand-in for CefSharp's LoadingStateChangedEventArgs: the stand-in browser's loading and history state.
+// Stand-in for CefSharp's LoadingStateChangedEventArgs: the stand-in browser's loading state.
 using System;
 
 namespace CefSharp
 {
     public class LoadingStateChangedEventArgs : EventArgs
     {
-        public LoadingStateChangedEventArgs(bool isLoading, bool canGoBack, bool canGoForward)
+        public LoadingStateChangedEventArgs(bool isLoading)
         {
             IsLoading = isLoading;
-            CanGoBack = canGoBack;
-            CanGoForward = canGoForward;
         }
 
         public bool IsLoading { get; }
-        public bool CanGoBack { get; }
-        public bool CanGoForward { get; }
     }
 }

@@ -10,11 +10,6 @@ namespace CefSharp
     {
         public RequestContext(RequestContextSettings settings, object handler)
         {
-            Settings = settings;
-            Handler = handler;
         }
-
-        public RequestContextSettings Settings { get; }
-        public object Handler { get; }
     }
 }

@@ -9,15 +9,13 @@ namespace CefSharp
 
     internal sealed class WebResponseInfo : IResponse
     {
-        public WebResponseInfo(HttpStatusCode status, string statusText, string mimeType)
+        public WebResponseInfo(HttpStatusCode status, string statusText)
         {
             Status = status;
             StatusText = statusText;
-            MimeType = mimeType;
         }
 
         public HttpStatusCode Status { get; }
         public string StatusText { get; }
-        public string MimeType { get; }
     }
 }

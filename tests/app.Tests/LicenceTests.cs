@@ -37,11 +37,32 @@ namespace app.Tests
             }
         }
 
+        /// <summary>
+        /// Runs the test with the client settings in which the one setting has the given value.
+        /// </summary>
+        static void WithSetting(string setting, string value, System.Action test)
+        {
+            string conf = DataConf.ConfPath, changed = System.IO.Path.GetTempFileName();
+            var settings = Newtonsoft.Json.Linq.JObject.Parse(System.IO.File.ReadAllText(conf));
+            settings[setting] = value;
+            System.IO.File.WriteAllText(changed, settings.ToString());
+            DataConf.ConfPath = changed;
+            try
+            {
+                test();
+            }
+            finally
+            {
+                DataConf.ConfPath = conf;
+            }
+        }
+
         [Fact]
         public void AccountCheck_RefusedByTheLicenceServer_LogsOutAndShowsTheLicencePage()
         {
-            using (var server = LicenseServer.Program.Start(7982))
-                Ui.Run(() =>
+            int port = LocalServer.FreePort();
+            using (var server = LicenseServer.Program.Start(port))
+                WithSetting("portal_port", port.ToString(), () => Ui.Run(() =>
                 {
                     using (var main = Ui.StartMain())
                     {
@@ -54,7 +75,7 @@ namespace app.Tests
                         Assert.Equal(Main.ProductName + "(通用版)", Ui.Field<BottomWidget>(main, "m_ProductSpecification").AppName);
                         main.Close();
                     }
-                });
+                }));
         }
 
         [Fact]
@@ -82,26 +103,16 @@ namespace app.Tests
         public void LicencePage_LoginIsRefused()
         {
             // Offline, so the page's connection check leaves the status to the login.
-            string conf = DataConf.ConfPath, offline = System.IO.Path.GetTempFileName();
-            System.IO.File.WriteAllText(offline, System.IO.File.ReadAllText(conf).Replace("\"isOffLine\": \"0\"", "\"isOffLine\": \"1\""));
-            DataConf.ConfPath = offline;
-            try
+            WithSetting("isOffLine", "1", () => Ui.Run(() =>
             {
-                Ui.Run(() =>
+                using (var main = Ui.StartMain())
                 {
-                    using (var main = Ui.StartMain())
-                    {
-                        var page = (SubFormLicense)Ui.Field<XtraTabControl>(main, "_MessageSpecification").TabPages[0].Controls[0];
-                        Ui.Field<dalmetia.BstBtn>(page, "btnLogin").PerformClick();
-                        var status = Ui.Field<LabelControl>(page, "lblStatus");
-                        Assert.True(Ui.Until(() => status.Text.Contains("校验失败")), status.Text);
-                    }
-                });
-            }
-            finally
-            {
-                DataConf.ConfPath = conf;
-            }
+                    var page = (SubFormLicense)Ui.Field<XtraTabControl>(main, "_MessageSpecification").TabPages[0].Controls[0];
+                    Ui.Field<dalmetia.BstBtn>(page, "btnLogin").PerformClick();
+                    var status = Ui.Field<LabelControl>(page, "lblStatus");
+                    Assert.True(Ui.Until(() => status.Text.Contains("校验失败")), status.Text);
+                }
+            }));
         }
     }
 }

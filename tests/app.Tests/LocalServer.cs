@@ -16,14 +16,22 @@ namespace app.Tests
 
         public LocalServer(int status, string body)
         {
+            Root = $"http://127.0.0.1:{FreePort()}/";
+            m_Listener.Prefixes.Add(Root);
+            m_Listener.Start();
+            m_Listener.BeginGetContext(Answer, Tuple.Create(status, body));
+        }
+
+        /// <summary>
+        /// A 127.0.0.1 port that nothing listens on.
+        /// </summary>
+        public static int FreePort()
+        {
             var probe = new TcpListener(IPAddress.Loopback, 0);
             probe.Start();
             int port = ((IPEndPoint)probe.LocalEndpoint).Port;
             probe.Stop();
-            Root = $"http://127.0.0.1:{port}/";
-            m_Listener.Prefixes.Add(Root);
-            m_Listener.Start();
-            m_Listener.BeginGetContext(Answer, Tuple.Create(status, body));
+            return port;
         }
 
         private void Answer(IAsyncResult result)

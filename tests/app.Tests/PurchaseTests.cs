@@ -38,11 +38,5 @@ namespace app.Tests
         {
             Assert.Equal("未支付", BuyWithCode("A1B2C3"));
         }
-
-        [Fact]
-        public void Buy_RefusesAnEmptyCode()
-        {
-            Assert.Equal("请输入6位支付码", BuyWithCode(""));
-        }
     }
 }

@@ -88,7 +88,7 @@ namespace app.Properties {
         ///   查找 System.Drawing.Bitmap 类型的本地化资源。
         /// </summary>
         internal static System.Drawing.Icon shortCut {
-            // Blank placeholder: the shortcut icon image is not in the repository.
+            // A blank 16 x 16 shortcut icon.
             get {
                 return System.Drawing.Icon.FromHandle(new System.Drawing.Bitmap(16, 16).GetHicon());
             }

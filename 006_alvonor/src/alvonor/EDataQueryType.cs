@@ -6,8 +6,5 @@ namespace alvonor
     /// </summary>
     public enum EDataQueryType
     {
-        /// <summary>Every row.</summary>
-        [EnumExtraData("1=1")]
-        All = 0
     }
 }

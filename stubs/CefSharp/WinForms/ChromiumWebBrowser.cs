@@ -92,7 +92,7 @@ namespace CefSharp.WinForms
             IsLoading = _pendingLoads > 0;
             CanGoBack = _historyIndex > 0;
             CanGoForward = _historyIndex < _history.Count - 1;
-            return new LoadingStateChangedEventArgs(IsLoading, CanGoBack, CanGoForward);
+            return new LoadingStateChangedEventArgs(IsLoading);
         }
 
         private void Fetch(string url, LoadingStateChangedEventArgs started)
@@ -148,7 +148,7 @@ namespace CefSharp.WinForms
                 string body = ReadBody(response);
                 string mimeType = MimeTypeOf(response.ContentType);
                 string finalUrl = response.ResponseUri != null ? response.ResponseUri.AbsoluteUri : url;
-                IResponse responseInfo = new WebResponseInfo(response.StatusCode, response.StatusDescription, mimeType);
+                IResponse responseInfo = new WebResponseInfo(response.StatusCode, response.StatusDescription);
 
                 ShowText(finalUrl + Environment.NewLine + (int)response.StatusCode + " " + response.StatusDescription
                          + Environment.NewLine + Environment.NewLine + body);

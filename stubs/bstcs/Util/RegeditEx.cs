@@ -20,10 +20,10 @@ namespace bstcs.Util
         public static string StoreFile { get; set; } = Path.Combine(
             Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "bstcs", "regedit.json");
 
-        /// <summary>The key path under which the program keeps the named value.</summary>
+        /// <summary>The key path under which the program keeps the named value: the named sub key of the program's key.</summary>
         public static string GetDefPath(string name)
         {
-            return @"SOFTWARE\DataCollect";
+            return @"SOFTWARE\DataCollect\" + name;
         }
 
         /// <summary>Stores a value; false when the store cannot be written.</summary>
