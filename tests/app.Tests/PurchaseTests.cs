@@ -6,11 +6,8 @@ namespace app.Tests
 {
     public class PurchaseTests
     {
-        /// <summary>
-        /// Clicks the main window's buy button, enters the code in the purchase dialog, confirms it and
-        /// gives back the answer the dialog shows.
-        /// </summary>
-        static string BuyWithCode(string code)
+        [Fact]
+        public void Buy_OpensThePurchaseDialog_WhoseCodeGetsTheUnpaidAnswer()
         {
             string answer = null;
             Ui.Run(() =>
@@ -21,7 +18,7 @@ namespace app.Tests
                     {
                         var pay = Assert.IsType<PayDialog>(dialog);
                         Assert.Equal("购买授权", pay.Title);
-                        Ui.Field<TextEdit>(pay, "codeEdit").Text = code;
+                        Ui.Field<TextEdit>(pay, "codeEdit").Text = "A1B2C3";
                         Ui.Field<SimpleButton>(pay, "confirmButton").PerformClick();
                         answer = Ui.Field<DevExpress.XtraRichEdit.RichEditControl>(pay, "richEditControl1").Text;
                         pay.Close();
@@ -30,13 +27,7 @@ namespace app.Tests
                     closer.Stop();
                 }
             });
-            return answer;
-        }
-
-        [Fact]
-        public void Buy_OpensThePurchaseDialog_WhoseCodeGetsTheUnpaidAnswer()
-        {
-            Assert.Equal("未支付", BuyWithCode("A1B2C3"));
+            Assert.Equal("未支付", answer);
         }
     }
 }
