@@ -29,8 +29,13 @@ namespace DevExpress.Utils
             if (value == null || value is DBNull) return string.Empty;
             if (formatType == FormatType.Numeric && formatString.Length > 0)
             {
+                // The format string and type are set one after the other, so for a moment the string may not
+                // fit the value (e.g. "d" for a decimal): the value is then shown as it is.
                 if (value is IFormattable formattable && !(value is DateTime))
-                    return formattable.ToString(formatString, CultureInfo.CurrentCulture);
+                {
+                    try { return formattable.ToString(formatString, CultureInfo.CurrentCulture); }
+                    catch (FormatException) { }
+                }
             }
             return Convert.ToString(value, CultureInfo.CurrentCulture);
         }
