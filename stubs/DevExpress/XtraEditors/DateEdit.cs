@@ -10,6 +10,9 @@ namespace DevExpress.XtraEditors
 {
     public class DateEdit : ButtonEdit
     {
+        private ToolStripDropDown popup;
+        private object lastDate;
+
         public DateEdit()
         {
             Properties.Buttons.Add(new EditorButton(ButtonPredefines.Combo));
@@ -32,9 +35,11 @@ namespace DevExpress.XtraEditors
         /// <summary>Raised when the calendar drop-down closes.</summary>
         public event ClosedEventHandler Closed;
 
-        /// <summary>Opens the calendar drop-down under the editor.</summary>
+        /// <summary>Opens the calendar drop-down under the editor. The drop-down shown before is disposed only now:
+        /// Mono's modal loop still uses a drop-down after its Closed event.</summary>
         public void ShowPopup()
         {
+            this.popup?.Dispose();
             var calendar = new MonthCalendar { MaxSelectionCount = 1 };
             if (EditValue is DateTime date) calendar.SetDate(date);
             var host = new ToolStripControlHost(calendar) { Margin = Padding.Empty, Padding = Padding.Empty };
@@ -45,11 +50,8 @@ namespace DevExpress.XtraEditors
                 EditValue = e.Start.Date;
                 popup.Close();
             };
-            popup.Closed += (s, e) =>
-            {
-                Closed?.Invoke(this, new ClosedEventArgs());
-                popup.Dispose();
-            };
+            popup.Closed += (s, e) => Closed?.Invoke(this, new ClosedEventArgs());
+            this.popup = popup;
             popup.Show(this, new Point(0, Height));
         }
 
@@ -64,7 +66,13 @@ namespace DevExpress.XtraEditors
             if (button.Kind == ButtonPredefines.Combo) ShowPopup();
         }
 
-        /// <summary>A typed date becomes the value when the editor is left; empty text clears it.</summary>
+        protected override void OnEditValueChanged(EventArgs e)
+        {
+            if (!(EditValue is string)) lastDate = EditValue;
+            base.OnEditValueChanged(e);
+        }
+
+        /// <summary>A typed date becomes the value when the editor is left; empty text clears it; other text gives back the date held before.</summary>
         protected override void OnValidating(CancelEventArgs e)
         {
             if (EditValue is string text)
@@ -72,6 +80,7 @@ namespace DevExpress.XtraEditors
                 DateTime date;
                 if (text.Trim().Length == 0) EditValue = null;
                 else if (DateTime.TryParse(text, out date)) EditValue = date;
+                else EditValue = lastDate;
             }
             base.OnValidating(e);
         }
