@@ -1,5 +1,7 @@
 using DevExpress.XtraEditors;
 using System.ComponentModel;
+using System.Drawing;
+using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 using DevExpress.Utils;
 
@@ -12,12 +14,21 @@ namespace dalmetia {
         public DotLine()
         {
             InitializeComponent();
-            // UserPaint is set but OnPaint is not overridden. Any dotted line must come from a
-            // Paint handler, since the control itself paints only its background.
+            // UserPaint with ResizeRedraw: OnPaint draws the line again at every size.
             this.SetStyle(ControlStyles.OptimizedDoubleBuffer
                 | ControlStyles.ResizeRedraw
                 | ControlStyles.AllPaintingInWmPaint
                 | ControlStyles.UserPaint, true);
+        }
+
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            base.OnPaint(e);
+            // A dotted line in ForeColor along the top row, across the full width.
+            using (Pen pen = new Pen(this.ForeColor, 1f) { DashStyle = DashStyle.Dot })
+            {
+                e.Graphics.DrawLine(pen, 0, 0, this.Width, 0);
+            }
         }
         protected override void Dispose(bool disposing)
         {
