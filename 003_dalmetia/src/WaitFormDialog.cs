@@ -7,11 +7,17 @@ namespace dalmetia
     public partial class WaitFormDialog
     {
         /// <summary>
-        /// Runs as the Load handler. It passes this dialog to DoingAction so the job can call
+        /// Runs as the Load handler. It shows the caller's Caption as the window's title and Desc
+        /// on the progress panel, passes this dialog to DoingAction so the job can call
         /// BestSetDesc, and closes the dialog once the returned task completes.
         /// </summary>
         private async void RegisterPrototype(object sender, EventArgs e)
         {
+            if (this.CrossPageData != null)
+            {
+                this.SetCaption(this.CrossPageData.Caption);
+                this.SetDesc(this.CrossPageData.Desc);
+            }
             if (this.CrossPageData != null && this.CrossPageData.DoingAction != null)
             {
                 await this.CrossPageData.DoingAction(this);

@@ -66,6 +66,7 @@ namespace dalmetia.Example
                 var done = new TaskCompletionSource<object>();
                 WaitFormDialog.OpenWaitFormDialog(async dialog =>
                 {
+                    await Task.Delay(800);
                     for (int i = 1; i <= 3; i++) { dialog.BestSetDesc("正在处理第" + i + "步..."); await Task.Delay(800); }
                     done.SetResult("job done, dialog closed");
                 });
