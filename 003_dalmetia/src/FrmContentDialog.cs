@@ -41,11 +41,11 @@ namespace dalmetia
             }
             set
             {
-                // The value must not be null, since its members are read at once. Title goes to
-                // the root layout group, TipText to the caption above the memo, and Content into
+                // The value must not be null, since its members are read at once. Title becomes
+                // the dialog's title, TipText the caption above the memo, and Content goes into
                 // the memo. Later edits reach Content only when save is pressed.
                 m_ErrorServer = value;
-                _StatusServer.Text = value.Title;
+                Text = value.Title;
                 _BroadcasterServer.Text = value.TipText;
                 m_WriterServer.Text = value.Content;
             }
@@ -226,7 +226,6 @@ namespace dalmetia
             m_MappingServer.Dock = System.Windows.Forms.DockStyle.Fill;
             m_MappingServer.Location = new System.Drawing.Point(0, 0);
             m_MappingServer.Name = "m_MappingServer";
-            // This root group is the one whose Text the CrossPageData setter replaces with Title.
             m_MappingServer.Root = _StatusServer;
             m_MappingServer.Size = new System.Drawing.Size(388, 357);
             m_MappingServer.TabIndex = 0;
