@@ -11,6 +11,7 @@ namespace dalmetia
     {
         private Image m_DefaultImage;
         private Image m_HoveredImage;
+        private Image m_HoveredLook;
         private System.ComponentModel.IContainer components;
         private DevExpress.XtraEditors.PictureEdit m_PictureEdit;
         private static NavImageControl s_LastCreated;
@@ -37,7 +38,7 @@ namespace dalmetia
         [Category("自定义")]
         public Image DefaultImage
         {
-            // The getter returns whatever the picture shows now, which after HoveredImage is set
+            // The getter returns whatever the picture shows now, which while the mouse is over it
             // is the derived hover image, not m_DefaultImage.
             get { return m_PictureEdit.Image; }
             set
@@ -62,15 +63,15 @@ namespace dalmetia
             set
             {
                 m_HoveredImage = value;
-                // A null value is only stored, and the shown image stays as it is.
+                m_HoveredLook = null;
+                // A null value is only stored; hovering then leaves the shown image as it is.
                 if (m_HoveredImage != null)
                 {
                     this.m_PictureEdit.Properties.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.NoBorder;
                     // The value must be a Bitmap, or the cast throws. UIHelper.BinaryImage
-                    // receives a clone, and its result is shown immediately.
+                    // receives a clone, and its result is shown while the mouse is over the picture.
                     Image image = ((Bitmap)m_HoveredImage).Clone() as Bitmap;
-                    image = UIHelper.BinaryImage(image, value);
-                    this.m_PictureEdit.Image = image;
+                    m_HoveredLook = UIHelper.BinaryImage(image, value);
                 }
             }
         }
@@ -102,16 +103,20 @@ namespace dalmetia
         }
 
         /// <summary>
-        /// Hovering changes only the background color. The image is not swapped here.
+        /// Hovering shades the background and shows the hover image; leaving brings back the
+        /// default image.
         /// </summary>
         void OnImageMouseEnter(object sender, EventArgs e)
         {
             this.BackColor = GlobalResources.EditControlBackColor;
+            if (m_HoveredLook != null)
+                this.m_PictureEdit.Image = m_HoveredLook;
         }
 
         void OnImageMouseLeave(object sender, EventArgs e)
         {
             this.BackColor = GlobalResources.EditControlDisableBackColor;
+            RestoreDefaultImage();
         } 
 
         #endregion

@@ -144,6 +144,16 @@ namespace dalmetia
         }
 
         /// <summary>
+        /// Wired to the picture editor's MouseEnter. A checked control keeps its pressed image.
+        /// </summary>
+        private void ShowHoveredImage(object sender, EventArgs e)
+        {
+            if (!this.Checked)
+                if (_hoveredImage != null)
+                    this.pictureEdit.Image = _hoveredImage;
+        }
+
+        /// <summary>
         /// Wired to MouseLeave. A checked control keeps its pressed image.
         /// </summary>
         private void ResetImage(object sender, EventArgs e)
@@ -215,6 +225,7 @@ namespace dalmetia
             this.pictureEdit.Size = new System.Drawing.Size(90, 90);
 
             this.pictureEdit.MouseUp += new System.Windows.Forms.MouseEventHandler(this.OnImageClick);
+            this.pictureEdit.MouseEnter += new System.EventHandler(this.ShowHoveredImage);
 
             // 
             // StatusImageControl
