@@ -297,10 +297,10 @@ namespace dalmetia
         void OnGoToPage(object sender, EventArgs e)
         {
             int pageIndex;
-            // The entered number is used directly as a zero-based index with no range check.
-            // Non-numeric input is ignored.
+            // The entered page number counts from 1; one less is the zero-based index, with no
+            // range check. Non-numeric input is ignored.
             if (Int32.TryParse(this.txtPageIndex.Text, out pageIndex))
-                this.CurrentPageIndex = pageIndex;
+                this.CurrentPageIndex = pageIndex - 1;
         }
 
         #endregion
