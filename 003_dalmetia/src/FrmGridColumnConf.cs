@@ -626,7 +626,9 @@ namespace dalmetia
             initializerRole.Id = 1;
             initializerRole.ItemShortcut = new DevExpress.XtraBars.BarShortcut((System.Windows.Forms.Keys.Up | System.Windows.Forms.Keys.Shift));
             initializerRole.Name = "initializerRole";
-            initializerRole.ItemClick += SetupRole;
+            // RunRole moves up one place and tells the user when the first row cannot. SetupRole
+            // and PatchRole make the same move without telling; wired too, the row would move twice.
+            initializerRole.ItemClick += (s, e) => RunRole();
             // 
             // _SerializerRole
             // 
@@ -635,7 +637,8 @@ namespace dalmetia
             _SerializerRole.Id = 2;
             _SerializerRole.ItemShortcut = new DevExpress.XtraBars.BarShortcut((System.Windows.Forms.Keys.Down | System.Windows.Forms.Keys.Shift));
             _SerializerRole.Name = "_SerializerRole";
-            _SerializerRole.ItemClick += PrepareRole;
+            // ValidateRole likewise moves down (PrepareRole and InstantiateRole are its silent twins).
+            _SerializerRole.ItemClick += ValidateRole;
             // 
             // merchantRole
             // 
@@ -812,6 +815,8 @@ namespace dalmetia
             _ClassRole.TabIndex = 10;
             _ClassRole.Text = "保存";
             _ClassRole.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            // The caller's SaveAction runs first, then CreateRole runs ResumeAction and closes.
+            _ClassRole.Click += SetRole;
             _ClassRole.Click += CreateRole;
             // 
             // requestRole

@@ -48,12 +48,13 @@ namespace dalmetia.Example
             ("FrmGridColumnConf", owner =>
             {
                 var conf = JArray.Parse("[{group:'商品',name:'标题',visible:true},{group:'商品',name:'价格',visible:true},{group:'评论',name:'内容',visible:true},{group:'评论',name:'时间',visible:true}]");
-                string saved = "not saved";
+                string saved = "not saved", action = "SaveAction not run";
                 var dialog = new FrmGridColumnConf { Text = "列配置" };
                 dialog.Setting(conf);
+                dialog.SaveAction = () => action = "SaveAction run";
                 dialog.ResumeAction = () => saved = dialog.GetUserConf().ToString(Newtonsoft.Json.Formatting.None);
                 dialog.ShowDialog(owner);
-                return saved;
+                return action + ", " + saved;
             }),
             ("DisplayDialog", owner =>
             {
