@@ -77,13 +77,13 @@ namespace dalmetia.Example
             {
                 for (int i = 1; i <= 3; i++) { ssm.UpdateLog("正在加载第" + i + "页..."); await Task.Delay(800); }
             })),
-            // Controls: each is shown in a window as a caller would place it; what it raises is written under it.
+            // Controls: each is shown in a window as a caller would place it; what it raises (or holds when the window closes) is written under it.
             ("ButtonEditEx", owner => Host(owner, (f, log) => { var c = new ButtonEditEx { Width = 240, NullValuePrompt = "输入后回车" }; c.BtnClick += (s, e) => log("BtnClick " + c.EditValue); return c; })),
             ("ButtonEditEx (HalfOpen)", owner => Host(owner, (f, log) => { var c = new ButtonEditEx { Width = 240, WorkStatus = ButtonEditEx.EWorkStatus.eWorkStatusHalfOpen }; c.BtnClick += (s, e) => c.EditValue = "已选择"; return c; })),
             ("LineEditEx", owner => Host(owner, (f, log) => { var c = new LineEditEx { Width = 240, LineColor = Color.SteelBlue }; c.BeUsedAsDecimal(); return c; })),
             ("DateEditEx", owner => Host(owner, (f, log) => { var c = new DateEditEx { Width = 240, Height = 24, DateTime = new DateTime(2024, 5, 3) }; c.BtnClick += (s, e) => log(c.GetDateStringEx()); return c; })),
-            ("ColorPicker", owner => Host(owner, (f, log) => new ColorPicker { Size = new Size(240, 24), TargetColor = Color.SkyBlue, ToolTip = "选择颜色" })),
-            ("CheckCode", owner => Host(owner, (f, log) => new CheckCode())),
+            ("ColorPicker", owner => Host(owner, (f, log) => { var c = new ColorPicker { Size = new Size(240, 24), TargetColor = Color.SkyBlue, ToolTip = "选择颜色" }; f.FormClosing += (s, e) => log(c.TargetColor.ToString()); return c; })),
+            ("CheckCode", owner => Host(owner, (f, log) => { var c = new CheckCode(); f.FormClosing += (s, e) => log(c.CodeString); return c; })),
             ("BrivonorOptionBtn", owner => Host(owner, (f, log) => { var c = new BrivonorOptionBtn { BtnText = "选项一" }; c.BtnClick += (s, e) => log("Checked " + c.Checked); return c; })),
             ("BrivonorPoptipBtn", owner => Host(owner, (f, log) => { var c = new Button { Text = "悬停看提示", Width = 120 }; c.SetPopTipText("这是弹出提示", DevExpress.Utils.BeakPanelBeakLocation.Default); return c; })),
             ("BrivonorTableLayoutControl", owner => Host(owner, (f, log) => { var t = new BrivonorTableLayoutControl { Size = new Size(400, 260), IsDebug = true }; t.AddCategory("基本信息"); t.AddContent("名称", new TextBox()); t.AddHLine(); t.AddSpanControl(new CheckBox { Text = "跨两列" }); return t; })),
@@ -101,7 +101,7 @@ namespace dalmetia.Example
                 return p;
             })),
             ("StepViewer", owner => Host(owner, (f, log) => { var c = new StepViewer { Size = new Size(440, 110), ListDataSource = new List<StepEntity> { new StepEntity(1, "填写", "第一步"), new StepEntity(2, "确认", "第二步"), new StepEntity(3, "完成", "第三步") }, CurrentStep = 1 }; c.Click += (s, e) => log("step " + c.NextStep()); return c; })),
-            ("SelectDialogControl", owner => Host(owner, (f, log) => { var c = new SelectDialogControl { Size = new Size(600, 260), JsonData = JObject.Parse("{title:'请选择',options:[{title:'苹果'},{title:'香蕉'}]}") }; c.LoadOnePage(); c.Click += (s, e) => log(string.Join(",", c.ResultList)); return c; })),
+            ("SelectDialogControl", owner => Host(owner, (f, log) => { var c = new SelectDialogControl { Size = new Size(600, 260), JsonData = JObject.Parse("{title:'请选择',options:[{title:'苹果'},{title:'香蕉'}]}") }; c.LoadOnePage(); f.FormClosing += (s, e) => log(string.Join(",", c.ResultList)); return c; })),
         };
 
         /// <summary>Shows a control in its own window (Esc closes it); log writes a line under it. Gives back the last line logged.</summary>
