@@ -3,7 +3,6 @@ using DevExpress.XtraBars;
 using System.Windows.Forms;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
-using DevExpress.XtraBars.Docking;
 using System.Runtime.CompilerServices;
 
 namespace dalmetia

@@ -206,7 +206,7 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         private void ColumnHeaderMouseClick(object sender, DataGridViewCellMouseEventArgs e)
         {
-            if (e.Button != MouseButtons.Left || e.ColumnIndex < 0) return;
+            if (e.Button != MouseButtons.Left || e.ColumnIndex < 0 || !OptionsCustomization.AllowSort) return;
             var column = grid.Grid.Columns[e.ColumnIndex].Tag as GridColumn;
             if (column == null) return;
             sortOrder = column == sortColumn && sortOrder == SortOrder.Ascending ? SortOrder.Descending : SortOrder.Ascending;

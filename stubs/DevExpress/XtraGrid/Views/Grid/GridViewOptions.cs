@@ -29,12 +29,19 @@ namespace DevExpress.XtraGrid.Views.Grid
         }
     }
 
-    /// <summary>What the user may rearrange; the stand-in offers no filter menus and no grouping, whatever is set.</summary>
+    /// <summary>What the user may rearrange; the stand-in offers no filter menus, no grouping, no column dragging
+    /// (moving or hiding a column by its header), whatever is set. AllowSort false stops header clicks sorting the rows.</summary>
     public class GridOptionsCustomization : GridViewOptionsBase
     {
         public bool AllowFilter { get; set; } = true;
 
         public bool AllowGroup { get; set; } = true;
+
+        public bool AllowColumnMoving { get; set; } = true;
+
+        public bool AllowQuickHideColumns { get; set; } = true;
+
+        public bool AllowSort { get; set; } = true;
     }
 
     /// <summary>Which menus the view offers; the stand-in has no footer or group panel menus, whatever is set.</summary>
