@@ -3,8 +3,7 @@ using System.Drawing;
 namespace dalmetia.Properties
 {
     /// <summary>
-    /// The library's images. The first commit holds none of them, so each is a blank placeholder
-    /// of the size its control shows it at.
+    /// The library's images: blank images of the size the controls show them at.
     /// </summary>
     internal partial class Resources
     {

@@ -3,8 +3,7 @@ using System.Drawing;
 namespace dalmetia.Properties
 {
     /// <summary>
-    /// The library's images. The image files are not in the repository, so each one is a blank
-    /// (transparent) placeholder of the size its name gives.
+    /// The library's images: blank (transparent) images of the size each name gives.
     /// </summary>
     internal partial class Resources
     {
