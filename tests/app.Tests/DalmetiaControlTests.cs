@@ -83,6 +83,8 @@ namespace app.Tests
                     edit.EditValue = "0.50";
                     Ui.Call(edit.TextEditControl, "OnKeyDown", new KeyEventArgs(Keys.Down));
                     Assert.Equal(0m, edit.EditValue);
+                    Ui.Call(edit.TextEditControl, "OnKeyDown", new KeyEventArgs(Keys.Down));
+                    Assert.Equal("0", edit.Text);
                     var minus = new KeyPressEventArgs('-');
                     Ui.Call(edit.TextEditControl, "OnKeyPress", minus);
                     Assert.True(minus.Handled);
@@ -204,12 +206,16 @@ namespace app.Tests
                 using (var h = new HLine { Size = new Size(50, 10), Offset = 4, X0 = 10 })
                 using (var v = new VLine { Size = new Size(10, 50), Offset = 3, Y0 = 5, Y1 = 5, ForeColor = Color.Blue })
                 using (var c = new ColorHLine { Size = new Size(50, 10), LineColor = Color.Red })
+                using (var d = new DotLine { Size = new Size(50, 10), ForeColor = Color.Green })
                 {
                     Assert.Equal(Color.Black.ToArgb(), Pixel(h, 20, 4).ToArgb());
                     Assert.NotEqual(Color.Black.ToArgb(), Pixel(h, 5, 4).ToArgb());
                     Assert.Equal(Color.Blue.ToArgb(), Pixel(v, 3, 20).ToArgb());
                     Assert.NotEqual(Color.Blue.ToArgb(), Pixel(v, 3, 48).ToArgb());
                     Assert.Equal(Color.Red.ToArgb(), Pixel(c, 20, 0).ToArgb());
+                    var dots = Enumerable.Range(0, 50).Select(x => Pixel(d, x, 0).ToArgb() == Color.Green.ToArgb()).ToList();
+                    Assert.Contains(true, dots);
+                    Assert.Contains(false, dots);
                 }
             });
         }
@@ -252,6 +258,21 @@ namespace app.Tests
                     Assert.False(Ui.Field<SimpleButton>(pager, "btnNext").Enabled);
                     Ui.Field<SimpleButton>(pager, "btnPrevious").PerformClick();
                     Assert.Equal(new[] { 0, 1, 4, 3 }, pages);
+                }
+            });
+        }
+
+        [Fact]
+        public void Pager_GoToPage_ShowsThePageWhoseNumberIsTyped()
+        {
+            Ui.Run(() =>
+            {
+                using (var pager = new Pager { PageSize = 10 })
+                {
+                    pager.InitPageInfo(45);
+                    Ui.Field<TextEdit>(pager, "txtPageIndex").Text = "2";
+                    Ui.Field<SimpleButton>(pager, "btnGo").PerformClick();
+                    Assert.Equal(1, pager.CurrentPageIndex);
                 }
             });
         }

@@ -152,15 +152,17 @@ namespace app.Tests
         }
 
         [Fact]
-        public void FrmGridColumnConf_Save_HandsBackTheHiddenAndMovedColumns()
+        public void FrmGridColumnConf_Save_HandsTheHiddenAndMovedColumnsToSaveActionThenResumes()
         {
             var conf = JArray.Parse("[{name:'a',visible:false},{name:'b',visible:true},{name:'c',visible:true}]");
             string saved = null;
+            bool resumedAfterSave = false;
             WhileOpen<FrmGridColumnConf, DialogResult>(() =>
             {
                 var dialog = new FrmGridColumnConf();
                 dialog.Setting(conf);
-                dialog.ResumeAction = () => saved = dialog.GetUserConf().ToString(Newtonsoft.Json.Formatting.None);
+                dialog.SaveAction = () => saved = dialog.GetUserConf().ToString(Newtonsoft.Json.Formatting.None);
+                dialog.ResumeAction = () => resumedAfterSave = saved != null;
                 return dialog.ShowDialog();
             }, box =>
             {
@@ -172,6 +174,36 @@ namespace app.Tests
                 Click(box, "_ClassRole");
             });
             Assert.Equal("[{\"name\":\"a\",\"visible\":false,\"index\":0},{\"name\":\"c\",\"visible\":true,\"index\":2},{\"name\":\"b\",\"visible\":true,\"index\":1}]", saved);
+            Assert.True(resumedAfterSave);
+        }
+
+        [Fact]
+        public void FrmGridColumnConf_MoveDownOnTheLastRow_TellsTheUser()
+        {
+            string told = null;
+            WhileOpen<FrmGridColumnConf, DialogResult>(() =>
+            {
+                var dialog = new FrmGridColumnConf();
+                dialog.Setting(JArray.Parse("[{name:'a'},{name:'b'}]"));
+                return dialog.ShowDialog();
+            }, box =>
+            {
+                Ui.Field<DevExpress.XtraGrid.Views.Grid.GridView>(box, "m_ProcServer").FocusedRowHandle = 1;
+                using (var answer = new System.Windows.Forms.Timer { Interval = 50 })
+                {
+                    answer.Tick += (s, e) =>
+                    {
+                        var message = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible && f != box);
+                        if (message == null) return;
+                        told = Ui.MessageText(message);
+                        message.Close();
+                    };
+                    answer.Start();
+                    Ui.Field<DevExpress.XtraBars.BarButtonItem>(box, "_SerializerRole").PerformClick();
+                }
+                box.Close();
+            });
+            Assert.Contains("末行列无法下移！", told);
         }
 
         [Fact]
