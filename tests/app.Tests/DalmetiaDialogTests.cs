@@ -189,18 +189,8 @@ namespace app.Tests
             }, box =>
             {
                 Ui.Field<DevExpress.XtraGrid.Views.Grid.GridView>(box, "m_ProcServer").FocusedRowHandle = 1;
-                using (var answer = new System.Windows.Forms.Timer { Interval = 50 })
-                {
-                    answer.Tick += (s, e) =>
-                    {
-                        var message = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible && f != box);
-                        if (message == null) return;
-                        told = Ui.MessageText(message);
-                        message.Close();
-                    };
-                    answer.Start();
+                using (Ui.Answer(message => { told = Ui.MessageText(message); message.Close(); }))
                     Ui.Field<DevExpress.XtraBars.BarButtonItem>(box, "_SerializerRole").PerformClick();
-                }
                 box.Close();
             });
             Assert.Contains("末行列无法下移！", told);

@@ -61,19 +61,17 @@ namespace app.Tests
         }
 
         /// <summary>
-        /// While the returned timer runs, every modal window that opens is handed to answer, which closes it.
+        /// While the returned timer runs, every modal window that opens is handed to answer, which closes it;
+        /// of windows open one over another, the last opened.
         /// </summary>
         public static System.Windows.Forms.Timer Answer(Action<Form> answer)
         {
             var timer = new System.Windows.Forms.Timer { Interval = 100 };
             timer.Tick += (s, e) =>
             {
-                foreach (Form form in Application.OpenForms)
-                    if (form.Modal && form.Visible)
-                    {
-                        answer(form);
-                        return;
-                    }
+                var form = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible);
+                if (form != null)
+                    answer(form);
             };
             timer.Start();
             return timer;
