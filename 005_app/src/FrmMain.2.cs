@@ -48,6 +48,8 @@ namespace app
             _InitPage();
             SubFormRunLog.Instance = new SubFormRunLog();
             _MessageSpecification.TabPages[2].Controls.Add(SubFormRunLog.Instance);
+            // The start shows the review page, whose Shown closes the splash.
+            _MessageSpecification.SelectedTabPage = expressionSpecification;
             foreach (TabPage page in _MessageSpecification.TabPages)
                 page.Controls[0].Show();
             _StatusSpecification = new LotterCCL(this);

@@ -30,6 +30,9 @@ namespace app
                     if (new ThreadExceptionDialog(e.Exception).ShowDialog() == DialogResult.Abort)
                         Application.Exit();
                 };
+                // The UI thread's context is installed before the splash makes its controls on its own
+                // thread, so awaits in the main window resume on this thread.
+                SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
                 SplashScreenManager.ShowForm(typeof(SplashScreen1));
                 Application.Run(new FrmMain());
             }

@@ -107,6 +107,7 @@ namespace app.Tests
             {
                 using (var main = Ui.StartMain())
                 {
+                    main.SwitchToLicensePage();
                     var page = (SubFormLicense)Ui.Field<XtraTabControl>(main, "_MessageSpecification").TabPages[0].Controls[0];
                     Ui.Field<dalmetia.BstBtn>(page, "btnLogin").PerformClick();
                     var status = Ui.Field<LabelControl>(page, "lblStatus");

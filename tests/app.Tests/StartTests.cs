@@ -1,3 +1,8 @@
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using app.SM.Login;
+using DevExpress.XtraSplashScreen;
 using DevExpress.XtraTab;
 using Xunit;
 
@@ -19,6 +24,21 @@ namespace app.Tests
                     Assert.IsType<SubFormPddComment>(tabs.TabPages[1].Controls[0]);
                     Assert.IsType<SubFormRunLog>(tabs.TabPages[2].Controls[0]);
                     Assert.Equal($"{Main.ProductName}[1.0.0]", main.Text);
+                    main.Close();
+                }
+            });
+        }
+
+        [Fact]
+        public void Splash_IsGoneOnceTheMainWindowShows()
+        {
+            Ui.Run(() =>
+            {
+                SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+                SplashScreenManager.ShowForm(typeof(SplashScreen1));
+                using (var main = Ui.StartMain())
+                {
+                    Assert.True(Ui.Until(() => !Application.OpenForms.OfType<SplashScreen1>().Any()), "the splash is still shown");
                     main.Close();
                 }
             });
