@@ -79,9 +79,9 @@ namespace dalmetia
             {
                 return true;
             }
-            // Removes "name," from the list, so removing "a" from "a,b," leaves "b,". A null name
-            // throws on ToString.
-            item.UserDesignerTag = item.UserDesignerTag.ToString().Replace(name.ToString() + ",", "");
+            // Removes the whole entry "name," from the list, so removing "a" from "ba,a,b," leaves
+            // "ba,b,". A null name throws on ToString.
+            item.UserDesignerTag = ("," + item.UserDesignerTag).Replace("," + name.ToString() + ",", ",").Substring(1);
             // An empty list becomes null so that ExistProperty reports false afterwards.
             if (string.IsNullOrEmpty(item.UserDesignerTag.ToString().Trim()))
             {

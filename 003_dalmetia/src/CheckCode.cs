@@ -90,16 +90,17 @@ namespace dalmetia
 
                 g.Clear(Color.White);
 
-                Font font = new System.Drawing.Font("Arial", 12, (FontStyle.Bold | FontStyle.Italic));
-                System.Drawing.Drawing2D.LinearGradientBrush brush = new System.Drawing.Drawing2D.LinearGradientBrush(new Rectangle(0, 0, image.Width, image.Height),
-                 Color.Blue, Color.DarkRed, 1.2f, true);
-                g.DrawString(code, font, brush, 3, 2);
+                using (Font font = new System.Drawing.Font("Arial", 12, (FontStyle.Bold | FontStyle.Italic)))
+                using (System.Drawing.Drawing2D.LinearGradientBrush brush = new System.Drawing.Drawing2D.LinearGradientBrush(new Rectangle(0, 0, image.Width, image.Height),
+                 Color.Blue, Color.DarkRed, 1.2f, true))
+                    g.DrawString(code, font, brush, 3, 2);
             }
             finally
             {
                 g.Dispose();
             }
 
+            pictureEdit1.Image?.Dispose();
             pictureEdit1.Image = image;
         }
         #endregion

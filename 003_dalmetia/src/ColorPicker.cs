@@ -131,11 +131,12 @@ namespace dalmetia {
         /// <param name="e">e.</param>
         private void btnMoreColors_Click(Object sender, EventArgs e)
         {
-            ColorDialog colorDialog = new ColorDialog();
-            
-            if (colorDialog.ShowDialog() == DialogResult.OK)
+            using (ColorDialog colorDialog = new ColorDialog())
             {
-                this.m_ColorPickEdit.Color = colorDialog.Color;
+                if (colorDialog.ShowDialog() == DialogResult.OK)
+                {
+                    this.m_ColorPickEdit.Color = colorDialog.Color;
+                }
             }
         }
         #region 代码自动生成区域，请谨慎修改区域中的内容

@@ -99,18 +99,20 @@ namespace dalmetia
         {
             // Returns the entered text, or "" when the user cancels or leaves only whitespace. Any
             // other text is returned as typed, without trimming.
-            FrmContentDialog frmContentDialog = new FrmContentDialog();
-            var cap_obj = new SCrossPageData()
+            using (FrmContentDialog frmContentDialog = new FrmContentDialog())
             {
-                Title = init,
-                TipText = b,
-                Content = state
-            };
-            frmContentDialog.CrossPageData = cap_obj;
-            if (frmContentDialog.ShowDialog() == DialogResult.OK)
-            {
-                var input = ((SCrossPageData)frmContentDialog.CrossPageData).Content;
-                return string.IsNullOrWhiteSpace(input) ? "" : input;
+                var cap_obj = new SCrossPageData()
+                {
+                    Title = init,
+                    TipText = b,
+                    Content = state
+                };
+                frmContentDialog.CrossPageData = cap_obj;
+                if (frmContentDialog.ShowDialog() == DialogResult.OK)
+                {
+                    var input = ((SCrossPageData)frmContentDialog.CrossPageData).Content;
+                    return string.IsNullOrWhiteSpace(input) ? "" : input;
+                }
             }
             return "";
         }
@@ -122,25 +124,27 @@ namespace dalmetia
         {
             // Returns the non-blank lines of the entered text. It returns null, never an empty
             // list, on cancel or when every line is blank.
-            FrmContentDialog frmContentDialog = new FrmContentDialog();
-            var cap_obj = new SCrossPageData()
+            using (FrmContentDialog frmContentDialog = new FrmContentDialog())
             {
-                Title = ident,
-                TipText = reg,
-                Content = rule
-            };
-            frmContentDialog.CrossPageData = cap_obj;
-            if (frmContentDialog.ShowDialog() == DialogResult.OK)
-            {
-                var input = ((SCrossPageData)frmContentDialog.CrossPageData).Content;
-                // Only the whole text is trimmed, not each line. Example: "a\r\n\r\n b \r\n"
-                // becomes "a\n\n b" once \r is removed and the ends are trimmed. That splits into
-                // "a", "" and " b", and blank removal leaves "a" and " b".
-                var arr = input.Replace("\r", "").Trim().Split('\n').ToList();
-                arr.RemoveAll(t => String.IsNullOrWhiteSpace(t));
-                if (arr.Count > 0)
+                var cap_obj = new SCrossPageData()
                 {
-                    return arr;
+                    Title = ident,
+                    TipText = reg,
+                    Content = rule
+                };
+                frmContentDialog.CrossPageData = cap_obj;
+                if (frmContentDialog.ShowDialog() == DialogResult.OK)
+                {
+                    var input = ((SCrossPageData)frmContentDialog.CrossPageData).Content;
+                    // Only the whole text is trimmed, not each line. Example: "a\r\n\r\n b \r\n"
+                    // becomes "a\n\n b" once \r is removed and the ends are trimmed. That splits into
+                    // "a", "" and " b", and blank removal leaves "a" and " b".
+                    var arr = input.Replace("\r", "").Trim().Split('\n').ToList();
+                    arr.RemoveAll(t => String.IsNullOrWhiteSpace(t));
+                    if (arr.Count > 0)
+                    {
+                        return arr;
+                    }
                 }
             }
             return null;

@@ -211,11 +211,9 @@ namespace dalmetia
 
         void StartRole(object key, EventArgs caller)
         {
-            // Reset, also run on Shown. Every entry becomes visible and gets an index equal to its
-            // current array position, so the third entry gets index 2. Because Shown runs this,
-            // Setting must be called before the dialog is shown and every element must be a
-            // JObject, or this throws. Any visible = false passed in is cleared when the dialog
-            // opens.
+            // Handler of 重置. Every entry becomes visible and gets an index equal to its current
+            // array position, so the third entry gets index 2. Every element must be a JObject,
+            // or this throws.
             for (int i = 0; i < m_ContainerServer.Count; i++)
             {
                 var item = m_ContainerServer[i] as JObject;
@@ -851,8 +849,8 @@ namespace dalmetia
             ClientSize = new System.Drawing.Size(478, 439);
             Controls.Add(_StrategyServer);
             Controls.Add(merchantRole);
-            // Shown runs the reset, so the array must already be set when the dialog is shown.
-            Shown += StartRole;
+            // Shown rebinds, so the array must already be set when the dialog is shown.
+            Shown += SearchRole;
             ((System.ComponentModel.ISupportInitialize)(_StrategyServer)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(m_ProcServer)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(_ModelRole)).EndInit();

@@ -40,7 +40,7 @@ namespace dalmetia
         /// <summary>
         /// 最小高度
         /// </summary>
-        int miniHeight = 2;
+        int miniHeight = 0;
 
 
         #region 注册自定义事件
@@ -60,14 +60,14 @@ namespace dalmetia
         /// 表格外观设置
         /// </summary>
         /// <param name="task"></param>
-        public static void Setting(GridView task)
+        public static GridViewSetting_Scroll Setting(GridView task)
         {
             // Each call makes its own instance, captured by the handler below, so every view keeps
-            // its own last top row.
+            // its own last top row; it is returned so the caller can subscribe to PullEvent.
             GridViewSetting_Scroll gt = new GridViewSetting_Scroll();
             task.TopRowChanged += (sender, e) => {
                 //获取差值
-                int inityWV = task.TopRowIndex - gt.miniHeight + 2;
+                int inityWV = task.TopRowIndex - gt.miniHeight;
                 if (inityWV > 0)
                 {
                     // Stored on both branches so the next difference is measured from the latest
@@ -84,6 +84,7 @@ namespace dalmetia
                     gt.miniHeight = task.TopRowIndex;
                 }
             };
+            return gt;
         }
         #endregion
 

@@ -47,14 +47,14 @@ namespace dalmetia
 
         /// <summary>
         /// Fills the dialog from CrossPageData when the handler fires, so CrossPageData must be set
-        /// by then. The memo is read-only when Content is null or empty and editable otherwise.
+        /// by then. The memo is editable when Content is null or empty and read-only otherwise.
         /// </summary>
         private void CustomizeServer(object ident, EventArgs second)
         {
             this.Text = _RegistryServer.Title;
             m_HelperServer.Text = _RegistryServer.SubTitle;
             _ConsumerServer.Text = _RegistryServer.Content;
-            _ConsumerServer.Properties.ReadOnly = string.IsNullOrEmpty(_RegistryServer.Content);
+            _ConsumerServer.Properties.ReadOnly = !string.IsNullOrEmpty(_RegistryServer.Content);
         }
 
         protected void InitWindow()

@@ -476,6 +476,8 @@ namespace dalmetia
             {
                 if (components != null)
                     components.Dispose();
+                if (s_LastCreated == this)
+                    s_LastCreated = null;
             }
             base.Dispose(removeinstance);
         }

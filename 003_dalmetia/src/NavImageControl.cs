@@ -38,9 +38,7 @@ namespace dalmetia
         [Category("自定义")]
         public Image DefaultImage
         {
-            // The getter returns whatever the picture shows now, which while the mouse is over it
-            // is the derived hover image, not m_DefaultImage.
-            get { return m_PictureEdit.Image; }
+            get { return m_DefaultImage; }
             set
             {
                 m_DefaultImage = value;
@@ -129,6 +127,8 @@ namespace dalmetia
             {
                 if (components != null)
                     components.Dispose();
+                if (s_LastCreated == this)
+                    s_LastCreated = null;
             }
             base.Dispose(isinit);
         }

@@ -297,9 +297,9 @@ namespace dalmetia
         void OnGoToPage(object sender, EventArgs e)
         {
             int pageIndex;
-            // The entered page number counts from 1; one less is the zero-based index, with no
-            // range check. Non-numeric input is ignored.
-            if (Int32.TryParse(this.txtPageIndex.Text, out pageIndex))
+            // The entered page number counts from 1; one less is the zero-based index. Non-numeric
+            // input and a number outside 1..PageCount are ignored.
+            if (Int32.TryParse(this.txtPageIndex.Text, out pageIndex) && pageIndex >= 1 && pageIndex <= this.PageCount)
                 this.CurrentPageIndex = pageIndex - 1;
         }
 

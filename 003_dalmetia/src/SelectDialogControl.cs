@@ -171,7 +171,7 @@ namespace dalmetia
             JArray jsonopts = (JArray)asset["options"];
             for (int i = 0; i < jsonopts.Count; ++i)
             {
-                string html = this.jsonData["options"][i]["title"]?.ToString();
+                string html = jsonopts[i]["title"]?.ToString();
                 var btnOption = new BrivonorOptionBtn { BtnText = html };
                 btnOption.Paint += this.BtnOption_CustomDraw;
                 btnOption.BtnClick += this.BtnOption_Click;

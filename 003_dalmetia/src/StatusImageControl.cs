@@ -154,7 +154,7 @@ namespace dalmetia
         }
 
         /// <summary>
-        /// Wired to MouseLeave. A checked control keeps its pressed image.
+        /// Wired to the picture editor's MouseLeave. A checked control keeps its pressed image.
         /// </summary>
         private void ResetImage(object sender, EventArgs e)
         {
@@ -234,7 +234,7 @@ namespace dalmetia
             this.Controls.Add(this.pictureEdit);
             this.Name = "StatusImageControl";
             this.Size = new System.Drawing.Size(90, 90);
-            this.MouseLeave += new System.EventHandler(this.ResetImage);
+            this.pictureEdit.MouseLeave += new System.EventHandler(this.ResetImage);
             ((System.ComponentModel.ISupportInitialize)(this.pictureEdit.Properties)).EndInit();
             this.ResumeLayout(false);
         }

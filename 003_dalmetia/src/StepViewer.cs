@@ -223,7 +223,8 @@ namespace dalmetia
         {
             // The surface is cleared to the control colour, then Refresh repaints it
             // synchronously.
-            this.CreateGraphics().Clear(SystemColors.Control);
+            using (Graphics g = this.CreateGraphics())
+                g.Clear(SystemColors.Control);
             this.Refresh();
         }
     }

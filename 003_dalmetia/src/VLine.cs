@@ -57,7 +57,7 @@ namespace dalmetia
         protected override void OnPaint(PaintEventArgs e)
         {
             Graphics g = e.Graphics;
-            using (Pen pen = new Pen(new SolidBrush(this.ForeColor)))
+            using (Pen pen = new Pen(this.ForeColor))
             {
                 g.DrawLine(pen, new Point(this.Offset, this.Y0), new Point(this.Offset, this.Height - this.Y1));
             }

@@ -18,12 +18,18 @@ namespace dalmetia
                 this.SetCaption(this.CrossPageData.Caption);
                 this.SetDesc(this.CrossPageData.Desc);
             }
-            if (this.CrossPageData != null && this.CrossPageData.DoingAction != null)
+            try
             {
-                await this.CrossPageData.DoingAction(this);
+                if (this.CrossPageData != null && this.CrossPageData.DoingAction != null)
+                {
+                    await this.CrossPageData.DoingAction(this);
+                }
             }
-            // Also reached when there is no action, so the dialog then closes right after loading.
-            this.Close();
+            finally
+            {
+                // Also reached when there is no action or the job throws, so the dialog closes.
+                this.Close();
+            }
         }
 
         protected void SetCaption(string ident)
@@ -79,8 +85,8 @@ namespace dalmetia
                 CrossPageData = new WaitFormDialog.SCrossPageData
                 {
                     DoingAction = config,
-                    Caption = template,
-                    Desc = pred
+                    Caption = pred,
+                    Desc = template
                 }
             };
 

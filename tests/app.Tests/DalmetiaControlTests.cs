@@ -210,6 +210,9 @@ namespace app.Tests
                 {
                     Assert.Equal(Color.Black.ToArgb(), Pixel(h, 20, 4).ToArgb());
                     Assert.NotEqual(Color.Black.ToArgb(), Pixel(h, 5, 4).ToArgb());
+                    h.X1 = 30;
+                    Assert.Equal(Color.Black.ToArgb(), Pixel(h, 20, 4).ToArgb());
+                    Assert.NotEqual(Color.Black.ToArgb(), Pixel(h, 40, 4).ToArgb());
                     Assert.Equal(Color.Blue.ToArgb(), Pixel(v, 3, 20).ToArgb());
                     Assert.NotEqual(Color.Blue.ToArgb(), Pixel(v, 3, 48).ToArgb());
                     Assert.Equal(Color.Red.ToArgb(), Pixel(c, 20, 0).ToArgb());
@@ -271,6 +274,9 @@ namespace app.Tests
                 {
                     pager.InitPageInfo(45);
                     Ui.Field<TextEdit>(pager, "txtPageIndex").Text = "2";
+                    Ui.Field<SimpleButton>(pager, "btnGo").PerformClick();
+                    Assert.Equal(1, pager.CurrentPageIndex);
+                    Ui.Field<TextEdit>(pager, "txtPageIndex").Text = "9";
                     Ui.Field<SimpleButton>(pager, "btnGo").PerformClick();
                     Assert.Equal(1, pager.CurrentPageIndex);
                 }

@@ -112,15 +112,19 @@ namespace app.Tests
         public void ImportDialog_ConfirmCheckedText_HandsTheMemoTextToTheCallback()
         {
             string confirmed = null;
+            bool editable = false;
             var result = WhileOpen<ImportDialog, DialogResult>(() =>
             {
-                var dialog = new ImportDialog { CrossPageData = new ImportDialog.SCrossPageData { Title = "导入", SubTitle = "主题名称：", Content = "旧主题", RefreshPageAction = t => confirmed = t } };
+                var dialog = new ImportDialog { CrossPageData = new ImportDialog.SCrossPageData { Title = "导入", SubTitle = "主题名称：", Content = "", RefreshPageAction = t => confirmed = t } };
                 return dialog.ShowDialog();
             }, box =>
             {
-                Ui.Field<MemoEdit>(box, "_ConsumerServer").Text = "夏季新品";
+                var memo = Ui.Field<MemoEdit>(box, "_ConsumerServer");
+                editable = !memo.Properties.ReadOnly;
+                memo.Text = "夏季新品";
                 Click(box, "_CreatorServer");
             });
+            Assert.True(editable);
             Assert.Equal(DialogResult.Yes, result);
             Assert.Equal("夏季新品", confirmed);
         }
@@ -154,7 +158,7 @@ namespace app.Tests
         [Fact]
         public void FrmGridColumnConf_Save_HandsTheHiddenAndMovedColumnsToSaveActionThenResumes()
         {
-            var conf = JArray.Parse("[{name:'a',visible:false},{name:'b',visible:true},{name:'c',visible:true}]");
+            var conf = JArray.Parse("[{name:'a',visible:false},{name:'b',visible:true},{name:'c',visible:true},{name:'d',visible:true}]");
             string saved = null;
             bool resumedAfterSave = false;
             WhileOpen<FrmGridColumnConf, DialogResult>(() =>
@@ -173,7 +177,8 @@ namespace app.Tests
                 Ui.Field<DevExpress.XtraBars.BarButtonItem>(box, "initializerRole").PerformClick();
                 Click(box, "_ClassRole");
             });
-            Assert.Equal("[{\"name\":\"a\",\"visible\":false,\"index\":0},{\"name\":\"c\",\"visible\":true,\"index\":2},{\"name\":\"b\",\"visible\":true,\"index\":1}]", saved);
+            // a stays hidden on open, so the rows are b, c, d: b is hidden, then d moves up past c.
+            Assert.Equal("[{\"name\":\"a\",\"visible\":false},{\"name\":\"b\",\"visible\":false},{\"name\":\"d\",\"visible\":true},{\"name\":\"c\",\"visible\":true}]", saved);
             Assert.True(resumedAfterSave);
         }
 
@@ -184,7 +189,7 @@ namespace app.Tests
             WhileOpen<FrmGridColumnConf, DialogResult>(() =>
             {
                 var dialog = new FrmGridColumnConf();
-                dialog.Setting(JArray.Parse("[{name:'a'},{name:'b'}]"));
+                dialog.Setting(JArray.Parse("[{name:'a',visible:true},{name:'b',visible:true}]"));
                 return dialog.ShowDialog();
             }, box =>
             {
@@ -217,15 +222,27 @@ namespace app.Tests
         {
             Ui.Run(() =>
             {
-                string caption = null;
+                string caption = null, title = null;
                 var dialog = WaitFormDialog.OpenWaitFormDialog(d =>
                 {
+                    title = d.Text;
                     d.BestSetDesc("第1步");
                     caption = Ui.Field<ProgressPanel>(d, "progressPanel1").Caption;
                     return Task.CompletedTask;
-                });
+                }, "导出", "正在导出...");
                 Assert.True(Ui.Until(() => dialog.IsDisposed));
+                Assert.Equal("导出", title);
                 Assert.Equal("第1步", caption);
+            });
+        }
+
+        [Fact]
+        public void WaitFormDialog_OpenWaitFormDialog_ClosesWhenTheJobThrows()
+        {
+            Ui.Run(() =>
+            {
+                var dialog = WaitFormDialog.OpenWaitFormDialog(d => Task.FromException(new InvalidOperationException("导出失败")));
+                Assert.True(Ui.Until(() => dialog.IsDisposed));
             });
         }
 

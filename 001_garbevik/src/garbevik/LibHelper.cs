@@ -23,7 +23,7 @@ namespace garbevik
             string strHostName = string.Empty;
             try
             {
-                Socket sock = new Socket(AddressFamily.InterNetwork, SocketType.Dgram, ProtocolType.Udp);
+                using Socket sock = new Socket(AddressFamily.InterNetwork, SocketType.Dgram, ProtocolType.Udp);
                 sock.Connect(IPAddress.Parse("8.8.8.8"), 80);
                 strHostName = (sock.LocalEndPoint as IPEndPoint).Address.ToString();
             }
@@ -46,8 +46,8 @@ namespace garbevik
             {
                 string strInetIp = MacHelperEx.GetIp();
 
-                ManagementClass mc = new ManagementClass("Win32_NetworkAdapterConfiguration");
-                ManagementObjectCollection moc = mc.GetInstances();
+                using ManagementClass mc = new ManagementClass("Win32_NetworkAdapterConfiguration");
+                using ManagementObjectCollection moc = mc.GetInstances();
                 foreach (ManagementObject mo in moc)
                 {
                     if (Convert.ToBoolean(mo["IPEnabled"]))
