@@ -43,13 +43,14 @@ namespace app
 			string cont ="{}";
             system = new JObject();
 
-			// The login user key is added, with the string "{}" as its value, only when login_info
+			// The login user key is added, with an empty object as its value, only when login_info
 			// holds it.
 			if (CookieSessionEntity.GetInstance().login_info.ContainsKey(CookieSessionEntity.LoginUserKey))
 			{
                 string userKey = CookieSessionEntity.LoginUserKey;
-                system.Add(userKey, cont);
+                system.Add(userKey, JObject.Parse(cont));
 			}
+			bRet = true;
 			return bRet;
 		}
 

@@ -240,6 +240,7 @@ namespace app
         {
             DlgLoadFailed dlg = new DlgLoadFailed();
             var ret = dlg.ShowDialog();
+            dlg.Dispose();
             if (ret == DialogResult.Cancel)
             {
                 Close();
@@ -325,12 +326,13 @@ namespace app
         {
             int m = first.Msg;
 
-            // WM_QUERYENDSESSION is handled here and is never passed to base.WndProc; every other
-            // message goes to the default handling.
+            // WM_QUERYENDSESSION first leaves the server session; it then goes, like every other
+            // message, to the default handling, which answers whether the session may end.
             switch (m)
             {
                 case Main.WM_QUERYENDSESSION:
                     ClientEntry(); //和用户态主程序断开
+                    base.WndProc(ref first);
                     break;
                 default:
                     base.WndProc(ref first);

@@ -41,7 +41,9 @@ namespace app
 
                 while (_Clients.Count <= maxInitClientCount)
                 {
-                    LoginAuthentication(maxInitClientCount);
+                    // A login that gives no client ends the wait.
+                    if (LoginAuthentication(maxInitClientCount) == null)
+                        break;
                 }
 
                 WinformHelper.console("<------定义构建精准应用程序采集队列",ShowMode.NewEvent);
@@ -67,9 +69,10 @@ namespace app
                     while (monitoringCollectClientSize > 0)//数据转存数据库
                     {
                         await Task.Delay(2 * 1000);
-                        // Only subtract the queue size while work would remain. Otherwise force
-                        // the counter to zero so the outer loop can end. For example, 10 pending
-                        // with 4 queued leaves 6, but 4 pending with 4 queued becomes 0.
+                        // Only subtract the queue size while work would remain. Otherwise the queue
+                        // holds all that is pending: it is saved and the counter set to zero so the
+                        // outer loop can end. For example, 10 pending with 4 queued leaves 6, but 4
+                        // pending with 4 queued becomes 0.
                         if (monitoringSaveClientSize > _SavedQuenes.Count)
                         {
                             monitoringSaveClientSize -= _SavedQuenes.Count;
@@ -78,9 +81,11 @@ namespace app
                             dx++;
                             StoragePddCommentModel(_SavedQuenes);
                         }
-                        else
+                        else if (monitoringSaveClientSize > 0)
                         {
                             monitoringSaveClientSize = 0;
+                            dx++;
+                            StoragePddCommentModel(_SavedQuenes);
                         }
 
                     }

@@ -183,11 +183,10 @@ namespace app
 		public void SetupCef(string info = "")
 		{
 			// CefSharp raises LoadingStateChanged off the UI thread. StopAll marshals its own
-			// work, so it is called on every loading change without a thread check.
-			this.importer.LoadingStateChanged += delegate(object sender, LoadingStateChangedEventArgs e)
-			{
-				this.StopAll();
-			};
+			// work, so it is called on every loading change without a thread check. Removing the
+			// handler before adding it keeps one subscription when a restart sets the browser up again.
+			this.importer.LoadingStateChanged -= this.StopAll;
+			this.importer.LoadingStateChanged += this.StopAll;
 			
 			this.SetRespCaptuer();
 			this.importer.MenuHandler = new PddCommentMenuHandler(this.DisableTemplate, this.importer);
@@ -288,15 +287,25 @@ namespace app
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void StopAll()
 		{
-			// Invoke blocks the calling browser thread until the UI thread has updated the
-			// navigation buttons, so the buttons never show a stale state.
-			base.Invoke(new Action(delegate
+			// The update of the navigation buttons is posted to the UI thread, so the browser thread
+			// never waits on it; the state is read when the update runs. A closed page takes none.
+			if (base.IsDisposed)
+			{
+				return;
+			}
+			base.BeginInvoke(new Action(delegate
 			{
 				this.interceptorSpecification.Visible = this.importer.CanGoBack;
 				this.accountSpecification.Visibility = (this.importer.CanGoForward ? LayoutVisibility.Always : LayoutVisibility.Never);
 				// Starting is allowed only while no page is loading and debug mode is off.
 				this._Observer.Enabled = (!this.m_Parameter.IsDebug && !this.importer.IsLoading);
 			}));
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void StopAll(object sender, LoadingStateChangedEventArgs e)
+		{
+			this.StopAll();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -526,10 +535,13 @@ namespace app
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void CollectTemplate(object spec, EventArgs map)
 		{
-			new ProjectModifySortOrderForm(this.m_Parameter.ProjectId, this.m_Mapping)
+			using (ProjectModifySortOrderForm dlg = new ProjectModifySortOrderForm(this.m_Parameter.ProjectId, this.m_Mapping)
 			{
 				Owner = this
-			}.ShowDialog();
+			})
+			{
+				dlg.ShowDialog();
+			}
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -669,7 +681,7 @@ namespace app
 		{
 			this.method.CustomColumnDisplayText += delegate(object s, CustomColumnDisplayTextEventArgs e)
 			{
-				PddCommentModel pddCommentModel = (PddCommentModel)this.method.GetRow(e.ListSourceRowIndex);
+				PddCommentModel pddCommentModel = (PddCommentModel)this.method.GetRow(this.method.GetRowHandle(e.ListSourceRowIndex));
 				string fieldName = e.Column.FieldName;
 				if (fieldName == "ROWINFO")
 				{

@@ -86,9 +86,9 @@ namespace app
                 this.Invoke(new Action(() =>
                 {
                     if (value.Contains("【常规】"))
-                        richLog.AppendHtmlText($"<h3 style=\"background:#868686;\">{value}</h3>\r\n");
+                        richLog.AppendHtmlText($"<h3 style=\"background:#868686;\">{System.Net.WebUtility.HtmlEncode(value)}</h3>\r\n");
                     else
-                        richLog.AppendHtmlText($"<h3 >{value}</h3>\r\n");
+                        richLog.AppendHtmlText($"<h3 >{System.Net.WebUtility.HtmlEncode(value)}</h3>\r\n");
 
                     // Timestamp with milliseconds, e.g. "2024-01-05 09:03:07.042: *msg".
                     richLog.Appends(DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss.fff") + ": *" + value, col);
@@ -127,11 +127,12 @@ namespace app
                         // Reads the stored log back (just written from the shown text) before
                         // saving it where the user chose.
                         richLog.Text = File.ReadAllText(SubFormRunLog._XMLPath, System.Text.Encoding.UTF8);
-                        // .rtf saves as RTF and .txt as plain text; any other extension, the .xml
-                        // choice included, saves as OpenXml. The match is case-sensitive.
-                        richLog.SaveDocument(_d.FileName, System.IO.Path.GetExtension(_d.FileName).Equals(".rtf") ? DevExpress.XtraRichEdit.DocumentFormat.Rtf : System.IO.Path.GetExtension(_d.FileName).Equals(".txt") ? DevExpress.XtraRichEdit.DocumentFormat.PlainText : DevExpress.XtraRichEdit.DocumentFormat.OpenXml);
+                        // .rtf saves as RTF, .txt as plain text and .xml as Word XML; any other extension
+                        // saves as OpenXml. The match ignores case.
+                        richLog.SaveDocument(_d.FileName, System.IO.Path.GetExtension(_d.FileName).Equals(".rtf", StringComparison.OrdinalIgnoreCase) ? DevExpress.XtraRichEdit.DocumentFormat.Rtf : System.IO.Path.GetExtension(_d.FileName).Equals(".txt", StringComparison.OrdinalIgnoreCase) ? DevExpress.XtraRichEdit.DocumentFormat.PlainText : System.IO.Path.GetExtension(_d.FileName).Equals(".xml", StringComparison.OrdinalIgnoreCase) ? DevExpress.XtraRichEdit.DocumentFormat.WordML : DevExpress.XtraRichEdit.DocumentFormat.OpenXml);
                         PubFunc.ShowHintWin("保存成功");
                     }
+                    _d.Dispose();
                     break;
                 default:
                     break;

@@ -60,6 +60,35 @@ namespace app.Tests
         }
 
         [Fact]
+        public void Start_LoadsThePageWhileTheWindowThreadWaitsOnTheBrowser()
+        {
+            using (var server = new LocalServer(200, Review))
+                OnPage(page =>
+                {
+                    var browser = Ui.Field<CefSharp.WinForms.ChromiumWebBrowser>(page, "importer");
+                    Start(page, server.Root + "goods/pincredit#id=123");
+                    // The window thread takes no messages while it waits for the load to end.
+                    var end = System.DateTime.Now.AddSeconds(5);
+                    while (browser.IsLoading && System.DateTime.Now < end)
+                        System.Threading.Thread.Sleep(10);
+                    Assert.False(browser.IsLoading, "the browser's load waits on the window thread");
+                });
+        }
+
+        [Fact]
+        public void FilteredGrid_ShowsEachRowsOwnState()
+        {
+            OnPage(page =>
+            {
+                Ui.Call(page, "PopTemplate", new List<PddCommentModel> { new PddCommentModel { sUserName = "买家A", IsInvalid = false }, new PddCommentModel { sUserName = "买家B", IsInvalid = true } });
+                var view = Ui.Field<DevExpress.XtraGrid.Views.Grid.GridView>(page, "method");
+                view.ActiveFilterString = "[sUserName] = '买家B'";
+                var rows = view.GridControl.Controls.OfType<DataGridView>().Single().Rows;
+                Assert.Equal("无效", rows[0].Cells["ROWINFO"].Value);
+            });
+        }
+
+        [Fact]
         public void Start_KeepsOnlyReviewsOfTheLinkedGoods()
         {
             using (var server = new LocalServer(200, Review))

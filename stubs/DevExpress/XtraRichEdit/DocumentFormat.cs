@@ -5,6 +5,7 @@ namespace DevExpress.XtraRichEdit
     {
         PlainText,
         Rtf,
-        OpenXml
+        OpenXml,
+        WordML
     }
 }

@@ -1,4 +1,4 @@
-// Stand-in for DevExpress RichEditControl: a RichTextBox that also appends simple HTML (headings, bold, colours) and coloured text, and loads/saves plain text, RTF and OpenXml (.docx) files.
+// Stand-in for DevExpress RichEditControl: a RichTextBox that also appends simple HTML (headings, bold, colours) and coloured text, and loads/saves plain text, RTF and OpenXml (.docx) files (also saves Word XML).
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -119,6 +119,10 @@ namespace DevExpress.XtraRichEdit
                 case DocumentFormat.OpenXml:
                     WriteDocx(fileName, Text);
                     break;
+                case DocumentFormat.WordML:
+                    new XDocument(new XElement(WordML + "wordDocument", new XAttribute(XNamespace.Xmlns + "w", WordML), new XElement(WordML + "body",
+                        Regex.Split(Text, "\r\n|\r|\n").Select(line => new XElement(WordML + "p", new XElement(WordML + "r", new XElement(WordML + "t", line))))))).Save(fileName);
+                    break;
                 default:
                     throw new ArgumentOutOfRangeException(nameof(format));
             }
@@ -194,6 +198,7 @@ namespace DevExpress.XtraRichEdit
         }
 
         private static readonly XNamespace W = "http://schemas.openxmlformats.org/wordprocessingml/2006/main";
+        private static readonly XNamespace WordML = "http://schemas.microsoft.com/office/word/2003/wordml";
 
         private static void WriteDocx(string fileName, string text)
         {
