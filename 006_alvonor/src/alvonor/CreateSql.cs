@@ -107,9 +107,9 @@ namespace alvonor
         [MethodImpl(MethodImplOptions.NoInlining)]
         private static void AddSqlParameter<T>(T item, List<SqlParameter> ps, PropertyInfo p, ColumnAttribute sp)
         {
-            SqlParameter sqp = new SqlParameter($"@{p.Name}", p.GetValue(item));
-            // Only non-string values are mapped to DBNull.Value when null; a null string is passed
-            // on as it is.
+            // A null value, a string's too, goes as DBNull.Value: SqlClient takes a null Value for a
+            // parameter not supplied.
+            SqlParameter sqp = new SqlParameter($"@{p.Name}", p.GetValue(item) ?? DBNull.Value);
             if (p.PropertyType.Name == "String" == false)
             {
                 if (p.GetValue(item) == null)
@@ -122,7 +122,7 @@ namespace alvonor
         [MethodImpl(MethodImplOptions.NoInlining)]
         private static void AddSqlParameterLowerCase<T>(T item, List<SqlParameter> ps, PropertyInfo p, ColumnAttribute sp)
         {
-            SqlParameter sqp = new SqlParameter($"@{p.Name.ToLower()}", p.GetValue(item));
+            SqlParameter sqp = new SqlParameter($"@{p.Name.ToLower()}", p.GetValue(item) ?? DBNull.Value);
             if (p.PropertyType.Name == "String" == false)
             {
                 if (p.GetValue(item) == null)
@@ -234,7 +234,7 @@ namespace alvonor
         [MethodImpl(MethodImplOptions.NoInlining)]
         private static void _AddSqlParameterLower<T>(T item, List<SqlParameter> ps, PropertyInfo p)
         {
-            SqlParameter sqp = new SqlParameter($"@{p.Name.ToLower()}", p.GetValue(item));
+            SqlParameter sqp = new SqlParameter($"@{p.Name.ToLower()}", p.GetValue(item) ?? DBNull.Value);
             if (p.PropertyType.Name == "String" == false)
             {
                 if (p.GetValue(item) == null)
@@ -552,12 +552,12 @@ namespace alvonor
         public static string GetPureProcedureText(string first)
         {
             // Needs CRLF line endings: text with only "\n" after AS gives an empty string, as does
-            // a match at index 0. The cut is at b + 1, so for "CREATE PROC p\r\nAS\r\nSELECT 1"
-            // (AS at index 15) the result starts at index 16 with "S\r\n".
+            // a match at index 0. The cut is after the marker, so "CREATE PROC p\r\nAS\r\nSELECT 1"
+            // gives "SELECT 1".
             int b = first.IndexOf("AS\r\n");
             if (b > 0)
             {
-                return first.Substring(b + 1);
+                return first.Substring(b + "AS\r\n".Length);
             }
             return string.Empty;
         }
@@ -676,12 +676,11 @@ namespace alvonor
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static string GetSafedKeywrod(string key)
         {
-            // Doubles single quotes and wraps [, ], % and _ in brackets so a LIKE pattern matches
-            // them literally, e.g. "50%_off" becomes "50[%][_]off". A null key throws
-            // NullReferenceException.
+            // Doubles single quotes and wraps [, % and _ in brackets so a LIKE pattern matches
+            // them literally, e.g. "50%_off" becomes "50[%][_]off"; a ] outside brackets is
+            // literal already. A null key throws NullReferenceException.
             return key.Replace("'", "''")
                 .Replace("[", "[[]")
-                .Replace("]", "[]]")
             .Replace("%", "[%]")
                 .Replace("_", "[_]");
         }

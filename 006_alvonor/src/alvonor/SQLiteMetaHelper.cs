@@ -33,50 +33,55 @@ namespace alvonor {
             string sqlString = "select * from sqlite_master where type = 'table' and name = '" + (item ?? "").Replace ("'", "''") + "'";
             DataTable dt = SQLiteHelper.ExecuteDatatable (CommandType.Text, sqlString);
             // This throws when no table has the given name. Column 4 of sqlite_master is the
-            // CREATE statement. It is lowercased so the keyword checks below ignore case.
+            // CREATE statement. It keeps its case, so its names match the pragma's below; the
+            // keyword checks below ignore case.
             var metaRow = dt.Rows [0]; //唯一
-            string metaStr = metaRow [4].ToString ().ToLower ();
+            string metaStr = metaRow [4].ToString ();
 
-            // This keeps the text between the first "(" and the last ")", so "create table t(a
-            // int, b text)" gives "a int, b text".
+            // This keeps the text between the first "(" and the last ")", with a comma after it
+            // so that every definition ends at one: "create table t(a int, b text)" gives
+            // "a int, b text,".
             int startmetaIdx = metaStr.IndexOf ("(") + 1;
             int endMetaIdx = metaStr.LastIndexOf (")");
             string tableMeta = metaStr
 
 
-                .Substring (startmetaIdx, endMetaIdx - startmetaIdx); //內容
+                .Substring (startmetaIdx, endMetaIdx - startmetaIdx).Trim () + ","; //內容
 
             // Here the name is an identifier, so double quotes are doubled, not single ones.
             string strsqlstr = "pragma table_info(\"" + (item ?? "").Replace ("\"", "\"\"") + "\")";
             DataTable testSchema = SQLiteHelper.ExecuteDatatable (CommandType.Text, strsqlstr);
-            // This throws if the table has no columns.
-            var metaFirst = testSchema.Rows [0]; //仍只要第一筆即可
+            // One entry for each column, that is each row of the pragma.
+            foreach (DataRow metaFirst in testSchema.Rows) {
 
         
 
-            var jsonAllProperty = Newtonsoft.Json.JsonConvert.SerializeObject (metaFirst);
-            Newtonsoft.Json.Linq.JObject recctJSonObj = Newtonsoft.Json.Linq.JObject.Parse (jsonAllProperty);
+                // The row's columns become the keys (cid, name, type, notnull, dflt_value and pk,
+                // which is the model's primary).
+                var jsonAllProperty = Newtonsoft.Json.JsonConvert.SerializeObject (testSchema.Columns.Cast<DataColumn> ().ToDictionary (c => c.ColumnName == "pk" ? "primary" : c.ColumnName, c => metaFirst [c]));
+                Newtonsoft.Json.Linq.JObject recctJSonObj = Newtonsoft.Json.Linq.JObject.Parse (jsonAllProperty);
 
         
-            var fieldMetaType = 
+                var fieldMetaType = 
 typeof(FieldMetaModel);
 
 
 
-            string tempKey2 = "";
-            // Any FieldMetaModel property missing from the row is added as an empty string, so
-            // every property is present before deserializing.
-            foreach (var prop in fieldMetaType.GetProperties()) {
-                tempKey2 = prop.Name;
-                bool isFound = recctJSonObj.ContainsKey (tempKey2);
-                if (isFound == false) {
-                    recctJSonObj.Add (tempKey2, ""); // 確保全有此欄位
+                string tempKey2 = "";
+                // Any FieldMetaModel property missing from the row is added as an empty string, so
+                // every property is present before deserializing.
+                foreach (var prop in fieldMetaType.GetProperties()) {
+                    tempKey2 = prop.Name;
+                    bool isFound = recctJSonObj.ContainsKey (tempKey2);
+                    if (isFound == false) {
+                        recctJSonObj.Add (tempKey2, ""); // 確保全有此欄位
+                    }
                 }
-            }
             
-            jsonAllProperty = recctJSonObj.ToString ();
-            returnList.Add (
+                jsonAllProperty = recctJSonObj.ToString ();
+                returnList.Add (
 Newtonsoft.Json.JsonConvert.DeserializeObject<FieldMetaModel>(jsonAllProperty));
+            }
             
             while (true) {
                 if (tableMeta.Length==0) {
@@ -84,6 +89,7 @@ Newtonsoft.Json.JsonConvert.DeserializeObject<FieldMetaModel>(jsonAllProperty));
                 }
                 
                 char key; 
+                int name_end = 0;
                 // Characters 39 and 34 are the single and double quote. A quoted name ends at the
                 // next matching quote that is not preceded by a backslash.
                 if (tableMeta[0]==(char)39 || tableMeta[0]==(char)34) {
@@ -97,30 +103,37 @@ Newtonsoft.Json.JsonConvert.DeserializeObject<FieldMetaModel>(jsonAllProperty));
                         }
                     }
                     key = tableMeta[0]; 
-                    tableMeta = tableMeta.Substring(2, end_idx-2);
+                    name_end = end_idx + 1;
                 }
                 else {
                     key = (char)39;
                 }
                
+                // A definition ends at the first comma outside parentheses, so "decimal(10,2)"
+                // stays whole; a table-level "primary key" ends at the "(" of its list.
+                bool keyList = tableMeta.StartsWith ("primary key", StringComparison.OrdinalIgnoreCase);
                 int next_pos_start = -1; 
-                for(int i = 0 ; i < tableMeta.Length;i++)
+                int depth = 0;
+                for(int i = name_end ; i < tableMeta.Length;i++)
                 {
-                    if (tableMeta[i]==(char)44
-                        || tableMeta[i]==(char)40)  //可先都找此點符號，若是primary與reference，更好計算
+                    if (tableMeta[i]==(char)44 && depth==0
+                        || tableMeta[i]==(char)40 && keyList)
                     {
                         next_pos_start = i;
+                        break;
                     }
+                    depth += tableMeta[i]==(char)40 ? 1 : tableMeta[i]==(char)41 ? -1 : 0;
                 }
 
-                string fieldName = tableMeta.Substring(0, next_pos_start).Trim(new char[]{key});
+                // The name is the quoted text, or else the first word of the definition.
+                string fieldDef = tableMeta.Substring(0, next_pos_start);
+                string fieldName = (name_end > 0 ? fieldDef.Substring(0, name_end) : fieldDef.Split()[0]).Trim(new char[]{key});
 
                 tableMeta = tableMeta.Substring (next_pos_start + 1, tableMeta.Length-(next_pos_start+1)-1+1).Trim (); // +1表尾+
 
-                // A definition starting with "p" is read as a table-level key list. Each listed
-                // column gets primary = 1, taking type and notnull from an entry of the same name,
-                // or TEXT when there is none.
-                if (Char.ToLowerInvariant (fieldName [0]) == 'p') {
+                // A table-level key list. Each listed column's entry is replaced by one with
+                // primary = 1, taking type and notnull from it, or TEXT when there is none.
+                if (keyList) {
                     int acc=1;
                     List<string> lstTemp = new List<string>();
                     for (var i = 0; i < tableMeta.Length; i++) {
@@ -181,11 +194,11 @@ Newtonsoft.Json.JsonConvert.DeserializeObject<FieldMetaModel>(jsonAllProperty));
                     string fieldNameString = String.Join ("", lstTemp2); //將陣列轉
                     string[] fieldNameStringArray = fieldNameString.Split (new char[]{','});
                      
-                    tableMeta = tableMeta.Substring (fieldNameString.Length + 1, tableMeta.Length - (fieldNameString.Length + 1)).Trim ();
+                    tableMeta = tableMeta.Substring (tableMeta.IndexOf (',', fieldNameString.Length) + 1).Trim ();
 
                     for (var i = 0; i < fieldNameStringArray.Length; i++) {
                         char s_key; 
-                        fieldNameStringArray[i].Trim (); 
+                        fieldNameStringArray[i] = fieldNameStringArray[i].Trim (); 
                         if (fieldNameStringArray[i][0] == (char)39 || fieldNameStringArray [i][0] == (char)34) {
                             s_key = fieldNameStringArray [i] [0];
                         }
@@ -197,6 +210,7 @@ Newtonsoft.Json.JsonConvert.DeserializeObject<FieldMetaModel>(jsonAllProperty));
                         var found_rec=returnList.Where(o=>o.name==fieldNameStringArray[i]);
                         if(found_rec.Count()!=0) {
                             var all_s=found_rec.First();
+                            returnList.Remove (all_s);
                             v.name=fieldNameStringArray[i];
                             v.notnull=all_s.notnull;
                             v.type=all_s.type;
@@ -212,16 +226,17 @@ Newtonsoft.Json.JsonConvert.DeserializeObject<FieldMetaModel>(jsonAllProperty));
                     continue;
                 }
 
-                if (Char.ToLowerInvariant (fieldName [0]) == 'r') {
+                // Other table constraints name no column.
+                if (new[] { "foreign", "unique", "check", "constraint" }.Contains (fieldName.ToLowerInvariant ())) {
                     continue;
                 }
 
 	
 
-                // Any other definition sets notnull on the entry with that name. First throws if
-                // no entry has that name.
+                // Any other definition is a column's: it sets notnull on the entry with that name
+                // when it says "not null".
                 var obj = returnList.Where (o => o.name == fieldName).First ();
-                obj.notnull = true;
+                obj.notnull = fieldDef.IndexOf ("not null", StringComparison.OrdinalIgnoreCase) >= 0;
 
 
                

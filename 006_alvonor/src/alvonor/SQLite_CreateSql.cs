@@ -215,7 +215,7 @@ namespace alvonor {
             {
                 // The lookup is by name on the runtime type of t, so a property declared only on a
                 // subtype is still found. t must not be null.
-                return t.GetType ().GetProperty (o.Name);
+                return t.GetType ().GetProperty (o.Name).GetValue (t);
             }
 
             [MethodImpl (MethodImplOptions.NoInlining)]
