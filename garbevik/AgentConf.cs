@@ -28,7 +28,7 @@ namespace garbevik
 
         public JObject ParseConf()
         {
-            string strAgentFile = "agent.so";
+            string strAgentFile = LibConst.AGENT_SO_FILE;
             if(File.Exists(strAgentFile).IsFalse())
             {
                 return null;
