@@ -32,13 +32,13 @@ namespace DataCollect.BLL
         }
 
         /// <summary>
-        /// Sets caller to null and returns the enum value 0 for every request. Callers must check
-        /// caller for null.
+        /// Sets retProductModel to null and returns the enum value 0 for every request. Callers must check
+        /// retProductModel for null.
         /// </summary>
-        public EVerNegoResult VerNegoReq(VerNegoModel res, out ProductModel caller)
+        public EVerNegoResult VerNegoReq(VerNegoModel verNego, out ProductModel retProductModel)
 		{
-            caller = null;
-            return 0;
+            retProductModel = null;
+            return EVerNegoResult.e_Sucess;
         }
 
 		internal static object InsertDic(object value)
