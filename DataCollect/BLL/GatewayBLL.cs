@@ -25,9 +25,9 @@ namespace DataCollect.BLL
         /// <summary>
         /// 请求软件分配
         /// </summary>
-        /// <param name="first"></param>
+        /// <param name="gatewayModel"></param>
         /// <returns></returns>
-        public int AllocateReq(GatewayModel first)
+        public int AllocateReq(GatewayModel gatewayModel)
         {
             return 0;
         }

@@ -24,9 +24,9 @@ namespace DataCollect.BLL
 		/// <summary>
 		/// 获取产品扩展信息
 		/// </summary>
-		/// <param name="valueend"></param>
+		/// <param name="nSoftId"></param>
 		/// <returns></returns>
-		public ProductExtModel GetProductExt(int valueend)
+		public ProductExtModel GetProductExt(int nSoftId)
 		{
 			return null;
 		}
