@@ -291,9 +291,9 @@ namespace app
         void ManageSpecification()
         {
             this.Show();
-            if (MainCurl.GetServerProperty() != null)
+            if (MainCurl.GetLastResponse() != null)
             {
-                AddStatusLog($"{MainCurl.GetRunSpecification()}");
+                AddStatusLog($"{MainCurl.GetLastMessage()}");
             }
         }
 

@@ -27,7 +27,7 @@ namespace DataCollect.CCL
         /// <summary>
         /// The server's last answer, or null before it has answered.
         /// </summary>
-        public static object GetServerProperty()
+        public static object GetLastResponse()
         {
             return m_last;
         }
@@ -35,7 +35,7 @@ namespace DataCollect.CCL
         /// <summary>
         /// The server's last message.
         /// </summary>
-        public static string GetRunSpecification()
+        public static string GetLastMessage()
         {
             return m_last?.Msg;
         }

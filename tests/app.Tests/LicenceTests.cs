@@ -71,7 +71,7 @@ namespace app.Tests
                         tabs.SelectedIndex = 1;
                         // The next tick of the account check's timer.
                         Ui.Call(main, "EnableSpecification", main, System.EventArgs.Empty);
-                        Assert.True(Ui.Until(() => !FrmMain.g_bLogin && tabs.SelectedIndex == 0), FrmMain.g_bLogin + " " + tabs.SelectedIndex + " " + DataCollect.CCL.MainCurl.GetRunSpecification());
+                        Assert.True(Ui.Until(() => !FrmMain.g_bLogin && tabs.SelectedIndex == 0), FrmMain.g_bLogin + " " + tabs.SelectedIndex + " " + DataCollect.CCL.MainCurl.GetLastMessage());
                         Assert.Equal(Main.ProductName + "(通用版)", Ui.Field<BottomWidget>(main, "m_ProductSpecification").AppName);
                         main.Close();
                     }
