@@ -19,72 +19,72 @@ namespace alvonor
     public class CreateSql
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static string _GetPageSelectSql <T>(string init, string b)
+        public static string _GetPageSelectSql <T>(string rowCount, string where)
         {
             string name = typeof(T).Name;
-            string sql = string.Format(PublicSql.COMMON_PAGE_SELECT, init, name);
-            if (string.IsNullOrEmpty(b) == false)
+            string sql = string.Format(PublicSql.COMMON_PAGE_SELECT, rowCount, name);
+            if (string.IsNullOrEmpty(where) == false)
             {
-                // b is appended as raw SQL text after WHERE, and values in it are not
-                // parameterized here. A null or empty b leaves the statement without a WHERE
+                // where is appended as raw SQL text after WHERE, and values in it are not
+                // parameterized here. A null or empty where leaves the statement without a WHERE
                 // clause.
-                sql = $"{sql} WHERE {b}";
+                sql = $"{sql} WHERE {where}";
             }
             return sql;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static string GetSelectSql<T>(string param, string visitor)
+        public static string GetSelectSql<T>(string columns, string where)
         {
             string name = typeof(T).Name;
-            string sql = string.Format(PublicSql.COMMON_SELECT, param, name);
-            if (string.IsNullOrEmpty(visitor) == false)
+            string sql = string.Format(PublicSql.COMMON_SELECT, columns, name);
+            if (string.IsNullOrEmpty(where) == false)
             {
-                // visitor is appended as raw SQL text; null or empty gives no WHERE clause.
-                sql = $"{sql} WHERE {visitor}";
+                // where is appended as raw SQL text; null or empty gives no WHERE clause.
+                sql = $"{sql} WHERE {where}";
             }
             return sql;
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static SqlModel GetInsertSqlModel<T>(T item, string col, ERetunType comp = ERetunType.ReturnNormal)
+        public static SqlModel GetInsertSqlModel<T>(T item, string skipCol, ERetunType returnType = ERetunType.ReturnNormal)
         {
-            var comparator = ComparatorDicService<T>.ComparatorNormal();
+            var props = ComparatorDicService<T>.ComparatorNormal();
             var priName = ReflectorService.GetPriProperty(typeof(T));
-            // The primary key and col are left out here and again in _ps. Both walk the same
-            // comparator array, so column order and parameter order agree.
-            var list = comparator.Where(p => p.Name != priName).Where(p => p.Name != col).Select(p => p.Name).ToArray();
-            return _GetSqlModel(item, col, comp, comparator, priName, list);
+            // The primary key and skipCol are left out here and again in _ps. Both walk the same
+            // props array, so column order and parameter order agree.
+            var list = props.Where(p => p.Name != priName).Where(p => p.Name != skipCol).Select(p => p.Name).ToArray();
+            return _GetSqlModel(item, skipCol, returnType, props, priName, list);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private static SqlModel _GetSqlModel<T>(T item, string col, ERetunType comp, PropertyInfo[] comparator, string priName, string[] list)
+        private static SqlModel _GetSqlModel<T>(T item, string skipCol, ERetunType returnType, PropertyInfo[] props, string priName, string[] list)
         {
-            return __GetSqlModel(item, col, comp, comparator, priName, list);
+            return __GetSqlModel(item, skipCol, returnType, props, priName, list);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private static global::alvonor.SqlModel __GetSqlModel<T>(T item, string col, ERetunType comp, global::System.Reflection.PropertyInfo[] comparator, string priName, string[] list)
+        private static global::alvonor.SqlModel __GetSqlModel<T>(T item, string skipCol, ERetunType returnType, global::System.Reflection.PropertyInfo[] props, string priName, string[] list)
         {
             string cols = string.Join(",", list);
             // Placeholders are "@" plus the property name, e.g. Name and Age give "@Name,@Age"
             // next to columns "Name,Age".
             string para_cols = string.Join(",", list.Select(p => "@" + p));
             List<SqlParameter> ps = new List<SqlParameter>();
-            _ps(item, col, comp, comparator, priName, priName, ps);
+            _ps(item, skipCol, returnType, props, priName, priName, ps);
             string name = typeof(T).Name;
             string sql = string.Format(PublicSql.COMMON_INSERT, name, cols, para_cols);
             return new SqlModel(sql, ps);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private static void _ps<T>(T item, string col, ERetunType comp, PropertyInfo[] comparator, string priName, string priName2, List<SqlParameter> ps)
+        private static void _ps<T>(T item, string skipCol, ERetunType returnType, PropertyInfo[] props, string priName, string priName2, List<SqlParameter> ps)
 
         {
-            // Skips the primary key and col with the same tests used to build the column list.
-            foreach (var p in comparator)
+            // Skips the primary key and skipCol with the same tests used to build the column list.
+            foreach (var p in props)
             {
                 if (p.Name == priName)
                 {
                     continue;
                 }
-                if (p.Name == col)
+                if (p.Name == skipCol)
                 {
                     continue;
                 }
@@ -93,7 +93,7 @@ namespace alvonor
                 // ReturnLowerCase changes only the parameter names, e.g. "@UserName" becomes
                 // "@username". The column list and placeholders in the statement keep the
                 // property's case.
-                if (comp == ERetunType.ReturnLowerCase)
+                if (returnType == ERetunType.ReturnLowerCase)
                 {
                     AddSqlParameterLowerCase(item, ps, p, sp);
                 }
@@ -134,71 +134,69 @@ namespace alvonor
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static SqlModel GetUpdateSqlModel<T>(T item, string vis, string state)
+        public static SqlModel GetUpdateSqlModel<T>(T item, string keyCol, string skipCol)
         {
-            var comparator = ComparatorDicService<T>.ComparatorNormal();
+            var props = ComparatorDicService<T>.ComparatorNormal();
             var priName = ReflectorService.GetPriProperty(typeof(T));
-            var col_list = comparator.Where(p => p.Name != priName && p.Name != vis && p.Name != state).ToArray();
-            return _GetUpdateSqlModel(item, vis, state, comparator, priName, col_list);
+            var col_list = props.Where(p => p.Name != priName && p.Name != keyCol && p.Name != skipCol).ToArray();
+            return _GetUpdateSqlModel(item, keyCol, skipCol, props, priName, col_list);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private static global::alvonor.SqlModel _GetUpdateSqlModel<T>(T item, string vis, string state, global::System.Reflection.PropertyInfo[] comparator, string priName, global::System.Reflection.PropertyInfo[] col_list)
+        private static global::alvonor.SqlModel _GetUpdateSqlModel<T>(T item, string keyCol, string skipCol, global::System.Reflection.PropertyInfo[] props, string priName, global::System.Reflection.PropertyInfo[] col_list)
         {
-            return __GetUpdateSqlModel(item, vis, state, comparator, priName, col_list);
+            return __GetUpdateSqlModel(item, keyCol, skipCol, props, priName, col_list);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private static global::alvonor.SqlModel __GetUpdateSqlModel<T>(T item, string vis, string state, global::System.Reflection.PropertyInfo[] comparator, string priName, global::System.Reflection.PropertyInfo[] col_list)
+        private static global::alvonor.SqlModel __GetUpdateSqlModel<T>(T item, string keyCol, string skipCol, global::System.Reflection.PropertyInfo[] props, string priName, global::System.Reflection.PropertyInfo[] col_list)
         {
             // The SET list and the parameter list are built in separate passes. Both leave out the
-            // primary key, vis and state.
+            // primary key, keyCol and skipCol.
             List<string> kvs_list = ___kvs_list(col_list);
-            List<SqlParameter> ps = ___ps(item, vis, state, comparator, priName);
-            return ____GetUpdateSqlModel(item, vis, state, kvs_list, ps);
+            List<SqlParameter> ps = ___ps(item, keyCol, skipCol, props, priName);
+            return ____GetUpdateSqlModel(item, keyCol, skipCol, kvs_list, ps);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private static global::alvonor.SqlModel ____GetUpdateSqlModel<T>(T item, string vis, string state, List<string> kvs_list, List<SqlParameter> ps)
+        private static global::alvonor.SqlModel ____GetUpdateSqlModel<T>(T item, string keyCol, string skipCol, List<string> kvs_list, List<SqlParameter> ps)
         {
             string kvs_str = string.Join(",", kvs_list);
-            // vis must name a public member of T. With no such member, indexing [0] throws
+            // keyCol must name a public member of T. With no such member, indexing [0] throws
             // IndexOutOfRangeException, and a member that is not a property gives null here.
-            var visitor = typeof(T).GetMember(vis)[0] as PropertyInfo;
+            var keyProp = typeof(T).GetMember(keyCol)[0] as PropertyInfo;
             // The key parameter is added last and keeps the property's case, while the SET
             // parameters before it have lowercased names.
-            ps.Add(new global::System.Data.SqlClient.SqlParameter($"@{vis}", visitor.GetValue(item)));
+            ps.Add(new global::System.Data.SqlClient.SqlParameter($"@{keyCol}", keyProp.GetValue(item)));
             string name = typeof(T).Name;
-            // vis is both the WHERE column and the name of the parameter added above. state is
+            // keyCol is both the WHERE column and the name of the parameter added above. skipCol is
             // left out of both the SET list and the parameters.
-            string sql = string.Format(PublicSql.COMMON_UPDATE, name, kvs_str, vis);
-            SqlModel model = new SqlModel(sql, ps);
-            return model;
+            string sql = string.Format(PublicSql.COMMON_UPDATE, name, kvs_str, keyCol);
+            return new SqlModel(sql, ps);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private static List<SqlParameter> ___ps<T>(T item, string vis, string state, PropertyInfo[] comparator, string priName)
+        private static List<SqlParameter> ___ps<T>(T item, string keyCol, string skipCol, PropertyInfo[] props, string priName)
 
         {
-            List<SqlParameter> ps = ____ps(item, vis, state, comparator, priName);
-            return ps;
+            return ____ps(item, keyCol, skipCol, props, priName);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private static List<SqlParameter> ____ps<T>(T item, string vis, string state, PropertyInfo[] comparator, string priName)
+        private static List<SqlParameter> ____ps<T>(T item, string keyCol, string skipCol, PropertyInfo[] props, string priName)
         {
             List<SqlParameter> ps = new List<SqlParameter>();
-            foreach (var p in comparator)
+            foreach (var p in props)
             {
                 if (p.Name == priName)
                 {
                     continue;
                 }
-                if (p.Name == vis)
+                if (p.Name == keyCol)
                 {
                     continue;
                 }
-                if (p.Name == state)
+                if (p.Name == skipCol)
                 {
                     continue;
                 }
@@ -246,45 +244,45 @@ namespace alvonor
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static string GetDeleteSql<T>(string config)
+        public static string GetDeleteSql<T>(string col)
         {
             string table_name = typeof(T).Name;
-            // Builds "config=@config" from the one column name, so the caller must add a parameter
+            // Builds "col=@col" from the one column name, so the caller must add a parameter
             // with exactly that name.
-            return string.Format(PublicSql.COMMON_DELETE, table_name, $"{config}=@{config}");
+            return string.Format(PublicSql.COMMON_DELETE, table_name, $"{col}=@{col}");
         }
 
         /// <summary>
-        /// Builds a logical delete for T. length_value is bound to every non-key parameter.
-        /// token_max defaults to 1, so by default only IsToken1 is checked.
+        /// Builds a logical delete for T. value is bound to every non-key parameter.
+        /// tokenMax defaults to 1, so by default only IsToken1 is checked.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static SqlModel GetLogicDeleteSqlModel<T>(int length_value, int token_max = 1)
+        public static SqlModel GetLogicDeleteSqlModel<T>(int value, int tokenMax = 1)
         {
-            var comparator = ComparatorDicService<T>.ComparatorNormal();
+            var props = ComparatorDicService<T>.ComparatorNormal();
             var priName = ReflectorService.GetPriProperty(typeof(T));
 
-            List<string> tokenEnumerate = __Z_ExpTokenEnumerate(token_max);
+            List<string> tokenEnumerate = TokenNames(tokenMax);
 
             // One parameter per non-key property, each named with the property's own case and each
-            // carrying the same length_value.
-            List<SqlParameter> ps = __Z_PsCallback(length_value, comparator, priName);
-            // Only properties named IsToken1 up to IsToken{token_max} that exist on T enter the
-            // condition. With token_max 2 and both present this gives "IsToken1 =1 OR IsToken2
-            // =1". If token_max is 0 or less, or no such property exists, the condition text is
+            // carrying the same value.
+            List<SqlParameter> ps = LogicDeleteParameters(value, props, priName);
+            // Only properties named IsToken1 up to IsToken{tokenMax} that exist on T enter the
+            // condition. With tokenMax 2 and both present this gives "IsToken1 =1 OR IsToken2
+            // =1". If tokenMax is 0 or less, or no such property exists, the condition text is
             // empty.
-            var xidentifier = comparator.Where(p => tokenEnumerate.Contains(p.Name));
-            var list = xidentifier.Select(p => p.Name + " =1").ToArray();
-            string wtilt = string.Join(" OR ", list);
+            var tokenProps = props.Where(p => tokenEnumerate.Contains(p.Name));
+            var list = tokenProps.Select(p => p.Name + " =1").ToArray();
+            string condition = string.Join(" OR ", list);
             string table_name = typeof(T).Name;
-            string sql = string.Format(PublicSql.COMMON_LOGIC_DELETE, table_name, wtilt);
+            string sql = string.Format(PublicSql.COMMON_LOGIC_DELETE, table_name, condition);
             return new SqlModel(sql, ps);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private static List<string> __Z_ExpTokenEnumerate(int token_max)
+        private static List<string> TokenNames(int tokenMax)
         {
             List<string> tokenEnumerate = new List<string>();
-            for (int i = 0; i < token_max; i++)
+            for (int i = 0; i < tokenMax; i++)
             {
                 // The numbering uses i + 1 so names start at IsToken1, not IsToken0.
                 tokenEnumerate.Add("IsToken" + (i + 1) + "");
@@ -294,36 +292,36 @@ namespace alvonor
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private static List<SqlParameter> __Z_PsCallback(int length_value, PropertyInfo[] comparator, string priName)
+        private static List<SqlParameter> LogicDeleteParameters(int value, PropertyInfo[] props, string priName)
         {
-            return comparator.Where(p => p.Name != priName).Select(p => new SqlParameter($"@{p.Name}", length_value)).ToList();
+            return props.Where(p => p.Name != priName).Select(p => new SqlParameter($"@{p.Name}", value)).ToList();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static string GetRowsSelectSql<T>(string task, string selection)
+        public static string GetRowsSelectSql<T>(string expr, string where)
         {
             string name = typeof(T).Name;
-            if (string.IsNullOrEmpty(selection))
+            if (string.IsNullOrEmpty(where))
             {
-                return string.Format(PublicSql.COMMON_ROWS_SELECT, task, name);
+                return string.Format(PublicSql.COMMON_ROWS_SELECT, expr, name);
             }
             else
             {
-                // selection goes in as a format argument, so braces inside it are not read as
+                // where goes in as a format argument, so braces inside it are not read as
                 // placeholders.
-                return string.Format(PublicSql.COMMON_ROWS_SELECT + " WHERE {2}", task, name, selection);
+                return string.Format(PublicSql.COMMON_ROWS_SELECT + " WHERE {2}", expr, name, where);
             }
 
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private static SqlParameter[] DestroyCallback<T>(object config, T token)
+        private static SqlParameter[] NewParameterArray<T>(object name, T value)
         {
-            if (config is string)
+            if (name is string)
             {
-                // Only a string config yields a parameter; any other type yields null rather than
+                // Only a string name yields a parameter; any other type yields null rather than
                 // an empty array.
-                return new SqlParameter[] { new SqlParameter($"@{config}", token) };
+                return new SqlParameter[] { new SqlParameter($"@{name}", value) };
             }
             else
             {
