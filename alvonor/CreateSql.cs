@@ -486,115 +486,115 @@ namespace alvonor
         /// <summary>
         /// 是否是数据库中的NULL值
         /// </summary>
-        /// <param name="param"></param>
+        /// <param name="value"></param>
         /// <returns></returns>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static bool IsDBNull(object param)
+        public static bool IsDBNull(object value)
         {
             // Treats both DBNull.Value and a plain null as a database NULL, so callers can pass
             // raw column values or missing entries alike.
-            return param == DBNull.Value || param == null;
+            return value == DBNull.Value || value == null;
         }
 
         /// <summary>
         /// 非数据库中的NULL值
         /// </summary>
-        /// <param name="param"></param>
+        /// <param name="value"></param>
         /// <returns></returns>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static bool IsNotDBNull(object init)
+        public static bool IsNotDBNull(object value)
         {
-            return !IsDBNull(init);
+            return !IsDBNull(value);
         }
 
         /// <summary>
         /// 获取字符串字段中的数据
         /// </summary>
-        /// <param name="param"></param>
+        /// <param name="value"></param>
         /// <returns></returns>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static string GetStringField(object setup, string cfg = "")
+        public static string GetStringField(object value, string defaultValue = "")
         {
-            // cfg is returned for null and DBNull; any other value is turned into text through
+            // defaultValue is returned for null and DBNull; any other value is turned into text through
             // ToString, e.g. 12 becomes "12".
-            if (!IsNotDBNull(setup))
+            if (!IsNotDBNull(value))
             {
-                return cfg;
+                return defaultValue;
             }
-            return string.Format("{0}", setup);
+            return string.Format("{0}", value);
         }
         /// <summary>
         /// 获取整形字段的值
         /// </summary>
-        /// <param name="param"></param>
+        /// <param name="value"></param>
         /// <returns></returns>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static int GetInt32Field(object spec, int map_min = 0)
+        public static int GetInt32Field(object value, int defaultValue = 0)
         {
 
-            // map_min is returned only for null or DBNull. Text that does not parse as an integer,
+            // defaultValue is returned only for null or DBNull. Text that does not parse as an integer,
             // such as "12.5" or "abc", yields 0 instead.
-            if (IsDBNull(spec))
+            if (IsDBNull(value))
             {
-                return map_min;
+                return defaultValue;
             }
-            int.TryParse(spec.ToString(), out int b);
-            return b;
+            int.TryParse(value.ToString(), out int result);
+            return result;
         }
         /// <summary>
         /// 从存储过程文本中获取不含开头含有PRODUCE等字样的参数和存储过程名称文本
         /// </summary>
-        /// <param name="param"></param>
+        /// <param name="procedureText"></param>
         /// <returns></returns>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static string GetPureProcedureText(string first)
+        public static string GetPureProcedureText(string procedureText)
         {
             // Needs CRLF line endings: text with only "\n" after AS gives an empty string, as does
             // a match at index 0. The cut is after the marker, so "CREATE PROC p\r\nAS\r\nSELECT 1"
             // gives "SELECT 1".
-            int b = first.IndexOf("AS\r\n");
-            if (b > 0)
+            int index = procedureText.IndexOf("AS\r\n");
+            if (index > 0)
             {
-                return first.Substring(b + "AS\r\n".Length);
+                return procedureText.Substring(index + "AS\r\n".Length);
             }
             return string.Empty;
         }
         /// <summary>
         /// 从函数文本中获取不含开头含有PRODUCE等字样的参数和函数名称文本
         /// </summary>
-        /// <param name="param"></param>
+        /// <param name="functionText"></param>
         /// <returns></returns>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static string GetPureFunctionText(string v)
+        public static string GetPureFunctionText(string functionText)
         {
             // Finds the first ")" followed by CRLF. The result begins just after that bracket, so
             // it starts with "\r\n". No match, or a match at index 0, gives an empty string.
-            int b = v.IndexOf(")" + "\r\n");
-            if (b > 0)
+            int index = functionText.IndexOf(")" + "\r\n");
+            if (index > 0)
             {
-                return v.Substring(b + 1);
+                return functionText.Substring(index + 1);
             }
             return string.Empty;
         }
         /// <summary>
         /// 进行MD5散列返回散列文本
         /// </summary>
-        /// <param name="param"></param>
+        /// <param name="content"></param>
         /// <returns></returns>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static string GetContentMd5(string def, bool injectcaller = true)
+        public static string GetContentMd5(string content, bool hmac = true)
         {
             // The text is hashed as UTF-8 bytes, so the same string gives the same hash on any
-            // machine. A null def throws ArgumentNullException from GetBytes.
+            // machine. A null content throws ArgumentNullException from GetBytes.
             Encoding utf8 = Encoding.UTF8;
-            if (injectcaller)
+            if (hmac)
             {
-                // injectcaller defaults to true and selects GetMd5Hmac; false selects GetMd5.
-                return Md5Helper.GetMd5Hmac(utf8.GetBytes(def));
+                // hmac defaults to true and selects GetMd5Hmac; false selects GetMd5.
+                return Md5Helper.GetMd5Hmac(utf8.GetBytes(content));
             }
             else
             {
-                return Md5Helper.GetMd5(utf8.GetBytes(def));
+                return Md5Helper.GetMd5(utf8.GetBytes(content));
             }
         }
 
@@ -684,27 +684,27 @@ namespace alvonor
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static string GetLikeParamedSql(string param, string b, bool ishelper = true)
+        public static string GetLikeParamedSql(string pattern, string keyword, bool contains = true)
         {
-            if (ishelper)
+            if (contains)
             {
-                // Contains match: b "abc" gives "%abc%". b is used as given, so any wildcards in
+                // Contains match: keyword "abc" gives "%abc%". keyword is used as given, so any wildcards in
                 // it stay active.
-                param = $"%{b}%";
+                pattern = $"%{keyword}%";
             }
-            // When ishelper is false the incoming param comes back unchanged.
-            return param;
+            // When contains is false the incoming pattern comes back unchanged.
+            return pattern;
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static string GetRightLikeParamedSql(string spec, string b, bool isutil = true)
+        public static string GetRightLikeParamedSql(string pattern, string keyword, bool startsWith = true)
         {
-            if (isutil)
+            if (startsWith)
             {
-                // Prefix match: b "abc" gives "abc%". With isutil false, spec comes back
+                // Prefix match: keyword "abc" gives "abc%". With startsWith false, pattern comes back
                 // unchanged.
-                spec = $"{b}%";
+                pattern = $"{keyword}%";
             }
-            return spec;
+            return pattern;
         }
         static MySqlLikeHelper()
         {
@@ -765,18 +765,18 @@ namespace alvonor
 
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static string GetWhereClause<T>(string var1, EDataQueryType cust)
+        public static string GetWhereClause<T>(string var1, EDataQueryType queryType)
         {
             // The text starts with " where " so it can be appended directly to a statement. The
-            // condition is the WhereClause stored for cust.
-            return $" where " + VerifyCallback(cust);
+            // condition is the WhereClause stored for queryType.
+            return $" where " + GetCondition(queryType);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private static string VerifyCallback(EDataQueryType init)
+        private static string GetCondition(EDataQueryType queryType)
         {
             {
-                var extraData = EnumExtraData.GetExtraData(init);
+                var extraData = EnumExtraData.GetExtraData(queryType);
                 return extraData.WhereClause;
             }
 
