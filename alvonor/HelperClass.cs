@@ -27,12 +27,12 @@ namespace alvonor
         /// <summary>
         /// INSERT of every property except the primary key and the column named by skipCol.
         /// </summary>
-        public static SQLite_SqlModel GetInsertSqlModel(T item, string skipCol, ERetunType retunType)
+        public static SQLite_SqlModel GetInsertSqlModel(T item, string skipCol, ERetunType returnType)
         {
             string priName = ReflectorService.GetPriProperty(typeof(T));
             PropertyInfo[] props = ComparatorDicService<T>.ComparatorNormal()
                 .Where(p => p.Name != priName && p.Name != skipCol).ToArray();
-            Func<PropertyInfo, string> paraName = p => retunType == ERetunType.ReturnLowerCase
+            Func<PropertyInfo, string> paraName = p => returnType == ERetunType.ReturnLowerCase
                 ? "@" + p.Name.ToLower() : "@" + p.Name;
 
             string cols = string.Join(",", props.Select(p => "\"" + p.Name + "\""));

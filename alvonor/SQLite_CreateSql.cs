@@ -11,32 +11,32 @@ namespace alvonor {
     /// </summary>
     public class SQLite_CreateSql {
         [MethodImpl (MethodImplOptions.NoInlining)]
-        public static string GetSelectSql<T>(string param,string vis)
+        public static string GetSelectSql<T>(string columns,string where)
         {
-            return HelperClass<T>.GetSelectSql (param,vis);
+            return HelperClass<T>.GetSelectSql (columns,where);
         }
         [MethodImpl (MethodImplOptions.NoInlining)]
-        public static SQLite_SqlModel GetInsertSqlModel<T>(T ident,
-                                                         string ord, ERetunType serv = ERetunType.ReturnNormal) {
-            return HelperClass<T>.GetInsertSqlModel (ident, ord, serv);
+        public static SQLite_SqlModel GetInsertSqlModel<T>(T item,
+                                                         string skipCol, ERetunType returnType = ERetunType.ReturnNormal) {
+            return HelperClass<T>.GetInsertSqlModel (item, skipCol, returnType);
         }
         [MethodImpl (MethodImplOptions.NoInlining)]
-        public static SQLite_SqlModel GetUpdateSqlModel<T>(T task, string cust, string state) {
-            return HelperClass<T>.GetUpdateSqlModel (task, cust, state);
-        }
-
-        [MethodImpl (MethodImplOptions.NoInlining)]
-        public static string GetDeleteSql<T>(string asset) {
-            return HelperClass<T>.GetDeleteSql (asset);
+        public static SQLite_SqlModel GetUpdateSqlModel<T>(T item, string keyCol, string skipCol) {
+            return HelperClass<T>.GetUpdateSqlModel (item, keyCol, skipCol);
         }
 
         [MethodImpl (MethodImplOptions.NoInlining)]
-        public static SQLite_SqlModel GetLogicDeleteSqlModel<T>(int sizeparam,int no_vis=1) {
-            return HelperClass<T>.GetLogicDeleteSqlModel (sizeparam, no_vis);
+        public static string GetDeleteSql<T>(string col) {
+            return HelperClass<T>.GetDeleteSql (col);
+        }
+
+        [MethodImpl (MethodImplOptions.NoInlining)]
+        public static SQLite_SqlModel GetLogicDeleteSqlModel<T>(int value,int tokenMax=1) {
+            return HelperClass<T>.GetLogicDeleteSqlModel (value, tokenMax);
         }
         [MethodImpl (MethodImplOptions.NoInlining)]
-        public static string GetRowsSelectSql<T>(string task, string second) {
-            return HelperClass<T>.GetRowsSelectSql (task, second);
+        public static string GetRowsSelectSql<T>(string expr, string where) {
+            return HelperClass<T>.GetRowsSelectSql (expr, where);
         }
 
         static SQLite_CreateSql FindPrototype;
@@ -92,7 +92,7 @@ namespace alvonor {
             }
 
             [MethodImpl (MethodImplOptions.NoInlining)]
-            internal bool GetCallback( 
+            internal bool IsPrimaryKey( 
                 PropertyInfo p)
             {
                 // This is an ordinal, case-sensitive comparison, so a key "Id" does not match a
@@ -131,7 +131,7 @@ namespace alvonor {
             }
 
 			[MethodImpl (MethodImplOptions.NoInlining)]
-			internal string NewCallback( 
+			internal string ParameterName( 
                 PropertyInfo p)
 			{
 				// For a property named Price this gives "@Price". It must match the names
@@ -140,7 +140,7 @@ namespace alvonor {
 			}
 
 			[MethodImpl (MethodImplOptions.NoInlining)]
-			internal string ResetCallback( 
+			internal string QuotedName( 
                 PropertyInfo p)
 			{
 				// For Price this gives "Price" in double quotes, so a column named after an SQL
@@ -180,7 +180,7 @@ namespace alvonor {
             }
 
             [MethodImpl (MethodImplOptions.NoInlining)]
-            internal bool ViewCallback(
+            internal bool ReplaceOldDate(
                 SQLiteParameter o)
             {
                 // DateTime values more than two years before now are replaced with the current
@@ -210,7 +210,7 @@ namespace alvonor {
             }
 
             [MethodImpl (MethodImplOptions.NoInlining)]
-            internal object RunCallback( 
+            internal object GetValue( 
                 PropertyInfo o)
             {
                 // The lookup is by name on the runtime type of t, so a property declared only on a
@@ -246,7 +246,7 @@ namespace alvonor {
             }
 
 			[MethodImpl (MethodImplOptions.NoInlining)]
-            internal string CallCallback(
+            internal string ParameterName(
                 PropertyInfo p)
             {
                 return "@" + p.Name; 
@@ -275,11 +275,11 @@ namespace alvonor {
             }
 
 			[MethodImpl (MethodImplOptions.NoInlining)]
-            internal string LoginCallback(
+            internal string Assignment(
                 PropertyInfo p)
             {
                 // For Price this gives "Price=@Price", for an UPDATE SET list. The column name is
-                // unquoted here, unlike ResetCallback.
+                // unquoted here, unlike QuotedName.
                 return p.Name + "=@" + p.Name; 
             }
 
@@ -303,7 +303,7 @@ namespace alvonor {
             private static object CustomizeIdentifier;
 
 			[MethodImpl (MethodImplOptions.NoInlining)]
-            internal SQLiteParameter RateCallback( 
+            internal SQLiteParameter NewParameter( 
                 PropertyInfo p)
             {
                 if (t.GetType ().GetProperty (p.Name).PropertyType == typeof (string)) {
