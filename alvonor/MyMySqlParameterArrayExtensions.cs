@@ -24,7 +24,7 @@ public static class MyMySqlParameterArrayExtensions
     /// constant can omit it.
     /// </summary>
     [MethodImpl(MethodImplOptions.NoInlining)]
-    public static bool GetReturnBool(this MySqlParameter[] asset, string cust = "@nReturn")
+    public static bool GetReturnBool(this MySqlParameter[] parms, string name = MySqlParameterFactory.ReturnValueParam)
     {
         return true;
     }
@@ -33,7 +33,7 @@ public static class MyMySqlParameterArrayExtensions
     /// Defaults to the name in MySqlParameterFactory.ErrorInfo.
     /// </summary>
     [MethodImpl(MethodImplOptions.NoInlining)]
-    public static string GetErrorInfo(this MySqlParameter[] i, string map = "@sError")
+    public static string GetErrorInfo(this MySqlParameter[] parms, string name = MySqlParameterFactory.ErrorInfo)
     {
         return null;
     }
@@ -42,31 +42,31 @@ public static class MyMySqlParameterArrayExtensions
     /// Unlike the SQL Server GetReturnInt, the parameter name has no default and must be passed.
     /// </summary>
     [MethodImpl(MethodImplOptions.NoInlining)]
-    public static int GetReturnInt(this MySqlParameter[] key, string attr)
+    public static int GetReturnInt(this MySqlParameter[] parms, string name)
     {
         return 0;
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
-    public static string GetReturnString(this MySqlParameter[] task, string selection)
+    public static string GetReturnString(this MySqlParameter[] parms, string name)
     {
         return null;
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
-    public static string GetStringParam(this MySqlParameter[] i, string ord, string role = "")
+    public static string GetStringParam(this MySqlParameter[] parms, string name, string defaultValue = "")
     {
         return null;
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
-    public static int GetInt32Param(this MySqlParameter[] config, string ord, int ID_dic = -1)
+    public static int GetInt32Param(this MySqlParameter[] parms, string name, int defaultValue = -1)
     {
         return 0;
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
-    public static object GetParam(this MySqlParameter[] config, string connection)
+    public static object GetParam(this MySqlParameter[] parms, string name)
     {
         return null;
     }

@@ -7,7 +7,7 @@ using System.Runtime.CompilerServices;
 public static class SqlParameterArrayExtensions
 {
     [MethodImpl(MethodImplOptions.NoInlining)]
-    public static bool GetReturnBool(this SqlParameter[] value, string token = "@returnValue")
+    public static bool GetReturnBool(this SqlParameter[] parms, string name = SqlParameterFactory.ReturnValueParam)
     {
         return true;
     }
@@ -16,13 +16,13 @@ public static class SqlParameterArrayExtensions
     /// Unlike the MySQL version, the name is optional here.
     /// </summary>
     [MethodImpl(MethodImplOptions.NoInlining)]
-    public static int GetReturnInt(this SqlParameter[] asset, string pred = "@returnValue")
+    public static int GetReturnInt(this SqlParameter[] parms, string name = SqlParameterFactory.ReturnValueParam)
     {
         return 0;
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
-    public static string GetReturnString(this SqlParameter[] value, string cfg = "@returnValue")
+    public static string GetReturnString(this SqlParameter[] parms, string name = SqlParameterFactory.ReturnValueParam)
     {
         return null;
     }
@@ -31,25 +31,25 @@ public static class SqlParameterArrayExtensions
     /// Defaults to SqlParameterFactory.ErrorInfo.
     /// </summary>
     [MethodImpl(MethodImplOptions.NoInlining)]
-    public static string GetErrorInfo(this SqlParameter[] first, string map = "@ErrorInfo")
+    public static string GetErrorInfo(this SqlParameter[] parms, string name = SqlParameterFactory.ErrorInfo)
     {
         return null;
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
-    public static string GetStringParam(this SqlParameter[] last, string vis, string comp = "")
+    public static string GetStringParam(this SqlParameter[] parms, string name, string defaultValue = "")
     {
         return null;
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
-    public static int GetInt32Param(this SqlParameter[] ident, string col, int dic = -1)
+    public static int GetInt32Param(this SqlParameter[] parms, string name, int defaultValue = -1)
     {
         return 0;
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
-    public static object GetParam(this SqlParameter[] setup, string reg)
+    public static object GetParam(this SqlParameter[] parms, string name)
     {
         return null;
     }

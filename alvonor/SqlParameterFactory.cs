@@ -6,8 +6,7 @@ using System.Data.SqlClient;
 public class SqlParameterFactory
 {
     /// <summary>
-    /// SQL Server output names. SqlParameterArrayExtensions uses these same strings as defaults, so
-    /// changing one means changing the other.
+    /// SQL Server output names. SqlParameterArrayExtensions takes them as its defaults.
     /// </summary>
     public const string ReturnValueParam = "@returnValue";
     public const string ErrorInfo = "@ErrorInfo";
