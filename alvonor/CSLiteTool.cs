@@ -7,9 +7,9 @@ namespace alvonor {
     /// </summary>
     public class CSLiteTool {
 
-        static CSLiteTool configuration; //// Instance of this service.
-        static object _Mapping;
-        LiteDB.LiteDatabase _Issuer;
+        static CSLiteTool _Instance; //// Instance of this service.
+        static object _Locker;
+        LiteDB.LiteDatabase _Db;
 
         static CSLiteTool MoveWriter;
 
@@ -17,8 +17,8 @@ namespace alvonor {
         static CSLiteTool() {
             AwakeWriter ();
             ResetWriter ();
-            configuration = null;
-            _Mapping = new object ();
+            _Instance = null;
+            _Locker = new object ();
  
         }
 
@@ -30,7 +30,7 @@ namespace alvonor {
         }
 
         [MethodImpl (MethodImplOptions.NoInlining)]
-        public static CSLiteTool GetRef(string config= "default.ldb") {
+        public static CSLiteTool GetRef(string dataFileName= "default.ldb") {
        
           
 
@@ -39,28 +39,28 @@ namespace alvonor {
 
         /// <summary>
         /// Returns the wrapped database exactly as held. Nothing is opened here, and the result is
-        /// null until _Issuer is assigned.
+        /// null until _Db is assigned.
         /// </summary>
         public LiteDB.LiteDatabase Db {
             [MethodImpl (MethodImplOptions.NoInlining)]
             get {
-                return this._Issuer;
+                return this._Db;
             }
         }
         /// <summary>
         /// 在任何地方要插入記錄時，皆可呼叫此方法，寫法簡單
         /// </summary>
-        /// <param name="ident">要新增的物件</param>
-        /// <param name="connection">將資料放入另一個表格之名稱</param>
+        /// <param name="record">要新增的物件</param>
+        /// <param name="collectionName">將資料放入另一個表格之名稱</param>
         /// <typeparam name="T">要放入物件之型態</typeparam>
         [MethodImpl (MethodImplOptions.NoInlining)]
-        public void InsertRecord<T>(T ident,
-                                    string connection = "") {
+        public void InsertRecord<T>(T record,
+                                    string collectionName = "") {
           
         }
 
         [MethodImpl (MethodImplOptions.NoInlining)]
-        public List<T> GetAllRecordList<T>(string var1 = "") {
+        public List<T> GetAllRecordList<T>(string collectionName = "") {
             return null;
         }
 
@@ -68,22 +68,22 @@ namespace alvonor {
         /// 取得有多少筆記錄
         /// </summary>
         /// <returns>The record count.</returns>
-        /// <param name="res">選取的表格</param>
+        /// <param name="collectionName">選取的表格</param>
         /// <typeparam name="T">物件</typeparam>
         [MethodImpl (MethodImplOptions.NoInlining)]
-        public int GetRecordCount<T>(string res
+        public int GetRecordCount<T>(string collectionName
                                = "") {
             return 0;
         }
 
         [MethodImpl (MethodImplOptions.NoInlining)]
-        public int RemoveAll<T>(string setup = "") {
+        public int RemoveAll<T>(string collectionName = "") {
             return 0;
         }
 
         [MethodImpl (MethodImplOptions.NoInlining)]
-        public HashSet<string> GetAllIdSet<T>(string init,
-                                              string selection = "") {
+        public HashSet<string> GetAllIdSet<T>(string idField,
+                                              string collectionName = "") {
             return null;
         }
       
