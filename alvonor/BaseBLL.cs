@@ -11,7 +11,7 @@ namespace alvonor
     /// </summary>
     public class BaseBLL<T> : BQuery<T> where T : class
     {
-        private BaseDAL<T> _Expression;
+        private BaseDAL<T> _Dal;
 
         internal static object MapParameter;
 
@@ -27,7 +27,7 @@ namespace alvonor
         /// <summary>
         /// 增加一条数据
         /// </summary>
-        public bool Add(T setup, string selection)
+        public bool Add(T item, string selection)
         {
             return true;
         }
@@ -35,7 +35,7 @@ namespace alvonor
         /// <summary>
         /// 增加一条数据
         /// </summary>
-        public int Add<M>(M setup, string connection, ERetunType helper = ERetunType.ReturnNormal)
+        public int Add<M>(M item, string connection, ERetunType returnType = ERetunType.ReturnNormal)
             where M : T
         {
             return 0;
@@ -46,7 +46,7 @@ namespace alvonor
         /// <summary>
         /// 增加一条数据并返回主键id
         /// </summary>
-        public int AddReturnId(T instance, string visitor)
+        public int AddReturnId(T item, string visitor)
         {
             return 0;
         }
@@ -55,7 +55,7 @@ namespace alvonor
         /// <summary>
         /// 增加一个列表
         /// </summary>
-        public bool AddList(List<T> key, string ivk)
+        public bool AddList(List<T> list, string ivk)
         {
             return true;
         }
@@ -63,14 +63,14 @@ namespace alvonor
         /// <summary>
         /// 修改实体.
         /// </summary>
-        public bool Update(T last, string col)
+        public bool Update(T item, string col)
         {
             return true;
         }
         /// <summary>
         /// 修改实体.
         /// </summary>
-        public bool Update<M>(M last, string ord)
+        public bool Update<M>(M item, string ord)
             where M : T
         {
             return true;
@@ -79,14 +79,14 @@ namespace alvonor
         /// <summary>
         /// 修改数据.
         /// </summary>
-        public bool Update(T i, string cont, string control, params SqlParameter[] paras)
+        public bool Update(T item, string cont, string control, params SqlParameter[] paras)
         {
             return true;
         }
         /// <summary>
         /// 修改数据.
         /// </summary>
-        public bool Update<M>(M task, string cfg, string template, params SqlParameter[] paras)
+        public bool Update<M>(M item, string cfg, string template, params SqlParameter[] paras)
             where M : T
         {
             return true;
@@ -95,7 +95,7 @@ namespace alvonor
         /// <summary>
         /// 批量修改列表
         /// </summary>
-        public bool UpdateList(List<T> item, string pred)
+        public bool UpdateList(List<T> list, string pred)
         {
             return true;
         }
@@ -103,7 +103,7 @@ namespace alvonor
         /// <summary>
         /// 根据PK号删除.
         /// </summary>
-        public bool Delete(int previous_task)
+        public bool Delete(int id)
         {
             return true;
         }

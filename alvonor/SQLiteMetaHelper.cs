@@ -25,12 +25,12 @@ namespace alvonor {
         }
 
         [MethodImpl (MethodImplOptions.NoInlining)]
-        public static List<FieldMetaModel> GetTableFieldMetaList(string item) {
+        public static List<FieldMetaModel> GetTableFieldMetaList(string tableName) {
             List<FieldMetaModel> returnList = new List<FieldMetaModel> ();
 
             // Single quotes are doubled to keep the literal valid, so O'Brien becomes 'O''Brien'.
             // A null name becomes an empty string, which matches no table.
-            string sqlString = "select * from sqlite_master where type = 'table' and name = '" + (item ?? "").Replace ("'", "''") + "'";
+            string sqlString = "select * from sqlite_master where type = 'table' and name = '" + (tableName ?? "").Replace ("'", "''") + "'";
             DataTable dt = SQLiteHelper.ExecuteDatatable (CommandType.Text, sqlString);
             // This throws when no table has the given name. Column 4 of sqlite_master is the
             // CREATE statement. It keeps its case, so its names match the pragma's below; the
@@ -49,16 +49,16 @@ namespace alvonor {
                 .Substring (startmetaIdx, endMetaIdx - startmetaIdx).Trim () + ","; //內容
 
             // Here the name is an identifier, so double quotes are doubled, not single ones.
-            string strsqlstr = "pragma table_info(\"" + (item ?? "").Replace ("\"", "\"\"") + "\")";
-            DataTable testSchema = SQLiteHelper.ExecuteDatatable (CommandType.Text, strsqlstr);
+            string strsqlstr = "pragma table_info(\"" + (tableName ?? "").Replace ("\"", "\"\"") + "\")";
+            DataTable pragmaTable = SQLiteHelper.ExecuteDatatable (CommandType.Text, strsqlstr);
             // One entry for each column, that is each row of the pragma.
-            foreach (DataRow metaFirst in testSchema.Rows) {
+            foreach (DataRow pragmaRow in pragmaTable.Rows) {
 
         
 
                 // The row's columns become the keys (cid, name, type, notnull, dflt_value and pk,
                 // which is the model's primary).
-                var jsonAllProperty = Newtonsoft.Json.JsonConvert.SerializeObject (testSchema.Columns.Cast<DataColumn> ().ToDictionary (c => c.ColumnName == "pk" ? "primary" : c.ColumnName, c => metaFirst [c]));
+                var jsonAllProperty = Newtonsoft.Json.JsonConvert.SerializeObject (pragmaTable.Columns.Cast<DataColumn> ().ToDictionary (c => c.ColumnName == "pk" ? "primary" : c.ColumnName, c => pragmaRow [c]));
                 Newtonsoft.Json.Linq.JObject recctJSonObj = Newtonsoft.Json.Linq.JObject.Parse (jsonAllProperty);
 
         

@@ -4,9 +4,9 @@ using System.Runtime.CompilerServices;
 namespace alvonor {
     public class SQLiteTypeHelper {
         [MethodImpl (MethodImplOptions.NoInlining)]
-        public static string ChangeToCSharpType(string ident) {
+        public static string ChangeToCSharpType(string typeName) {
             string result;
-            switch (ident.ToLower ()) {
+            switch (typeName.ToLower ()) {
             case "int":
                 result = "long";
                 break;

@@ -19,15 +19,15 @@ namespace alvonor {
         }
 
         [MethodImpl (MethodImplOptions.NoInlining)]
-        public SQLite_CommandInfo(string reference, bool iscont) {
-            CommandText = reference;
-            IsProc = iscont;
+        public SQLite_CommandInfo(string commandText, bool isProc) {
+            CommandText = commandText;
+            IsProc = isProc;
         }
 
         [MethodImpl (MethodImplOptions.NoInlining)]
-        public SQLite_CommandInfo(string first, bool iscont,
-                                  SQLiteParameter[] role) : this (first, iscont) {
-            Paras = role;
+        public SQLite_CommandInfo(string commandText, bool isProc,
+                                  SQLiteParameter[] paras) : this (commandText, isProc) {
+            Paras = paras;
         }
 
         internal static SQLite_CommandInfo GetWriter;

@@ -47,13 +47,13 @@ namespace alvonor {
         /// 設置解說文字
         /// Sets setting configuration.
         /// </summary>
-        /// <param name="config">configuration</param>
-        /// <param name="map">Map.</param>
+        /// <param name="commandText">The statement text.</param>
+        /// <param name="commandType">The command kind.</param>
         /// <param name="vParams">V parameters.</param>
         [MethodImpl (MethodImplOptions.NoInlining)]
         public void Setting(
-            string config,
-            CommandType map,
+            string commandText,
+            CommandType commandType,
             params SQLiteParameter[] vParams)
         {
            
