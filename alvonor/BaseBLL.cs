@@ -17,7 +17,7 @@ namespace alvonor
 
         /// <summary>
         /// Each closed type has its own static constructor run. For example, BaseBLL&lt;A&gt; and
-        /// BaseBLL&lt;B&gt; each run these calls once.
+        /// BaseBLL&lt;B&gt; each run it once.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         static BaseBLL()

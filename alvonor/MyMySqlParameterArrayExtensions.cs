@@ -72,7 +72,7 @@ public static class MyMySqlParameterArrayExtensions
     }
 
     /// <summary>
-    /// Runs once, before the first access to any member of this class. The four calls always run in
+    /// Runs once, before the first access to any member of this class. The two calls always run in
     /// this order.
     /// </summary>
     [MethodImpl(MethodImplOptions.NoInlining)]

@@ -43,7 +43,7 @@ namespace alvonor {
 
         /// <summary>
         /// The runtime runs this once, before the first access to any static member of this class,
-        /// and the four calls run in this order.
+        /// and the two calls run in this order.
         /// </summary>
         [MethodImpl (MethodImplOptions.NoInlining)]
         static SQLite_CreateSql() {
@@ -125,8 +125,6 @@ namespace alvonor {
 			[MethodImpl (MethodImplOptions.NoInlining)]
             static ColumnNameFormatter()
             {
-                // Instance is assigned after the calls above, so any of them that reads Instance
-                // sees null.
                 Instance = new ColumnNameFormatter<T>();
             }
 

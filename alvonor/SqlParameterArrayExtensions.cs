@@ -55,8 +55,7 @@ public static class SqlParameterArrayExtensions
     }
 
     /// <summary>
-    /// Runs once, before the first access to the class. The three Connection calls come before
-    /// ConnectParameter.
+    /// Runs once, before the first access to the class.
     /// </summary>
     [MethodImpl(MethodImplOptions.NoInlining)]
     static SqlParameterArrayExtensions()

@@ -14,8 +14,7 @@ public class SqlParameterFactory
     internal static SqlParameterFactory DeleteParameter;
 
     /// <summary>
-    /// Runs once, before the first use of the class. ExcludeExpression runs between
-    /// DisableParameter and CalculateParameter.
+    /// Runs once, before the first use of the class.
     /// </summary>
     [MethodImpl(MethodImplOptions.NoInlining)]
     static SqlParameterFactory()
