@@ -6,8 +6,7 @@ using System.Data.SqlClient;
 public class SqlParameterFactory
 {
     /// <summary>
-    /// SQL Server output names. SqlParameterArrayExtensions uses these same strings as defaults, so
-    /// changing one means changing the other.
+    /// SQL Server output names. SqlParameterArrayExtensions takes them as its defaults.
     /// </summary>
     public const string ReturnValueParam = "@returnValue";
     public const string ErrorInfo = "@ErrorInfo";
@@ -15,8 +14,7 @@ public class SqlParameterFactory
     internal static SqlParameterFactory DeleteParameter;
 
     /// <summary>
-    /// Runs once, before the first use of the class. ExcludeExpression runs between
-    /// DisableParameter and CalculateParameter.
+    /// Runs once, before the first use of the class.
     /// </summary>
     [MethodImpl(MethodImplOptions.NoInlining)]
     static SqlParameterFactory()
