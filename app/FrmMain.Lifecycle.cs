@@ -47,19 +47,19 @@ namespace app
             LogHelper.AddLog("正在加载界面...");
             _InitPage();
             SubFormRunLog.Instance = new SubFormRunLog();
-            _MessageSpecification.TabPages[2].Controls.Add(SubFormRunLog.Instance);
+            tabControl.TabPages[2].Controls.Add(SubFormRunLog.Instance);
             // The start shows the review page, whose Shown closes the splash.
-            _MessageSpecification.SelectedTabPage = expressionSpecification;
-            foreach (TabPage page in _MessageSpecification.TabPages)
+            tabControl.SelectedTabPage = commentTabPage;
+            foreach (TabPage page in tabControl.TabPages)
                 page.Controls[0].Show();
-            _StatusSpecification = new LotterCCL(this);
+            purchaseCommands = new LotterCCL(this);
             InitBottomData();
         }
 
         /// <summary>
         /// True when the program is to leave right after loading.
         /// </summary>
-        bool LoaderEntry()
+        bool ExitsAfterLoad()
         {
             return g_bForceExtSys;
         }
@@ -67,10 +67,10 @@ namespace app
         /// <summary>
         /// Starts the account check: once now, then on every tick of the timer.
         /// </summary>
-        Task CalculateSpecification()
+        Task StartAccountCheck()
         {
             AddStatusLog("程序启动完成");
-            _RepositorySpecification.Start();
+            accountCheckTimer.Start();
             EnableSpecification(this, EventArgs.Empty);
             return Task.CompletedTask;
         }
@@ -83,7 +83,7 @@ namespace app
         /// <summary>
         /// Leaves the server session: the node's token is dropped and the user is logged out.
         /// </summary>
-        void ClientEntry()
+        void LeaveSession()
         {
             AppCcl.m_node.Token = "";
             g_bLogin = false;
@@ -91,7 +91,7 @@ namespace app
 
         void DislayBottomStatus()
         {
-            _WatcherInfo.Caption = g_bLogin ? "已登录" : "未登录";
+            loginStatusItem.Caption = g_bLogin ? "已登录" : "未登录";
         }
 
         /// <summary>

@@ -33,59 +33,59 @@ namespace app
         int m_BaseSpecification;
         int m_ContainerSpecification;
         bool _MethodSpecification;
-        SubFormLicense consumerSpecification;
-        SubFormPddComment _ClientSpecification;
-        static FrmMain m_DefinitionSpecification;
+        SubFormLicense licensePage;
+        SubFormPddComment commentPage;
+        static FrmMain _instance;
         int _StructSpecification;
-        LotterCCL _StatusSpecification;
-        private IContainer m_ServerSpecification;
-        private DevExpress.XtraTab.XtraTabControl _MessageSpecification;
-        private DevExpress.XtraTab.XtraTabPage expressionSpecification;
-        private DevExpress.XtraTab.XtraTabPage m_WriterSpecification;
-        private Timer _RepositorySpecification;
+        LotterCCL purchaseCommands;
+        private IContainer components;
+        private DevExpress.XtraTab.XtraTabControl tabControl;
+        private DevExpress.XtraTab.XtraTabPage commentTabPage;
+        private DevExpress.XtraTab.XtraTabPage licenseTabPage;
+        private Timer accountCheckTimer;
         BottomWidget m_ProductSpecification;
-        private DevExpress.XtraBars.Ribbon.RibbonControl _GlobalSpecification;
-        private DevExpress.XtraBars.BarButtonItem _ThreadSpecification;
-        private DevExpress.XtraBars.Ribbon.RibbonPage _ClassSpecification;
-        private DevExpress.XtraBars.Ribbon.RibbonPageGroup wrapperSpecification;
-        private DevExpress.XtraBars.BarButtonItem _TestsSpecification;
-        private DevExpress.XtraBars.BarButtonItem getterSpecification;
-        private DevExpress.XtraBars.Ribbon.RibbonPageGroup rulesSpecification;
-        private DevExpress.XtraBars.BarButtonItem _ProcSpecification;
-        private DevExpress.XtraBars.BarButtonItem _TemplateInfo;
-        private DevExpress.XtraBars.Ribbon.RibbonPageGroup specificationInfo;
-        private DevExpress.XtraBars.BarButtonItem infoInfo;
-        private DevExpress.XtraBars.BarButtonItem _ModelInfo;
+        private DevExpress.XtraBars.Ribbon.RibbonControl ribbonControl;
+        private DevExpress.XtraBars.BarButtonItem btnComment;
+        private DevExpress.XtraBars.Ribbon.RibbonPage ribbonPageHome;
+        private DevExpress.XtraBars.Ribbon.RibbonPageGroup groupCollect;
+        private DevExpress.XtraBars.BarButtonItem btnBuy;
+        private DevExpress.XtraBars.BarButtonItem btnOrderSearch;
+        private DevExpress.XtraBars.Ribbon.RibbonPageGroup groupBuy;
+        private DevExpress.XtraBars.BarButtonItem btnBuyConfig;
+        private DevExpress.XtraBars.BarButtonItem btnSessionConfig;
+        private DevExpress.XtraBars.Ribbon.RibbonPageGroup groupSession;
+        private DevExpress.XtraBars.BarButtonItem btnSessionWindow;
+        private DevExpress.XtraBars.BarButtonItem btnServiceQQ;
         private DevExpress.XtraBars.BarToggleSwitchItem accountInfo;
-        private DevExpress.XtraBars.SkinRibbonGalleryBarItem _RefInfo;
-        private DevExpress.XtraBars.BarEditItem _InterceptorInfo;
-        private DevExpress.XtraEditors.Repository.RepositoryItemSearchControl m_ExceptionInfo;
-        private DevExpress.XtraBars.BarEditItem _PublisherInfo;
-        private DevExpress.XtraEditors.Repository.RepositoryItemColorPickEdit m_PropertyInfo;
-        private DevExpress.XtraBars.BarEditItem m_ReaderInfo;
-        private DevExpress.XtraEditors.Repository.RepositoryItemCheckedComboBoxEdit callbackInfo;
-        private DevExpress.XtraBars.BarEditItem parserInfo;
-        private DevExpress.XtraEditors.Repository.RepositoryItemPopupContainerEdit configurationInfo;
-        private DevExpress.XtraBars.BarEditItem processInfo;
-        private DevExpress.XtraEditors.Repository.RepositoryItemRadioGroup orderInfo;
-        private DevExpress.XtraBars.RibbonGalleryBarItem requestInfo;
-        private DevExpress.XtraBars.BarEditItem m_MerchantInfo;
-        private DevExpress.XtraEditors.Repository.RepositoryItemComboBox proccesorInfo;
-        private DevExpress.XtraBars.BarButtonItem m_TaskInfo;
-        private DevExpress.XtraBars.BarButtonItem adapterInfo;
-        private DevExpress.XtraBars.BarButtonItem valInfo;
-        private DevExpress.XtraBars.BarStaticItem _WatcherInfo;
-        private DevExpress.XtraBars.BarButtonItem indexerInfo;
-        private DevExpress.XtraBars.BarButtonItem m_ContextInfo;
-        private DevExpress.XtraBars.BarButtonItem _ProxyInfo;
-        private DevExpress.XtraBars.BarButtonItem iteratorInfo;
-        private DevExpress.XtraBars.Ribbon.RibbonPageGroup _ObjectInfo;
-        private DevExpress.XtraBars.BarStaticItem m_EventInfo;
-        private DevExpress.XtraBars.BarStaticItem _TestInfo;
-        private DevExpress.XtraBars.PopupMenu m_ProducerInfo;
-        private DevExpress.XtraEditors.DropDownButton _WorkerInfo;
-        private DevExpress.XtraBars.BarButtonItem _TokenizerInfo;
-        private DevExpress.XtraBars.Ribbon.RibbonPageGroup _BridgeInfo;
+        private DevExpress.XtraBars.SkinRibbonGalleryBarItem skinRibbonGalleryBarItem;
+        private DevExpress.XtraBars.BarEditItem searchEditItem;
+        private DevExpress.XtraEditors.Repository.RepositoryItemSearchControl repositoryItemSearchControl;
+        private DevExpress.XtraBars.BarEditItem colorPickEditItem;
+        private DevExpress.XtraEditors.Repository.RepositoryItemColorPickEdit repositoryItemColorPickEdit;
+        private DevExpress.XtraBars.BarEditItem checkedComboBoxEditItem;
+        private DevExpress.XtraEditors.Repository.RepositoryItemCheckedComboBoxEdit repositoryItemCheckedComboBoxEdit;
+        private DevExpress.XtraBars.BarEditItem popupContainerEditItem;
+        private DevExpress.XtraEditors.Repository.RepositoryItemPopupContainerEdit repositoryItemPopupContainerEdit;
+        private DevExpress.XtraBars.BarEditItem radioGroupEditItem;
+        private DevExpress.XtraEditors.Repository.RepositoryItemRadioGroup repositoryItemRadioGroup;
+        private DevExpress.XtraBars.RibbonGalleryBarItem ribbonGalleryBarItem;
+        private DevExpress.XtraBars.BarEditItem comboBoxEditItem;
+        private DevExpress.XtraEditors.Repository.RepositoryItemComboBox repositoryItemComboBox;
+        private DevExpress.XtraBars.BarButtonItem barButtonItem1;
+        private DevExpress.XtraBars.BarButtonItem barButtonItem2;
+        private DevExpress.XtraBars.BarButtonItem barButtonItem3;
+        private DevExpress.XtraBars.BarStaticItem loginStatusItem;
+        private DevExpress.XtraBars.BarButtonItem barButtonItem4;
+        private DevExpress.XtraBars.BarButtonItem barButtonItem5;
+        private DevExpress.XtraBars.BarButtonItem barButtonItem6;
+        private DevExpress.XtraBars.BarButtonItem barButtonItem7;
+        private DevExpress.XtraBars.Ribbon.RibbonPageGroup groupHelp;
+        private DevExpress.XtraBars.BarStaticItem barStaticItem1;
+        private DevExpress.XtraBars.BarStaticItem barStaticItem2;
+        private DevExpress.XtraBars.PopupMenu popupMenu;
+        private DevExpress.XtraEditors.DropDownButton dropDownButton;
+        private DevExpress.XtraBars.BarButtonItem barButtonItem8;
+        private DevExpress.XtraBars.Ribbon.RibbonPageGroup groupStatus;
 
         public FrmMain()
         {
@@ -98,7 +98,7 @@ namespace app
         /// </summary>
         public static FrmMain GetRef()
         {
-            return m_DefinitionSpecification;
+            return _instance;
         }
 
         /// <summary>
@@ -131,12 +131,12 @@ namespace app
         protected void _InitPage()
         {
             //注册登录
-            consumerSpecification = new SubFormLicense();
-            _MessageSpecification.TabPages[0].Controls.Add(consumerSpecification);
+            licensePage = new SubFormLicense();
+            tabControl.TabPages[0].Controls.Add(licensePage);
 
             //拼夕夕评论
-            _ClientSpecification = new SubFormPddComment();
-            _MessageSpecification.TabPages[1].Controls.Add(_ClientSpecification);
+            commentPage = new SubFormPddComment();
+            tabControl.TabPages[1].Controls.Add(commentPage);
         }
 
         /// <summary>
@@ -187,19 +187,19 @@ namespace app
 
         /// <summary>
         /// Startup order: set the title, initialise AppCcl, then load the window. The form is shown
-        /// and CalculateSpecification awaited only when LoaderEntry returns false; when it returns
+        /// and StartAccountCheck awaited only when ExitsAfterLoad returns false; when it returns
         /// true the program exits. If InitAppCcl fails, the load-failed dialog is shown.
         /// </summary>
-        async void PublishSpecification(object asset, EventArgs visitor)
+        async void FrmMain_Load(object sender, EventArgs e)
         {
-            SetSpecification();
+            SetTitle();
             if (InitAppCcl())
             {
                 LoadWindow();
-                if (!LoaderEntry())
+                if (!ExitsAfterLoad())
                 {
-                    ManageSpecification();
-                    await CalculateSpecification();
+                    ShowMainWindow();
+                    await StartAccountCheck();
                 }
                 else
                 {
@@ -208,17 +208,17 @@ namespace app
             }
             else
             {
-                InitSpecification();
+                ShowLoadFailedDialog();
             }
         }
 
-        void SetSpecification()
+        void SetTitle()
         {
             string version = Application.ProductVersion;
             this.Text = String.Format("{0}[{1}]", Main.ProductName, version);
         }
 
-        void FlushSpecification()
+        void ShowServerUpgradeDialog()
         {
             var dlg = new DlgServerUpgrade();
             // On Yes, the form waits 3 seconds on the calling thread before initialising AppCcl
@@ -236,7 +236,7 @@ namespace app
             dlg.Dispose();
         }
 
-        void InitSpecification()
+        void ShowLoadFailedDialog()
         {
             DlgLoadFailed dlg = new DlgLoadFailed();
             var ret = dlg.ShowDialog();
@@ -249,23 +249,23 @@ namespace app
             {
                 // Retry runs the whole startup sequence again, including the title and AppCcl
                 // initialisation, so repeated retries repeat all of those steps.
-                PublishSpecification(this, EventArgs.Empty);
+                FrmMain_Load(this, EventArgs.Empty);
             }
         }
 
-        void RemoveSpecification(object init, FormClosingEventArgs reg)
+        void FrmMain_FormClosing(object sender, FormClosingEventArgs e)
         {
             // The closing-time work runs on a thread-pool thread so the form can finish closing
-            // without waiting on ClientEntry.
+            // without waiting on LeaveSession.
             System.Threading.ThreadPool.QueueUserWorkItem(
             d =>
             {
-                ClientEntry();
+                LeaveSession();
             }
             );
         }
 
-        void CalcSpecification(object init, FormClosedEventArgs connection)
+        void FrmMain_FormClosed(object sender, FormClosedEventArgs e)
         {
 
             PGlobal.UnloadHandleWnd();//卸载消息监听
@@ -288,7 +288,7 @@ namespace app
             });
         }
 
-        void ManageSpecification()
+        void ShowMainWindow()
         {
             this.Show();
             if (MainCurl.GetServerProperty() != null)
@@ -308,12 +308,12 @@ namespace app
 
         public void SwitchToLicensePage()
         {
-            _MessageSpecification.SelectedTabPage = m_WriterSpecification;
+            tabControl.SelectedTabPage = licenseTabPage;
         }
 
-        public void SetLoginedStatus(bool containstask)
+        public void SetLoginedStatus(bool logined)
         {
-            FrmMain.g_bLogin = containstask;
+            FrmMain.g_bLogin = logined;
         }
         public void OpenQQ()
         {
@@ -322,20 +322,18 @@ namespace app
         }
 
 
-        protected override void WndProc(ref Message first)
+        protected override void WndProc(ref Message m)
         {
-            int m = first.Msg;
-
             // WM_QUERYENDSESSION first leaves the server session; it then goes, like every other
             // message, to the default handling, which answers whether the session may end.
-            switch (m)
+            switch (m.Msg)
             {
                 case Main.WM_QUERYENDSESSION:
-                    ClientEntry(); //和用户态主程序断开
-                    base.WndProc(ref first);
+                    LeaveSession(); //和用户态主程序断开
+                    base.WndProc(ref m);
                     break;
                 default:
-                    base.WndProc(ref first);
+                    base.WndProc(ref m);
                     break;
             }
         }
@@ -344,13 +342,13 @@ namespace app
         /// An empty or null message is logged as "[ExceptionEmpty]". Any exception from CallStatus
         /// is swallowed, so logging can never break the caller.
         /// </summary>
-        public void AddStatusLog(string asset, string caller = "BLACK")
+        public void AddStatusLog(string text, string colorName = "BLACK")
         {
             try
             {
-                if (String.IsNullOrEmpty(asset))
-                    asset = $"[ExceptionEmpty]";
-                FrmMain.CallStatus(asset);
+                if (String.IsNullOrEmpty(text))
+                    text = $"[ExceptionEmpty]";
+                FrmMain.CallStatus(text);
             }
             catch (Exception)
             {
@@ -361,60 +359,60 @@ namespace app
         /// Unlike the overload above, this one neither substitutes empty text nor catches
         /// exceptions.
         /// </summary>
-        public void AddStatusLog(string last, System.Drawing.Color cust)
+        public void AddStatusLog(string text, System.Drawing.Color color)
         {
-            FrmMain.CallStatus(last, cust);
+            FrmMain.CallStatus(text, color);
         }
 
-        void RegisterSpecification(object reference, DevExpress.XtraBars.ItemClickEventArgs col)
+        void BtnComment_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            _MessageSpecification.SelectedTabPage = expressionSpecification;
-            _ClientSpecification.TransferTickets();
+            tabControl.SelectedTabPage = commentTabPage;
+            commentPage.TransferTickets();
         }
 
-        void FindSpecification(object task, DevExpress.XtraBars.ItemClickEventArgs attr)
+        void BtnOrderSearch_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            _StatusSpecification.ShowBuyOrderSearch();
+            purchaseCommands.ShowBuyOrderSearch();
         }
 
-        void RateSpecification(object i, DevExpress.XtraBars.ItemClickEventArgs connection)
+        void BtnBuy_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            _StatusSpecification.ShowBuy();
+            purchaseCommands.ShowBuy();
         }
 
-        void InstantiateSpecification(object init, DevExpress.XtraBars.ItemClickEventArgs caller)
+        void BtnSessionConfig_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            _StatusSpecification.ShowBuySessionConfig();
+            purchaseCommands.ShowBuySessionConfig();
         }
 
-        void InvokeSpecification(object item, DevExpress.XtraBars.ItemClickEventArgs result)
+        void BtnSessionWindow_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            _StatusSpecification.ShowSessionWindow();
+            purchaseCommands.ShowSessionWindow();
         }
 
-        void ReadSpecification(object res, DevExpress.XtraBars.ItemClickEventArgs vis)
+        void BtnBuyConfig_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            _StatusSpecification.ShowBuyConfig();
+            purchaseCommands.ShowBuyConfig();
         }
 
         /// <summary>
         /// Components and the static instance are released only when disposing is true and the
         /// container exists; the instance reference is cleared at the same time.
         /// </summary>
-        protected override void Dispose(bool evaluatevalue)
+        protected override void Dispose(bool disposing)
         {
 
-            if (evaluatevalue && (m_ServerSpecification != null))
+            if (disposing && (components != null))
             {
-                m_ServerSpecification.Dispose();
-                m_ServerSpecification = null;
-                m_DefinitionSpecification = null;
+                components.Dispose();
+                components = null;
+                _instance = null;
             }
 
 
 
 
-            base.Dispose(evaluatevalue);
+            base.Dispose(disposing);
         }
 
         /// <summary>
@@ -422,7 +420,7 @@ namespace app
         /// folder, with a timestamp and a separator line. The writer is closed even if a write
         /// throws.
         /// </summary>
-        void PostSpecification()
+        void AppendTextToLogFile()
         {
             String s = richEditControl1.Text;
             String path = "log.txt";

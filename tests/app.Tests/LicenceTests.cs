@@ -66,7 +66,7 @@ namespace app.Tests
                 {
                     using (var main = Ui.StartMain())
                     {
-                        var tabs = Ui.Field<XtraTabControl>(main, "_MessageSpecification");
+                        var tabs = Ui.Field<XtraTabControl>(main, "tabControl");
                         FrmMain.g_bLogin = true;
                         tabs.SelectedIndex = 1;
                         // The next tick of the account check's timer.
@@ -108,7 +108,7 @@ namespace app.Tests
                 using (var main = Ui.StartMain())
                 {
                     main.SwitchToLicensePage();
-                    var page = (SubFormLicense)Ui.Field<XtraTabControl>(main, "_MessageSpecification").TabPages[0].Controls[0];
+                    var page = (SubFormLicense)Ui.Field<XtraTabControl>(main, "tabControl").TabPages[0].Controls[0];
                     Ui.Field<dalmetia.BstBtn>(page, "btnLogin").PerformClick();
                     var status = Ui.Field<LabelControl>(page, "lblStatus");
                     Assert.True(Ui.Until(() => status.Text.Contains("校验失败")), status.Text);

@@ -23,7 +23,7 @@ namespace app.Tests
                         answer = Ui.Field<DevExpress.XtraRichEdit.RichEditControl>(pay, "richEditControl1").Text;
                         pay.Close();
                     });
-                    Ui.Field<BarButtonItem>(main, "_TestsSpecification").PerformClick();
+                    Ui.Field<BarButtonItem>(main, "btnBuy").PerformClick();
                     closer.Stop();
                 }
             });

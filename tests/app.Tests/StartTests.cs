@@ -18,7 +18,7 @@ namespace app.Tests
                 using (var main = Ui.StartMain())
                 {
                     Assert.Same(main, FrmMain.GetRef());
-                    var tabs = Ui.Field<XtraTabControl>(main, "_MessageSpecification");
+                    var tabs = Ui.Field<XtraTabControl>(main, "tabControl");
                     Assert.Equal(new[] { "注册登录", "拼多多评论", "运行日志" }, new[] { tabs.TabPages[0].Text, tabs.TabPages[1].Text, tabs.TabPages[2].Text });
                     Assert.IsType<SubFormLicense>(tabs.TabPages[0].Controls[0]);
                     Assert.IsType<SubFormPddComment>(tabs.TabPages[1].Controls[0]);

@@ -93,7 +93,7 @@ namespace app.Tests
         {
             var main = new FrmMain();
             main.Show();
-            var tabs = Field<DevExpress.XtraTab.XtraTabControl>(main, "_MessageSpecification");
+            var tabs = Field<DevExpress.XtraTab.XtraTabControl>(main, "tabControl");
             Assert.True(Until(() => tabs.TabPages[2].Controls.Count > 0));
             return main;
         }
