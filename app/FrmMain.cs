@@ -367,7 +367,7 @@ namespace app
         void BtnComment_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
             tabControl.SelectedTabPage = commentTabPage;
-            commentPage.TransferTickets();
+            commentPage.StartCollecting();
         }
 
         void BtnOrderSearch_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)

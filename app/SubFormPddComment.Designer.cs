@@ -13,123 +13,123 @@ namespace app
     {
         private void InitializeComponent()
         {
-            this.factory = new System.ComponentModel.Container();
-            this.importer = new ChromiumWebBrowser { Dock = DockStyle.Fill };
+            this.components = new System.ComponentModel.Container();
+            this.browser = new ChromiumWebBrowser { Dock = DockStyle.Fill };
             // Top bar: the link, the start and restart buttons and the page's options; items whose
             // controls have no job on this page stay hidden.
-            this.m_Product = new LayoutControl { Dock = DockStyle.Top, Height = 250 };
-            this._Thread = this.m_Product.Root;
-            this.descriptorSpecification = new TextEdit { Width = 420 };
-            this._Observer = new SimpleButton { Text = "开始采集" };
-            this._Authentication = new SimpleButton { Text = "重新采集" };
-            this.stub = new DropDownButton { Text = "导出" };
-            this._ProducerSpecification = new DropDownButton { Text = "更多" };
-            this.modelSpecification = new SimpleButton { Text = "调整排序" };
-            this.m_Params = new SimpleButton { Text = "分页采集", Enabled = false };
-            this.m_Registry = new SimpleButton { Text = "清空" };
-            this._AdapterSpecification = new SimpleButton { Text = "上一页" };
-            this._WatcherSpecification = new SimpleButton { Text = "下一页" };
-            this.m_ContextSpecification = new SimpleButton { Text = "刷新" };
-            this.invocationSpecification = new SimpleButton { Text = "前进" };
-            this._RefSpecification = new TextEdit { Width = 120 };
-            this.interceptorSpecification = new TextEdit { Text = "后退", Width = 60 };
-            this.m_ExceptionSpecification = new TextEdit { Width = 120 };
-            this._PublisherSpecification = new TextEdit { Width = 120 };
-            this.proxySpecification = new CheckEdit { Text = "调试" };
-            this._IteratorSpecification = new CheckEdit { Text = "自动翻页" };
-            this.proccesorSpecification = new LinkLabel { Text = "排序", AutoSize = true };
-            this.m_ListenerSpecification = new LayoutControlItem { Control = this.descriptorSpecification, Text = "商品链接" };
-            this.@class = new LayoutControlItem { Control = this._Observer, TextVisible = false };
-            this._Wrapper = new LayoutControlItem { Control = this._Authentication, TextVisible = false };
-            this.tests = new LayoutControlItem { Control = this.stub, TextVisible = false };
-            this.m_Getter = new LayoutControlItem { Control = this._ProducerSpecification, TextVisible = false, Visibility = LayoutVisibility.Never };
-            this._Rules = new LayoutControlItem { Control = this.modelSpecification, TextVisible = false };
-            this.m_PropertySpecification = new LayoutControlItem { Control = this.m_Params, TextVisible = false, Visibility = LayoutVisibility.Never };
-            this.callbackSpecification = new LayoutControlItem { Control = this.m_Registry, TextVisible = false, Visibility = LayoutVisibility.Never };
-            this.taskSpecification = new LayoutControlItem { Control = this._AdapterSpecification, TextVisible = false, Visibility = LayoutVisibility.Never };
-            this.valSpecification = new LayoutControlItem { Control = this._WatcherSpecification, TextVisible = false, Visibility = LayoutVisibility.Never };
-            this._IndexerSpecification = new LayoutControlItem { Control = this.m_ContextSpecification, TextVisible = false, Visibility = LayoutVisibility.Never };
-            this.accountSpecification = new LayoutControlItem { Control = this.invocationSpecification, TextVisible = false, Visibility = LayoutVisibility.Never };
-            this.m_ParserSpecification = new LayoutControlItem { Control = this._RefSpecification, Text = "查询" };
-            this.m_ConfigurationSpecification = new LayoutControlItem { Control = this.interceptorSpecification, TextVisible = false };
-            this.m_ObjectSpecification = new LayoutControlItem { Control = this.m_ExceptionSpecification, Text = "排序" };
-            this.m_EventSpecification = new LayoutControlItem { Control = this._PublisherSpecification, Text = "备注", Visibility = LayoutVisibility.Never };
-            this.m_TestSpecification = new LayoutControlItem { Control = this.proxySpecification, TextVisible = false, Visibility = LayoutVisibility.Never };
-            this._ComparatorSpecification = new LayoutControlItem { Control = this._IteratorSpecification, TextVisible = false, Visibility = LayoutVisibility.Never };
-            this._ConnectionSpecification = new LayoutControlItem { Control = this.proccesorSpecification, TextVisible = false };
-            this.proc = new EmptySpaceItem { Visibility = LayoutVisibility.Never };
-            this.m_TemplateSpecification = new EmptySpaceItem { Visibility = LayoutVisibility.Never };
-            this._ReaderSpecification = new EmptySpaceItem { Visibility = LayoutVisibility.Never };
-            this.processSpecification = new EmptySpaceItem { Visibility = LayoutVisibility.Never };
-            this._OrderSpecification = new EmptySpaceItem { Visibility = LayoutVisibility.Never };
-            this._RequestSpecification = new EmptySpaceItem { Visibility = LayoutVisibility.Never };
-            this.merchantSpecification = new SimpleSeparator();
+            this.layoutControl = new LayoutControl { Dock = DockStyle.Top, Height = 250 };
+            this.layoutRoot = this.layoutControl.Root;
+            this.txtLink = new TextEdit { Width = 420 };
+            this.btnStart = new SimpleButton { Text = "开始采集" };
+            this.btnRestart = new SimpleButton { Text = "重新采集" };
+            this.btnExport = new DropDownButton { Text = "导出" };
+            this.btnMore = new DropDownButton { Text = "更多" };
+            this.btnSortOrder = new SimpleButton { Text = "调整排序" };
+            this.btnPageCollect = new SimpleButton { Text = "分页采集", Enabled = false };
+            this.btnClear = new SimpleButton { Text = "清空" };
+            this.btnPrevPage = new SimpleButton { Text = "上一页" };
+            this.btnNextPage = new SimpleButton { Text = "下一页" };
+            this.btnRefresh = new SimpleButton { Text = "刷新" };
+            this.btnForward = new SimpleButton { Text = "前进" };
+            this.txtQuery = new TextEdit { Width = 120 };
+            this.txtBack = new TextEdit { Text = "后退", Width = 60 };
+            this.txtSort = new TextEdit { Width = 120 };
+            this.txtRemark = new TextEdit { Width = 120 };
+            this.chkDebug = new CheckEdit { Text = "调试" };
+            this.chkAutoPage = new CheckEdit { Text = "自动翻页" };
+            this.lnkSort = new LinkLabel { Text = "排序", AutoSize = true };
+            this.layoutItemLink = new LayoutControlItem { Control = this.txtLink, Text = "商品链接" };
+            this.layoutItemStart = new LayoutControlItem { Control = this.btnStart, TextVisible = false };
+            this.layoutItemRestart = new LayoutControlItem { Control = this.btnRestart, TextVisible = false };
+            this.layoutItemExport = new LayoutControlItem { Control = this.btnExport, TextVisible = false };
+            this.layoutItemMore = new LayoutControlItem { Control = this.btnMore, TextVisible = false, Visibility = LayoutVisibility.Never };
+            this.layoutItemSortOrder = new LayoutControlItem { Control = this.btnSortOrder, TextVisible = false };
+            this.layoutItemPageCollect = new LayoutControlItem { Control = this.btnPageCollect, TextVisible = false, Visibility = LayoutVisibility.Never };
+            this.layoutItemClear = new LayoutControlItem { Control = this.btnClear, TextVisible = false, Visibility = LayoutVisibility.Never };
+            this.layoutItemPrevPage = new LayoutControlItem { Control = this.btnPrevPage, TextVisible = false, Visibility = LayoutVisibility.Never };
+            this.layoutItemNextPage = new LayoutControlItem { Control = this.btnNextPage, TextVisible = false, Visibility = LayoutVisibility.Never };
+            this.layoutItemRefresh = new LayoutControlItem { Control = this.btnRefresh, TextVisible = false, Visibility = LayoutVisibility.Never };
+            this.layoutItemForward = new LayoutControlItem { Control = this.btnForward, TextVisible = false, Visibility = LayoutVisibility.Never };
+            this.layoutItemQuery = new LayoutControlItem { Control = this.txtQuery, Text = "查询" };
+            this.layoutItemBack = new LayoutControlItem { Control = this.txtBack, TextVisible = false };
+            this.layoutItemSort = new LayoutControlItem { Control = this.txtSort, Text = "排序" };
+            this.layoutItemRemark = new LayoutControlItem { Control = this.txtRemark, Text = "备注", Visibility = LayoutVisibility.Never };
+            this.layoutItemDebug = new LayoutControlItem { Control = this.chkDebug, TextVisible = false, Visibility = LayoutVisibility.Never };
+            this.layoutItemAutoPage = new LayoutControlItem { Control = this.chkAutoPage, TextVisible = false, Visibility = LayoutVisibility.Never };
+            this.layoutItemSortLink = new LayoutControlItem { Control = this.lnkSort, TextVisible = false };
+            this.emptySpaceItem1 = new EmptySpaceItem { Visibility = LayoutVisibility.Never };
+            this.emptySpaceItem2 = new EmptySpaceItem { Visibility = LayoutVisibility.Never };
+            this.emptySpaceItem3 = new EmptySpaceItem { Visibility = LayoutVisibility.Never };
+            this.emptySpaceItem4 = new EmptySpaceItem { Visibility = LayoutVisibility.Never };
+            this.emptySpaceItem5 = new EmptySpaceItem { Visibility = LayoutVisibility.Never };
+            this.emptySpaceItem6 = new EmptySpaceItem { Visibility = LayoutVisibility.Never };
+            this.simpleSeparator = new SimpleSeparator();
             // Below: the browser beside the collected reviews.
-            this._Filter = new SplitContainerControl { Size = new Size(1000, 500), SplitterDistance = 480, FixedPanel = FixedPanel.Panel2, Dock = DockStyle.Fill };
-            this._Resolver = new GroupControl { Dock = DockStyle.Fill, Text = "商品评论" };
-            this.container = new DevExpress.XtraGrid.GridControl { Dock = DockStyle.Fill };
-            this.method = new DevExpress.XtraGrid.Views.Grid.GridView();
-            this._Base = new ProgressBarControl { Dock = DockStyle.Bottom, Height = 18 };
-            this.rule = new DevExpress.XtraBars.Alerter.AlertControl(this.factory);
+            this.splitContainer = new SplitContainerControl { Size = new Size(1000, 500), SplitterDistance = 480, FixedPanel = FixedPanel.Panel2, Dock = DockStyle.Fill };
+            this.grpComments = new GroupControl { Dock = DockStyle.Fill, Text = "商品评论" };
+            this.gridControl = new DevExpress.XtraGrid.GridControl { Dock = DockStyle.Fill };
+            this.gridView = new DevExpress.XtraGrid.Views.Grid.GridView();
+            this.progressBar = new ProgressBarControl { Dock = DockStyle.Bottom, Height = 18 };
+            this.alertControl = new DevExpress.XtraBars.Alerter.AlertControl(this.components);
             // Menus and bar items.
-            this.m_Annotation = new BarManager(this.factory) { Form = this };
-            this._Status = new BarManager(this.factory) { Form = this };
-            this._Service = new BarDockControl { Dock = DockStyle.Top, Height = 0 };
-            this._Reg = new BarDockControl { Dock = DockStyle.Bottom, Height = 0 };
-            this.m_Dic = new BarDockControl { Dock = DockStyle.Left, Width = 0 };
-            this.printer = new BarDockControl { Dock = DockStyle.Right, Width = 0 };
-            this.server = new BarDockControl { Dock = DockStyle.Top, Height = 0 };
-            this.m_Message = new BarDockControl { Dock = DockStyle.Bottom, Height = 0 };
-            this.expression = new BarDockControl { Dock = DockStyle.Left, Width = 0 };
-            this.repository = new BarDockControl { Dock = DockStyle.Right, Width = 0 };
-            this._Consumer = new BarButtonItem { Caption = "打开输出目录", Name = "_Consumer" };
-            this.m_Client = new BarButtonItem { Name = "m_Client" };
-            this.definition = new BarButtonItem { Name = "definition" };
-            this._Struct = new BarButtonItem { Name = "_Struct" };
-            this.m_SpecificationSpecification = new BarButtonItem { Name = "m_SpecificationSpecification" };
-            this._InfoSpecification = new BarButtonItem { Name = "_InfoSpecification" };
-            this._WorkerSpecification = new BarButtonItem { Name = "_WorkerSpecification" };
-            this.m_TokenizerSpecification = new BarButtonItem { Name = "m_TokenizerSpecification" };
-            this.bridgeSpecification = new BarButtonItem { Name = "bridgeSpecification" };
-            this._Record = new PopupMenu(this.factory) { Manager = this.m_Annotation };
-            this.systemSpecification = new PopupMenu(this.factory) { Manager = this._Status };
+            this.barManager1 = new BarManager(this.components) { Form = this };
+            this.barManager2 = new BarManager(this.components) { Form = this };
+            this.barDockControlTop = new BarDockControl { Dock = DockStyle.Top, Height = 0 };
+            this.barDockControlBottom = new BarDockControl { Dock = DockStyle.Bottom, Height = 0 };
+            this.barDockControlLeft = new BarDockControl { Dock = DockStyle.Left, Width = 0 };
+            this.barDockControlRight = new BarDockControl { Dock = DockStyle.Right, Width = 0 };
+            this.barDockControl1 = new BarDockControl { Dock = DockStyle.Top, Height = 0 };
+            this.barDockControl2 = new BarDockControl { Dock = DockStyle.Bottom, Height = 0 };
+            this.barDockControl3 = new BarDockControl { Dock = DockStyle.Left, Width = 0 };
+            this.barDockControl4 = new BarDockControl { Dock = DockStyle.Right, Width = 0 };
+            this.btnOpenOutputDir = new BarButtonItem { Caption = "打开输出目录", Name = "btnOpenOutputDir" };
+            this.barButtonItem1 = new BarButtonItem { Name = "barButtonItem1" };
+            this.barButtonItem2 = new BarButtonItem { Name = "barButtonItem2" };
+            this.barButtonItem3 = new BarButtonItem { Name = "barButtonItem3" };
+            this.barButtonItem4 = new BarButtonItem { Name = "barButtonItem4" };
+            this.barButtonItem5 = new BarButtonItem { Name = "barButtonItem5" };
+            this.barButtonItem6 = new BarButtonItem { Name = "barButtonItem6" };
+            this.barButtonItem7 = new BarButtonItem { Name = "barButtonItem7" };
+            this.barButtonItem8 = new BarButtonItem { Name = "barButtonItem8" };
+            this.exportMenu = new PopupMenu(this.components) { Manager = this.barManager1 };
+            this.popupMenu = new PopupMenu(this.components) { Manager = this.barManager2 };
             this.SuspendLayout();
 
-            this._Thread.Items.AddRange(new BaseLayoutItem[] {
-                this.m_ListenerSpecification, this.@class, this._Wrapper, this.tests, this.m_Getter, this._Rules, this.proc,
-                this.m_ConfigurationSpecification, this.accountSpecification, this.taskSpecification, this.valSpecification,
-                this._IndexerSpecification, this.m_PropertySpecification, this.callbackSpecification, this.m_TemplateSpecification,
-                this.m_ParserSpecification, this.m_ObjectSpecification, this.m_EventSpecification, this._ReaderSpecification,
-                this.m_TestSpecification, this._ComparatorSpecification, this._ConnectionSpecification, this.processSpecification,
-                this._OrderSpecification, this._RequestSpecification, this.merchantSpecification });
-            this.container.MainView = this.method;
-            this.method.Columns.AddRange(new[] {
+            this.layoutRoot.Items.AddRange(new BaseLayoutItem[] {
+                this.layoutItemLink, this.layoutItemStart, this.layoutItemRestart, this.layoutItemExport, this.layoutItemMore, this.layoutItemSortOrder, this.emptySpaceItem1,
+                this.layoutItemBack, this.layoutItemForward, this.layoutItemPrevPage, this.layoutItemNextPage,
+                this.layoutItemRefresh, this.layoutItemPageCollect, this.layoutItemClear, this.emptySpaceItem2,
+                this.layoutItemQuery, this.layoutItemSort, this.layoutItemRemark, this.emptySpaceItem3,
+                this.layoutItemDebug, this.layoutItemAutoPage, this.layoutItemSortLink, this.emptySpaceItem4,
+                this.emptySpaceItem5, this.emptySpaceItem6, this.simpleSeparator });
+            this.gridControl.MainView = this.gridView;
+            this.gridView.Columns.AddRange(new[] {
                 new GridColumn { FieldName = nameof(DataCollect.Models.PddCommentModel.sUserName), Caption = "用户", Visible = true },
                 new GridColumn { FieldName = nameof(DataCollect.Models.PddCommentModel.CclInfo), Caption = "评论内容", Visible = true },
                 new GridColumn { FieldName = nameof(DataCollect.Models.PddCommentModel.nScore), Caption = "评分", Visible = true },
                 new GridColumn { FieldName = nameof(DataCollect.Models.PddCommentModel.sTime), Caption = "评论时间", Visible = true },
                 new GridColumn { FieldName = nameof(DataCollect.Models.PddCommentModel.ROWINFO), Caption = "状态", Visible = true } });
-            this._Resolver.Controls.Add(this.container);
-            this._Resolver.Controls.Add(this._Base);
-            this._Filter.Panel1.Controls.Add(this.importer);
-            this._Filter.Panel2.Controls.Add(this._Resolver);
-            this.m_Annotation.DockControls.AddRange(new[] { this._Service, this._Reg, this.m_Dic, this.printer });
-            this._Status.DockControls.AddRange(new[] { this.server, this.m_Message, this.expression, this.repository });
-            this.m_Annotation.Items.AddRange(new BarItem[] { this._Consumer, this.m_Client, this.definition, this._Struct });
-            this._Status.Items.AddRange(new BarItem[] { this.m_SpecificationSpecification, this._InfoSpecification, this._WorkerSpecification, this.m_TokenizerSpecification, this.bridgeSpecification });
-            this._Record.ItemLinks.Add(this._Consumer);
-            this.stub.DropDownControl = this._Record;
-            this._Consumer.ItemClick += new ItemClickEventHandler(this.FlushTemplate);
-            this.modelSpecification.Click += new System.EventHandler(this.CollectTemplate);
-            this.proccesorSpecification.LinkClicked += new LinkLabelLinkClickedEventHandler(this.InvokeTemplate);
+            this.grpComments.Controls.Add(this.gridControl);
+            this.grpComments.Controls.Add(this.progressBar);
+            this.splitContainer.Panel1.Controls.Add(this.browser);
+            this.splitContainer.Panel2.Controls.Add(this.grpComments);
+            this.barManager1.DockControls.AddRange(new[] { this.barDockControlTop, this.barDockControlBottom, this.barDockControlLeft, this.barDockControlRight });
+            this.barManager2.DockControls.AddRange(new[] { this.barDockControl1, this.barDockControl2, this.barDockControl3, this.barDockControl4 });
+            this.barManager1.Items.AddRange(new BarItem[] { this.btnOpenOutputDir, this.barButtonItem1, this.barButtonItem2, this.barButtonItem3 });
+            this.barManager2.Items.AddRange(new BarItem[] { this.barButtonItem4, this.barButtonItem5, this.barButtonItem6, this.barButtonItem7, this.barButtonItem8 });
+            this.exportMenu.ItemLinks.Add(this.btnOpenOutputDir);
+            this.btnExport.DropDownControl = this.exportMenu;
+            this.btnOpenOutputDir.ItemClick += new ItemClickEventHandler(this.BtnOpenOutputDir_ItemClick);
+            this.btnSortOrder.Click += new System.EventHandler(this.BtnSortOrder_Click);
+            this.lnkSort.LinkClicked += new LinkLabelLinkClickedEventHandler(this.LnkSort_LinkClicked);
 
-            this.Controls.Add(this._Filter);
-            this.Controls.Add(this.m_Product);
-            this.Controls.AddRange(new Control[] { this._Service, this._Reg, this.m_Dic, this.printer, this.server, this.m_Message, this.expression, this.repository });
+            this.Controls.Add(this.splitContainer);
+            this.Controls.Add(this.layoutControl);
+            this.Controls.AddRange(new Control[] { this.barDockControlTop, this.barDockControlBottom, this.barDockControlLeft, this.barDockControlRight, this.barDockControl1, this.barDockControl2, this.barDockControl3, this.barDockControl4 });
             this.ClientSize = new Size(1000, 600);
             this.Name = "SubFormPddComment";
             this.Text = FrmMain.XPageNameSpace.Name_业务爬虫页;
-            this.Load += new System.EventHandler(this.CustomizeTemplate);
+            this.Load += new System.EventHandler(this.SubFormPddComment_Load);
             this.ResumeLayout(false);
             // A page shown inside the main window's tab.
             this.TopLevel = false;

@@ -27,124 +27,124 @@ namespace app
 {
     public partial class SubFormPddComment : DevExpress.XtraEditors.XtraForm
     {
-        private ChromiumWebBrowser importer;
-        private EngineControl _Attr;
+        private ChromiumWebBrowser browser;
+        private EngineControl engineControl;
         private Type candidate;
-        private PddComment_Default_GridConf m_Mapper;
-        private PddCommentSpider m_Parameter;
-        private KeywordCapRequestHandler _Tag;
-        private PddCommentBLL config;
-        private List<PddCommentModel> m_Mapping;
-        private JObject identifier;
-        private List<string> facade;
-        private int _Field;
+        private PddComment_Default_GridConf gridConf;
+        private PddCommentSpider spider;
+        private KeywordCapRequestHandler captureHandler;
+        private PddCommentBLL commentBll;
+        private List<PddCommentModel> comments;
+        private JObject runInfo;
+        private List<string> availableSorts;
+        private int requestCount;
         private string mock;
         private string _List;
-        private System.ComponentModel.IContainer factory;
-        private SimpleButton m_Params;
-        private SimpleButton m_Registry;
-        private DevExpress.XtraBars.BarManager m_Annotation;
-        private DevExpress.XtraBars.BarDockControl _Service;
-        private DevExpress.XtraBars.BarDockControl _Reg;
-        private DevExpress.XtraBars.BarDockControl m_Dic;
-        private DevExpress.XtraBars.BarDockControl printer;
-        private DropDownButton stub;
-        private DevExpress.XtraBars.PopupMenu _Record;
-        private SplitContainerControl _Filter;
-        private GroupControl _Resolver;
-        private DevExpress.XtraBars.Alerter.AlertControl rule;
-        private SimpleButton _Authentication;
-        private SimpleButton _Observer;
-        private ProgressBarControl _Base;
-        private DevExpress.XtraGrid.GridControl container;
-        private DevExpress.XtraGrid.Views.Grid.GridView method;
-        private DevExpress.XtraBars.BarButtonItem _Consumer;
-        private DevExpress.XtraBars.BarButtonItem m_Client;
-        private DevExpress.XtraBars.BarButtonItem definition;
-        private DevExpress.XtraBars.BarButtonItem _Struct;
-        private DevExpress.XtraBars.BarManager _Status;
-        private DevExpress.XtraBars.BarDockControl server;
-        private DevExpress.XtraBars.BarDockControl m_Message;
-        private DevExpress.XtraBars.BarDockControl expression;
-        private DevExpress.XtraBars.BarDockControl repository;
-        private DevExpress.XtraLayout.LayoutControl m_Product;
-        private DevExpress.XtraLayout.LayoutControlGroup _Thread;
-        private DevExpress.XtraLayout.LayoutControlItem @class;
-        private DevExpress.XtraLayout.LayoutControlItem _Wrapper;
-        private DevExpress.XtraLayout.LayoutControlItem tests;
-        private DevExpress.XtraLayout.LayoutControlItem m_Getter;
-        private DevExpress.XtraLayout.LayoutControlItem _Rules;
-        private DevExpress.XtraLayout.EmptySpaceItem proc;
-        private DevExpress.XtraLayout.EmptySpaceItem m_TemplateSpecification;
-        private DevExpress.XtraBars.BarButtonItem m_SpecificationSpecification;
-        private DevExpress.XtraBars.BarButtonItem _InfoSpecification;
-        private SimpleButton modelSpecification;
-        private DevExpress.XtraLayout.LayoutControlItem accountSpecification;
-        private TextEdit _RefSpecification;
-        private TextEdit interceptorSpecification;
-        private TextEdit m_ExceptionSpecification;
-        private TextEdit _PublisherSpecification;
-        private DevExpress.XtraLayout.LayoutControlItem m_PropertySpecification;
-        private DevExpress.XtraLayout.EmptySpaceItem _ReaderSpecification;
-        private DevExpress.XtraLayout.LayoutControlItem callbackSpecification;
-        private DevExpress.XtraLayout.LayoutControlItem m_ParserSpecification;
-        private DevExpress.XtraLayout.LayoutControlItem m_ConfigurationSpecification;
-        private DevExpress.XtraLayout.EmptySpaceItem processSpecification;
-        private DevExpress.XtraLayout.EmptySpaceItem _OrderSpecification;
-        private DevExpress.XtraLayout.EmptySpaceItem _RequestSpecification;
-        private DevExpress.XtraLayout.SimpleSeparator merchantSpecification;
-        private LinkLabel proccesorSpecification;
-        private DevExpress.XtraLayout.LayoutControlItem taskSpecification;
-        private SimpleButton _AdapterSpecification;
-        private DevExpress.XtraLayout.LayoutControlItem valSpecification;
-        private SimpleButton _WatcherSpecification;
-        private DevExpress.XtraLayout.LayoutControlItem _IndexerSpecification;
-        private SimpleButton m_ContextSpecification;
-        private CheckEdit proxySpecification;
-        private CheckEdit _IteratorSpecification;
-        private DevExpress.XtraLayout.LayoutControlItem m_ObjectSpecification;
-        private DevExpress.XtraLayout.LayoutControlItem m_EventSpecification;
-        private DevExpress.XtraLayout.LayoutControlItem m_TestSpecification;
-        private DropDownButton _ProducerSpecification;
-        private DevExpress.XtraBars.BarButtonItem _WorkerSpecification;
-        private DevExpress.XtraBars.BarButtonItem m_TokenizerSpecification;
-        private DevExpress.XtraBars.BarButtonItem bridgeSpecification;
-        private DevExpress.XtraLayout.LayoutControlItem _ComparatorSpecification;
-        private DevExpress.XtraBars.PopupMenu systemSpecification;
-        private SimpleButton invocationSpecification;
-        private TextEdit descriptorSpecification;
-        private DevExpress.XtraLayout.LayoutControlItem m_ListenerSpecification;
-        private DevExpress.XtraLayout.LayoutControlItem _ConnectionSpecification;
+        private System.ComponentModel.IContainer components;
+        private SimpleButton btnPageCollect;
+        private SimpleButton btnClear;
+        private DevExpress.XtraBars.BarManager barManager1;
+        private DevExpress.XtraBars.BarDockControl barDockControlTop;
+        private DevExpress.XtraBars.BarDockControl barDockControlBottom;
+        private DevExpress.XtraBars.BarDockControl barDockControlLeft;
+        private DevExpress.XtraBars.BarDockControl barDockControlRight;
+        private DropDownButton btnExport;
+        private DevExpress.XtraBars.PopupMenu exportMenu;
+        private SplitContainerControl splitContainer;
+        private GroupControl grpComments;
+        private DevExpress.XtraBars.Alerter.AlertControl alertControl;
+        private SimpleButton btnRestart;
+        private SimpleButton btnStart;
+        private ProgressBarControl progressBar;
+        private DevExpress.XtraGrid.GridControl gridControl;
+        private DevExpress.XtraGrid.Views.Grid.GridView gridView;
+        private DevExpress.XtraBars.BarButtonItem btnOpenOutputDir;
+        private DevExpress.XtraBars.BarButtonItem barButtonItem1;
+        private DevExpress.XtraBars.BarButtonItem barButtonItem2;
+        private DevExpress.XtraBars.BarButtonItem barButtonItem3;
+        private DevExpress.XtraBars.BarManager barManager2;
+        private DevExpress.XtraBars.BarDockControl barDockControl1;
+        private DevExpress.XtraBars.BarDockControl barDockControl2;
+        private DevExpress.XtraBars.BarDockControl barDockControl3;
+        private DevExpress.XtraBars.BarDockControl barDockControl4;
+        private DevExpress.XtraLayout.LayoutControl layoutControl;
+        private DevExpress.XtraLayout.LayoutControlGroup layoutRoot;
+        private DevExpress.XtraLayout.LayoutControlItem layoutItemStart;
+        private DevExpress.XtraLayout.LayoutControlItem layoutItemRestart;
+        private DevExpress.XtraLayout.LayoutControlItem layoutItemExport;
+        private DevExpress.XtraLayout.LayoutControlItem layoutItemMore;
+        private DevExpress.XtraLayout.LayoutControlItem layoutItemSortOrder;
+        private DevExpress.XtraLayout.EmptySpaceItem emptySpaceItem1;
+        private DevExpress.XtraLayout.EmptySpaceItem emptySpaceItem2;
+        private DevExpress.XtraBars.BarButtonItem barButtonItem4;
+        private DevExpress.XtraBars.BarButtonItem barButtonItem5;
+        private SimpleButton btnSortOrder;
+        private DevExpress.XtraLayout.LayoutControlItem layoutItemForward;
+        private TextEdit txtQuery;
+        private TextEdit txtBack;
+        private TextEdit txtSort;
+        private TextEdit txtRemark;
+        private DevExpress.XtraLayout.LayoutControlItem layoutItemPageCollect;
+        private DevExpress.XtraLayout.EmptySpaceItem emptySpaceItem3;
+        private DevExpress.XtraLayout.LayoutControlItem layoutItemClear;
+        private DevExpress.XtraLayout.LayoutControlItem layoutItemQuery;
+        private DevExpress.XtraLayout.LayoutControlItem layoutItemBack;
+        private DevExpress.XtraLayout.EmptySpaceItem emptySpaceItem4;
+        private DevExpress.XtraLayout.EmptySpaceItem emptySpaceItem5;
+        private DevExpress.XtraLayout.EmptySpaceItem emptySpaceItem6;
+        private DevExpress.XtraLayout.SimpleSeparator simpleSeparator;
+        private LinkLabel lnkSort;
+        private DevExpress.XtraLayout.LayoutControlItem layoutItemPrevPage;
+        private SimpleButton btnPrevPage;
+        private DevExpress.XtraLayout.LayoutControlItem layoutItemNextPage;
+        private SimpleButton btnNextPage;
+        private DevExpress.XtraLayout.LayoutControlItem layoutItemRefresh;
+        private SimpleButton btnRefresh;
+        private CheckEdit chkDebug;
+        private CheckEdit chkAutoPage;
+        private DevExpress.XtraLayout.LayoutControlItem layoutItemSort;
+        private DevExpress.XtraLayout.LayoutControlItem layoutItemRemark;
+        private DevExpress.XtraLayout.LayoutControlItem layoutItemDebug;
+        private DropDownButton btnMore;
+        private DevExpress.XtraBars.BarButtonItem barButtonItem6;
+        private DevExpress.XtraBars.BarButtonItem barButtonItem7;
+        private DevExpress.XtraBars.BarButtonItem barButtonItem8;
+        private DevExpress.XtraLayout.LayoutControlItem layoutItemAutoPage;
+        private DevExpress.XtraBars.PopupMenu popupMenu;
+        private SimpleButton btnForward;
+        private TextEdit txtLink;
+        private DevExpress.XtraLayout.LayoutControlItem layoutItemLink;
+        private DevExpress.XtraLayout.LayoutControlItem layoutItemSortLink;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public SubFormPddComment()
         {
             InitializeComponent();
-            this._Attr = new EngineControl(this.importer);
-            this._Tag = new KeywordCapRequestHandler();
-            this.m_Parameter = new PddCommentSpider();
-            this.m_Mapper = new PddComment_Default_GridConf();
-            this.m_Mapping = new List<PddCommentModel>();
-            this.ComputeSpecification();
+            this.engineControl = new EngineControl(this.browser);
+            this.captureHandler = new KeywordCapRequestHandler();
+            this.spider = new PddCommentSpider();
+            this.gridConf = new PddComment_Default_GridConf();
+            this.comments = new List<PddCommentModel>();
+            this.SetupGridEvents();
         }
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void CustomizeTemplate(object asset, EventArgs second)
+		private void SubFormPddComment_Load(object sender, EventArgs e)
 		{
-			this.merchantSpecification.Visibility = LayoutVisibility.Never;
-			this.proxySpecification.Visible = false;
+			this.simpleSeparator.Visibility = LayoutVisibility.Never;
+			this.chkDebug.Visible = false;
 			
-			this.PatchTemplate();
+			this.SetupRequestContext();
 			this.SetupCef("");
 			
-			this.facade = new List<string> { "name_desc", "visit_num_desc", "reply_num_desc" };
+			this.availableSorts = new List<string> { "name_desc", "visit_num_desc", "reply_num_desc" };
 			ListGlobal.SPEC_GRID_GLOBAL.CreateTMAItem<VariantSourceSettingModel>("sp_visit_sorts", "访问量", new string[] { "name_desc", "visit_num_desc", "reply_num_desc" });
-			this.AddSpecification();
+			this.InitControlValues();
 			
 			// Removing the handler before adding it keeps one subscription, so a second run of
 			// this method does not make a click start the job twice.
-			this._Observer.Click -= new System.EventHandler(this.EnableTemplate);
-			this._Observer.Click += new System.EventHandler(this.EnableTemplate);
+			this.btnStart.Click -= new System.EventHandler(this.BtnStart_Click);
+			this.btnStart.Click += new System.EventHandler(this.BtnStart_Click);
 			
 			base.Shown += delegate(object sender, EventArgs e)
 			{
@@ -158,44 +158,44 @@ namespace app
 			
 			// When this button is absent the method stops here, so anything added below this check
 			// runs only if the button exists.
-			if (this._Authentication == null)
+			if (this.btnRestart == null)
 			{
 				return;
 			}
-			this._Authentication.Click += new EventHandler(this.RemoveTemplate);
+			this.btnRestart.Click += new EventHandler(this.BtnRestart_Click);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void PatchTemplate()
+		private void SetupRequestContext()
 		{
 			if (BrowserProcessHandler.WrapperDescriptor != null)
 			{
 				string text = BrowserProcessHandler.RequestDescriptor();
-				this.importer.RequestContext = new RequestContext(new RequestContextSettings
+				this.browser.RequestContext = new RequestContext(new RequestContextSettings
 				{
 					CachePath = text
 				}, null);
-				this._Attr.SetUserAgentExtend = this._Attr.UserAgentExtend_ADW_Enabled_Default;
+				this.engineControl.SetUserAgentExtend = this.engineControl.UserAgentExtend_ADW_Enabled_Default;
 			}
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void SetupCef(string info = "")
 		{
-			// CefSharp raises LoadingStateChanged off the UI thread. StopAll marshals its own
+			// CefSharp raises LoadingStateChanged off the UI thread. UpdateNavigationButtons marshals its own
 			// work, so it is called on every loading change without a thread check. Removing the
 			// handler before adding it keeps one subscription when a restart sets the browser up again.
-			this.importer.LoadingStateChanged -= this.StopAll;
-			this.importer.LoadingStateChanged += this.StopAll;
+			this.browser.LoadingStateChanged -= this.Browser_LoadingStateChanged;
+			this.browser.LoadingStateChanged += this.Browser_LoadingStateChanged;
 			
 			this.SetRespCaptuer();
-			this.importer.MenuHandler = new PddCommentMenuHandler(this.DisableTemplate, this.importer);
+			this.browser.MenuHandler = new PddCommentMenuHandler(this.ClearWindowDatas, this.browser);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void SetRespCaptuer()
 		{
-			this._Tag.OnSuccessRespCaptured = delegate(string str, string strMiniType, IRequest request, IResponse response, string strCurURL)
+			this.captureHandler.OnSuccessRespCaptured = delegate(string url, string body, IRequest request, IResponse response, string pageUrl)
 			{
 				if (base.IsDisposed)
 				{
@@ -207,9 +207,9 @@ namespace app
 				bool success = (int)response.Status == 200;
 				// Only responses for the "/pincredit" endpoint are handled. Failed ones are
 				// reported with their status code.
-				if (str.Contains("/pincredit"))
+				if (url.Contains("/pincredit"))
 				{
-					base.BeginInvoke(new Action(() => this.RestartTemplate(str, strMiniType, request, response, strCurURL)));
+					base.BeginInvoke(new Action(() => this.OnCapturedResponse(url, body, request, response, pageUrl)));
 					if (success)
 					{
 						return;
@@ -219,13 +219,13 @@ namespace app
 			};
 			// The response handler, the request filter and the capture callback all use the same
 			// "/pincredit" fragment. They must be changed together.
-			this.importer.ResponseHandler = new PddCommentResponseHandler(this._Tag, "/pincredit");
+			this.browser.ResponseHandler = new PddCommentResponseHandler(this.captureHandler, "/pincredit");
 			// A null URL is rejected before Contains is called.
-			this.importer.RequestHandler = new PddCommentRequestHandler((string next, bool issetup) => next != null && next.Contains("/pincredit"), null);
+			this.browser.RequestHandler = new PddCommentRequestHandler((string url, bool isNavigation) => url != null && url.Contains("/pincredit"), null);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void RestartTemplate(string i, string selection, IRequest comp, IResponse x2, string second3)
+		private void OnCapturedResponse(string url, string body, IRequest request, IResponse response, string pageUrl)
 		{
 			if (base.IsDisposed)
 			{
@@ -233,59 +233,58 @@ namespace app
 			}
 			// Any status other than 200 is treated as an error, and its code and status text are
 			// shown in red.
-			bool flag = (int)x2.Status == 200;
+			bool success = (int)response.Status == 200;
 			
-			if (i.Contains("/pincredit"))
+			if (url.Contains("/pincredit"))
 			{
-				if (flag)
+				if (success)
 				{
 					// The body is deserialized only on success. A body that is not JSON throws
 					// here.
-					this.PostTemplate(JsonConvert.DeserializeObject<PddCommentModel>(selection));
+					this.AddComment(JsonConvert.DeserializeObject<PddCommentModel>(body));
 				}
 				else
 				{
-					this.CalculateTemplate(string.Format("接口请求错误：{0} {1}", (int)x2.Status, x2.StatusText), Color.Red);
+					this.AddError(string.Format("接口请求错误：{0} {1}", (int)response.Status, response.StatusText), Color.Red);
 				}
 			}
-			if (flag)
+			if (success)
 			{
-				base.BeginInvoke(new Action(() => this.ReadTemplate(true)));
+				base.BeginInvoke(new Action(() => this.RefreshGrid(true)));
 			}
 			
 			// The counter goes up for every response, failed or not, so it tracks requests seen,
 			// not rows collected.
-			int inputs = this._Field;
-			this._Field = inputs + 1;
-			this.SelectTemplate(this._Field, this.m_Mapping.Count);
+			this.requestCount++;
+			this.SelectTemplate(this.requestCount, this.comments.Count);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void AwakeTemplate()
+		private void ResetAndDisableControls()
 		{
 			// State is cleared before the controls are disabled. The lists and counters start from
 			// zero for the new run.
-			this.CancelTemplate();
-			this._Authentication.Enabled = false;
-			this.stub.Enabled = false;
-			this._Observer.Enabled = false;
-			this._Observer.Text = "正在执行...";
+			this.ResetRunState();
+			this.btnRestart.Enabled = false;
+			this.btnExport.Enabled = false;
+			this.btnStart.Enabled = false;
+			this.btnStart.Text = "正在执行...";
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void CancelTemplate()
+		private void ResetRunState()
 		{
-			this.m_Parameter.SetJsScriptIsSkip = false;
-			this.identifier = null;
-			this._Field = 0;
-			this.m_Mapping = new List<PddCommentModel>();
-			this.m_Mapper.CompletedNumberer = 0;
-			this.m_Mapper.TotalNumberer = 0;
-			this.m_Mapper.ExceptionNumberer = 0;
+			this.spider.SetJsScriptIsSkip = false;
+			this.runInfo = null;
+			this.requestCount = 0;
+			this.comments = new List<PddCommentModel>();
+			this.gridConf.CompletedNumberer = 0;
+			this.gridConf.TotalNumberer = 0;
+			this.gridConf.ExceptionNumberer = 0;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public void StopAll()
+		public void UpdateNavigationButtons()
 		{
 			// The update of the navigation buttons is posted to the UI thread, so the browser thread
 			// never waits on it; the state is read when the update runs. A closed page takes none.
@@ -295,21 +294,21 @@ namespace app
 			}
 			base.BeginInvoke(new Action(delegate
 			{
-				this.interceptorSpecification.Visible = this.importer.CanGoBack;
-				this.accountSpecification.Visibility = (this.importer.CanGoForward ? LayoutVisibility.Always : LayoutVisibility.Never);
+				this.txtBack.Visible = this.browser.CanGoBack;
+				this.layoutItemForward.Visibility = (this.browser.CanGoForward ? LayoutVisibility.Always : LayoutVisibility.Never);
 				// Starting is allowed only while no page is loading and debug mode is off.
-				this._Observer.Enabled = (!this.m_Parameter.IsDebug && !this.importer.IsLoading);
+				this.btnStart.Enabled = (!this.spider.IsDebug && !this.browser.IsLoading);
 			}));
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void StopAll(object sender, LoadingStateChangedEventArgs e)
+		private void Browser_LoadingStateChanged(object sender, LoadingStateChangedEventArgs e)
 		{
-			this.StopAll();
+			this.UpdateNavigationButtons();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void EnableTemplate(object item, EventArgs result)
+		private void BtnStart_Click(object sender, EventArgs e)
 		{
 			// Click can arrive from another thread. The call is posted back to the UI thread and
 			// this invocation returns.
@@ -317,85 +316,84 @@ namespace app
 			{
 				base.BeginInvoke(new Action(delegate
 				{
-					this.EnableTemplate(item, result);
+					this.BtnStart_Click(sender, e);
 				}));
 				return;
 			}
 			// The page link must contain ",id=" or "#id=". Otherwise no project id can be read and
 			// the run is refused before any state changes.
-			if (this.descriptorSpecification.GetString(string.Empty).IsNullOrEmpty() || (!this.descriptorSpecification.GetString(string.Empty).Contains(",id=") && !this.descriptorSpecification.GetString(string.Empty).Contains("#id=")))
+			if (this.txtLink.GetString(string.Empty).IsNullOrEmpty() || (!this.txtLink.GetString(string.Empty).Contains(",id=") && !this.txtLink.GetString(string.Empty).Contains("#id=")))
 			{
 				XtraMessageBox.Show("无法获取项目id，请检查页面链接");
 				return;
 			}
-			this._Observer.Enabled = false;
-			this._Observer.Text = "正在执行...";
-			// A plain EventArgs gives null here, so PublishTemplate can receive a null pol.
-			this.PublishTemplate(item, result as DevExpress.XtraBars.ItemClickEventArgs);
+			this.btnStart.Enabled = false;
+			this.btnStart.Text = "正在执行...";
+			// A plain EventArgs gives null here, so BeginRun can receive a null e.
+			this.BeginRun(sender, e as DevExpress.XtraBars.ItemClickEventArgs);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void DisableTemplate(object item, EventArgs token)
+		private void ClearWindowDatas(object sender, EventArgs e)
 		{
 			// The window data list is cleared on the UI thread, which keeps the menu handler's
 			// thread off shared state.
-			this._Observer.Invoke(new Action(delegate
+			this.btnStart.Invoke(new Action(delegate
 			{
-				this.m_Parameter.OpenWindowDatas.Clear();
+				this.spider.OpenWindowDatas.Clear();
 			}));
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void PublishTemplate(object ident, DevExpress.XtraBars.ItemClickEventArgs pol)
+		private void BeginRun(object starter, DevExpress.XtraBars.ItemClickEventArgs e)
 		{
-			this.m_Parameter.InstantiateInfo(ident);
+			this.spider.InstantiateInfo(starter);
 			
-			int num = this._Field;
-			this._Field = num + 1;
-			// StartTemplate is called after the counter step. It creates the tracking object only
+			this.requestCount++;
+			// EnsureRunInfo is called after the counter step. It creates the tracking object only
 			// if none exists.
-			this.StartTemplate();
-			this.FillSpecification();
+			this.EnsureRunInfo();
+			this.OpenLink();
 		}
 
 		/// <summary>
 		/// Takes the goods id from the link as the run's tag, sets the total to collect, binds the grid
 		/// to the run's rows and loads the link in the browser.
 		/// </summary>
-		private void FillSpecification()
+		private void OpenLink()
 		{
-			string link = this.descriptorSpecification.GetString(string.Empty);
+			string link = this.txtLink.GetString(string.Empty);
 			if (!link.Contains(",id=") && !link.Contains("#id="))
 			{
 				XtraMessageBox.Show("无法获取项目id，请检查页面链接");
 				return;
 			}
-			this.m_Parameter.ProjectId = link.Substring(link.IndexOf("id=") + 3).Split('&', ',')[0];
-			this.m_Parameter.TestInfo["T"] = this.m_Parameter.ProjectId;
-			this.m_Mapper.TotalNumberer = this.m_Parameter.CommentNum;
-			this.identifier["TotalCount"] = this.m_Mapper.TotalNumberer;
-			this.PopTemplate(this.m_Mapping);
-			this.ReadTemplate(true);
-			this._Attr._Start(link);
+			this.spider.ProjectId = link.Substring(link.IndexOf("id=") + 3).Split('&', ',')[0];
+			this.spider.TestInfo["T"] = this.spider.ProjectId;
+			this.gridConf.TotalNumberer = this.spider.CommentNum;
+			this.runInfo["TotalCount"] = this.gridConf.TotalNumberer;
+			this.BindGrid(this.comments);
+			this.RefreshGrid(true);
+			this.engineControl._Start(link);
 		}
 
 		/// <summary>
 		/// Called from the main window's ribbon: starts (or starts again) the run of the link on the page.
 		/// </summary>
-		public void TransferTickets()
+		public void StartCollecting()
 		{
-			this.EnableTemplate(this, EventArgs.Empty);
+			this.BtnStart_Click(this, EventArgs.Empty);
 		}
 
 		/// <summary>
 		/// Makes the output folder; gives the number of rows collected so far.
 		/// </summary>
-		private Task<int> SetupSpecification()
+		private Task<int> PrepareOutputDir()
 		{
 			return Task.Run(() =>
 			{
 				System.IO.Directory.CreateDirectory(ConstVars.DefaultHiveDir);
-				return this.m_Mapping.Count;
+				return this.comments.Count;
 			});
 		}
 
@@ -405,32 +403,32 @@ namespace app
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void FlushTemplate(object asset, DevExpress.XtraBars.ItemClickEventArgs result)
+		private void BtnOpenOutputDir_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
 		{
 			DirectoryHelper.OpenDirctory(ConstVars.DefaultHiveDir, "");
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void RemoveTemplate(object res, EventArgs result)
+		private void BtnRestart_Click(object sender, EventArgs e)
 		{
-			// The reset must come before StartTemplate. That way identifier is null and a fresh
+			// The reset must come before EnsureRunInfo. That way runInfo is null and a fresh
 			// object with TotalCount 0 is built for the new run.
-			this.identifier = null;
-			this._Field = 0;
-			this.m_Mapping = new List<PddCommentModel>();
-			this.m_Mapper.GridDatasNumberer = 0;
-			this.m_Mapper.CompletedNumberer = 0;
-			this.m_Mapper.TotalNumberer = 0;
-			this.m_Mapper.ExceptionNumberer = 0;
-			this._Observer.Enabled = false;
-			this._Observer.Text = "正在执行...";
-			this.StopAll();
+			this.runInfo = null;
+			this.requestCount = 0;
+			this.comments = new List<PddCommentModel>();
+			this.gridConf.GridDatasNumberer = 0;
+			this.gridConf.CompletedNumberer = 0;
+			this.gridConf.TotalNumberer = 0;
+			this.gridConf.ExceptionNumberer = 0;
+			this.btnStart.Enabled = false;
+			this.btnStart.Text = "正在执行...";
+			this.UpdateNavigationButtons();
 			// The browser context and handlers are attached again, so this restart runs with a new
 			// cache path when one is configured.
-			this.PatchTemplate();
+			this.SetupRequestContext();
 			this.SetupCef("");
-			this.StartTemplate();
-			this.FillSpecification();
+			this.EnsureRunInfo();
+			this.OpenLink();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -457,74 +455,72 @@ namespace app
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void InvokeTemplate(object instance, LinkLabelLinkClickedEventArgs vis)
+		private void LnkSort_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
 		{
 			// Each click takes the next of the page's sorts and shows it.
-			int next = (this.facade.IndexOf(ListGlobal.SPEC_GRID_GLOBAL.SortTypeInfo) + 1) % this.facade.Count;
-			ListGlobal.SPEC_GRID_GLOBAL.SortTypeInfo = this.facade[next];
-			this.PushSpecification(this.facade);
+			int next = (this.availableSorts.IndexOf(ListGlobal.SPEC_GRID_GLOBAL.SortTypeInfo) + 1) % this.availableSorts.Count;
+			ListGlobal.SPEC_GRID_GLOBAL.SortTypeInfo = this.availableSorts[next];
+			this.ShowSortType(this.availableSorts);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void ReadTemplate(bool iopen)
+		private void RefreshGrid(bool iopen)
 		{
 			// The group title shows completed, total and failed counts together, so it is
 			// refreshed along with the grid.
-			this._Resolver.Text = string.Format("商品评论:已完成【{0}】条,共计需采集【{1}】条,异常【{2}】条", "" + this.m_Mapper.CompletedNumberer.ToString(), "" + this.m_Mapper.TotalNumberer.ToString(), "" + this.m_Mapper.ExceptionNumberer.ToString());
+			this.grpComments.Text = string.Format("商品评论:已完成【{0}】条,共计需采集【{1}】条,异常【{2}】条", "" + this.gridConf.CompletedNumberer.ToString(), "" + this.gridConf.TotalNumberer.ToString(), "" + this.gridConf.ExceptionNumberer.ToString());
 			// BeginUpdate and BeginDataUpdate must be closed in reverse order by their End calls.
 			// Otherwise the grid stays frozen.
-			this.method.GridControl.BeginUpdate();
-			this.method.BeginDataUpdate();
+			this.gridView.GridControl.BeginUpdate();
+			this.gridView.BeginDataUpdate();
 			
-			GridControl gridControl = this.method.GridControl;
-			gridControl.RefreshDataSource();
-			this.method.EndDataUpdate();
-			this.method.GridControl.EndUpdate();
+			this.gridView.GridControl.RefreshDataSource();
+			this.gridView.EndDataUpdate();
+			this.gridView.GridControl.EndUpdate();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void PostTemplate(PddCommentModel config)
+		private void AddComment(PddCommentModel comment)
 		{
 			// Once the grid count reaches the total, further rows are dropped. With a total of 0,
 			// nothing is ever counted.
-			if (this.m_Mapper.GridDatasNumberer >= this.m_Mapper.TotalNumberer)
+			if (this.gridConf.GridDatasNumberer >= this.gridConf.TotalNumberer)
 			{
 				return;
 			}
 			// Prefixing with "" turns a null TestsInfo into an empty string, so the comparison
 			// does not throw. Rows from another test run are skipped.
-			if ("" + config.TestsInfo != this.m_Parameter.TestInfo["T"].To<string>())
+			if ("" + comment.TestsInfo != this.spider.TestInfo["T"].To<string>())
 			{
 				return;
 			}
 			// A row without CclInfo stops here, before either counter moves.
-			config.CclInfo.ThrowIfNull(null);
+			comment.CclInfo.ThrowIfNull(null);
 			
-			int num = this.m_Mapper.GridDatasNumberer;
-			this.m_Mapper.GridDatasNumberer = num + 1;
-			this.m_Mapper.CompletedNumberer++;
-			this.m_Mapping.Add(config);
+			this.gridConf.GridDatasNumberer++;
+			this.gridConf.CompletedNumberer++;
+			this.comments.Add(comment);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void PopTemplate(List<PddCommentModel> asset)
+		private void BindGrid(List<PddCommentModel> rows)
 		{
-			this.method.GridControl.BeginUpdate();
-			this.method.BeginDataUpdate();
+			this.gridView.GridControl.BeginUpdate();
+			this.gridView.BeginDataUpdate();
 			
 			// The grid binds to the list instance passed in. Later changes to that list show only
 			// after a data refresh.
-			this.method.GridControl.DataSource = asset;
-			this.method.EndDataUpdate();
-			this.method.GridControl.EndUpdate();
+			this.gridView.GridControl.DataSource = rows;
+			this.gridView.EndDataUpdate();
+			this.gridView.GridControl.EndUpdate();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void CalculateTemplate(string last, Color reg = default)
+		private void AddError(string message, Color color = default)
 		{
-			this.m_Mapper.ExceptionNumberer++;
-			FrmMain.GetRef()?.AddStatusLog(last, reg);
-			this.ReadTemplate(true);
+			this.gridConf.ExceptionNumberer++;
+			FrmMain.GetRef()?.AddStatusLog(message, color);
+			this.RefreshGrid(true);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -533,9 +529,9 @@ namespace app
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void CollectTemplate(object spec, EventArgs map)
+		private void BtnSortOrder_Click(object sender, EventArgs e)
 		{
-			using (ProjectModifySortOrderForm dlg = new ProjectModifySortOrderForm(this.m_Parameter.ProjectId, this.m_Mapping)
+			using (ProjectModifySortOrderForm dlg = new ProjectModifySortOrderForm(this.spider.ProjectId, this.comments)
 			{
 				Owner = this
 			})
@@ -560,25 +556,25 @@ namespace app
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		protected override void Dispose(bool specreguired)
+		protected override void Dispose(bool disposing)
 		{
-			// factory is null when the designer created no components, so it is disposed only if
+			// components is null when the designer created no components, so it is disposed only if
 			// present.
-			if (specreguired && this.factory != null)
+			if (disposing && this.components != null)
 			{
-				this.factory.Dispose();
+				this.components.Dispose();
 			}
-			base.Dispose(specreguired);
+			base.Dispose(disposing);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void StartTemplate()
+		private void EnsureRunInfo()
 		{
-			// An existing tracking object is kept. Only a reset that sets identifier to null makes
+			// An existing tracking object is kept. Only a reset that sets runInfo to null makes
 			// a new one.
-			if (this.identifier == null)
+			if (this.runInfo == null)
 			{
-				this.identifier = new JObject
+				this.runInfo = new JObject
 				{
 					{
 						"TotalCount",
@@ -589,16 +585,16 @@ namespace app
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void ResolveTemplate()
+		private void ClearGrid()
 		{
-			this.method.GridControl.BeginUpdate();
-			this.method.BeginDataUpdate();
+			this.gridView.GridControl.BeginUpdate();
+			this.gridView.BeginDataUpdate();
 			
 			// Setting the data source to null empties the grid without touching the collected
 			// list.
-			this.method.GridControl.DataSource = null;
-			this.method.EndDataUpdate();
-			this.method.GridControl.EndUpdate();
+			this.gridView.GridControl.DataSource = null;
+			this.gridView.EndDataUpdate();
+			this.gridView.GridControl.EndUpdate();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -642,48 +638,44 @@ namespace app
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void InsertSpecification()
+		private void PrepareOutputDirInBackground()
 		{
-			Task<int> task = this.SetupSpecification();
 			// The task is not awaited. Its result and any exception are left to ForgotObserver.
-			task.ForgotObserver(false);
+			this.PrepareOutputDir().ForgotObserver(false);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private int DefineSpecification()
 		{
-			// When m_Params is enabled, the remaining comments are split across tabs, with at
+			// When btnPageCollect is enabled, the remaining comments are split across tabs, with at
 			// least one. For example, CommentNum 100, 30 completed and TabPageNum 8 give 70 / 8 =
 			// 8.75, which rounds up to 9. When nothing remains, or the completed count passes
 			// CommentNum, the result is 1.
-			if (this.m_Params.Enabled)
+			if (this.btnPageCollect.Enabled)
 			{
-				int commentNum = this.m_Parameter.CommentNum;
-				int num = this.m_Mapper.CompletedNumberer;
-				return (int)Math.Max(1L, Math.Ceiling((double)(commentNum - num) / this.m_Parameter.TabPageNum));
+				return (int)Math.Max(1L, Math.Ceiling((double)(this.spider.CommentNum - this.gridConf.CompletedNumberer) / this.spider.TabPageNum));
 			}
 			// All three page modes start from From. Any other mode returns 0.
-			switch (this.m_Parameter.CollectModeInfo)
+			switch (this.spider.CollectModeInfo)
 			{
 			case ECollectModeType.PageNum:
-				return this.m_Parameter.From;
+				return this.spider.From;
 			case ECollectModeType.PageCurr:
-				return this.m_Parameter.From;
+				return this.spider.From;
 			case ECollectModeType.PageCurrent:
-				return this.m_Parameter.From;
+				return this.spider.From;
 			default:
 				return 0;
 			}
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void ComputeSpecification()
+		private void SetupGridEvents()
 		{
-			this.method.CustomColumnDisplayText += delegate(object s, CustomColumnDisplayTextEventArgs e)
+			this.gridView.CustomColumnDisplayText += delegate(object s, CustomColumnDisplayTextEventArgs e)
 			{
-				PddCommentModel pddCommentModel = (PddCommentModel)this.method.GetRow(this.method.GetRowHandle(e.ListSourceRowIndex));
-				string fieldName = e.Column.FieldName;
-				if (fieldName == "ROWINFO")
+				PddCommentModel pddCommentModel = (PddCommentModel)this.gridView.GetRow(this.gridView.GetRowHandle(e.ListSourceRowIndex));
+				if (e.Column.FieldName == "ROWINFO")
 				{
 					// A null IsInvalid is shown as "无效". Only an explicit false shows "有效".
 					if (pddCommentModel.IsInvalid != null && !pddCommentModel.IsInvalid.Value)
@@ -694,7 +686,7 @@ namespace app
 					e.DisplayText = "无效";
 				}
 			};
-			this.method.CustomColumnSort += delegate(object s, CustomColumnSortEventArgs e)
+			this.gridView.CustomColumnSort += delegate(object s, CustomColumnSortEventArgs e)
 			{
 				// Marking the sort as handled means the grid does not apply its own comparison to
 				// these columns.
@@ -708,46 +700,44 @@ namespace app
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void PushSpecification(List<string> sortTypes)
+		private void ShowSortType(List<string> sortTypes)
 		{
 			// These are two separate checks, one for the name sort and one for the reply sort. A
 			// sort value that matches neither leaves the label text unchanged.
 			if (ListGlobal.SPEC_GRID_GLOBAL.SortTypeInfo == "name_asc")
 			{
-				this.m_ExceptionSpecification.Text = "归类：正序";
+				this.txtSort.Text = "归类：正序";
 			}
 			else if (ListGlobal.SPEC_GRID_GLOBAL.SortTypeInfo == "name_desc")
 			{
-				this.m_ExceptionSpecification.Text = "归类：倒序";
+				this.txtSort.Text = "归类：倒序";
 			}
 			if (ListGlobal.SPEC_GRID_GLOBAL.SortTypeInfo == "reply_num_asc")
 			{
-				this.m_ExceptionSpecification.Text = "回复量：正序";
+				this.txtSort.Text = "回复量：正序";
 			}
 			else if (ListGlobal.SPEC_GRID_GLOBAL.SortTypeInfo == "reply_num_desc")
 			{
-				this.m_ExceptionSpecification.Text = "回复量：倒序";
+				this.txtSort.Text = "回复量：倒序";
 			}
 			// The selection is cleared before the refresh, so no row indexes carry over after
 			// reordering.
-			this.method.ClearSelection();
-			this.method.RefreshData();
+			this.gridView.ClearSelection();
+			this.gridView.RefreshData();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void AddSpecification()
+		private void InitControlValues()
 		{
-			Icon window = Resources.shortCut;
-			
-			this._Consumer.Glyph = window.ToBitmap();
-			this._RefSpecification.EditValue = "全部查询";
+			this.btnOpenOutputDir.Glyph = Resources.shortCut.ToBitmap();
+			this.txtQuery.EditValue = "全部查询";
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void StopSpecification()
+		private void ResetProgressBar()
 		{
 			// The progress bar is set back to 0 through its edit value.
-			this._Base.EditValue = "0";
+			this.progressBar.EditValue = "0";
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

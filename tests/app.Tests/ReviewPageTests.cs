@@ -31,11 +31,11 @@ namespace app.Tests
 
         static void Start(SubFormPddComment page, string link)
         {
-            Ui.Field<TextEdit>(page, "descriptorSpecification").EditValue = link;
-            Ui.Field<SimpleButton>(page, "_Observer").PerformClick();
+            Ui.Field<TextEdit>(page, "txtLink").EditValue = link;
+            Ui.Field<SimpleButton>(page, "btnStart").PerformClick();
         }
 
-        static PddComment_Default_GridConf Counts(SubFormPddComment page) => Ui.Field<PddComment_Default_GridConf>(page, "m_Mapper");
+        static PddComment_Default_GridConf Counts(SubFormPddComment page) => Ui.Field<PddComment_Default_GridConf>(page, "gridConf");
 
         [Fact]
         public void Start_ShowsTheCapturedReviewInTheGridWithItsCounts()
@@ -44,18 +44,18 @@ namespace app.Tests
                 OnPage(page =>
                 {
                     // A run of one row, so the restart below follows a run that reached its total.
-                    Ui.Field<PddCommentSpider>(page, "m_Parameter").CommentNum = 1;
+                    Ui.Field<PddCommentSpider>(page, "spider").CommentNum = 1;
                     Start(page, server.Root + "goods/pincredit#id=123");
                     Assert.True(Ui.Until(() => Counts(page).CompletedNumberer == 1));
-                    var grid = Ui.Field<DevExpress.XtraGrid.GridControl>(page, "container");
+                    var grid = Ui.Field<DevExpress.XtraGrid.GridControl>(page, "gridControl");
                     var rows = (List<PddCommentModel>)grid.DataSource;
                     Assert.Equal("质量很好", rows.Single().CclInfo);
-                    Assert.Equal("商品评论:已完成【1】条,共计需采集【1】条,异常【0】条", Ui.Field<GroupControl>(page, "_Resolver").Text);
+                    Assert.Equal("商品评论:已完成【1】条,共计需采集【1】条,异常【0】条", Ui.Field<GroupControl>(page, "grpComments").Text);
 
                     // Restart empties the run and collects again.
-                    Ui.Field<SimpleButton>(page, "_Authentication").PerformClick();
-                    Assert.Empty(Ui.Field<List<PddCommentModel>>(page, "m_Mapping"));
-                    Assert.True(Ui.Until(() => Counts(page).CompletedNumberer == 1 && Ui.Field<List<PddCommentModel>>(page, "m_Mapping").Count == 1));
+                    Ui.Field<SimpleButton>(page, "btnRestart").PerformClick();
+                    Assert.Empty(Ui.Field<List<PddCommentModel>>(page, "comments"));
+                    Assert.True(Ui.Until(() => Counts(page).CompletedNumberer == 1 && Ui.Field<List<PddCommentModel>>(page, "comments").Count == 1));
                 });
         }
 
@@ -65,7 +65,7 @@ namespace app.Tests
             using (var server = new LocalServer(200, Review))
                 OnPage(page =>
                 {
-                    var browser = Ui.Field<CefSharp.WinForms.ChromiumWebBrowser>(page, "importer");
+                    var browser = Ui.Field<CefSharp.WinForms.ChromiumWebBrowser>(page, "browser");
                     Start(page, server.Root + "goods/pincredit#id=123");
                     // The window thread takes no messages while it waits for the load to end.
                     var end = System.DateTime.Now.AddSeconds(5);
@@ -80,8 +80,8 @@ namespace app.Tests
         {
             OnPage(page =>
             {
-                Ui.Call(page, "PopTemplate", new List<PddCommentModel> { new PddCommentModel { sUserName = "买家A", IsInvalid = false }, new PddCommentModel { sUserName = "买家B", IsInvalid = true } });
-                var view = Ui.Field<DevExpress.XtraGrid.Views.Grid.GridView>(page, "method");
+                Ui.Call(page, "BindGrid", new List<PddCommentModel> { new PddCommentModel { sUserName = "买家A", IsInvalid = false }, new PddCommentModel { sUserName = "买家B", IsInvalid = true } });
+                var view = Ui.Field<DevExpress.XtraGrid.Views.Grid.GridView>(page, "gridView");
                 view.ActiveFilterString = "[sUserName] = '买家B'";
                 var rows = view.GridControl.Controls.OfType<DataGridView>().Single().Rows;
                 Assert.Equal("无效", rows[0].Cells["ROWINFO"].Value);
@@ -95,7 +95,7 @@ namespace app.Tests
                 OnPage(page =>
                 {
                     Start(page, server.Root + "pincredit#id=999");
-                    Assert.True(Ui.Until(() => Ui.Field<int>(page, "_Field") >= 2));
+                    Assert.True(Ui.Until(() => Ui.Field<int>(page, "requestCount") >= 2));
                     Assert.Equal(0, Counts(page).CompletedNumberer);
                 });
         }
@@ -122,14 +122,14 @@ namespace app.Tests
                 Start(page, "http://127.0.0.1:1/goods");
                 answer.Stop();
                 Assert.Contains("无法获取项目id", shown ?? "");
-                Assert.True(Ui.Field<SimpleButton>(page, "_Observer").Enabled);
-                Assert.Equal(0, Ui.Field<int>(page, "_Field"));
+                Assert.True(Ui.Field<SimpleButton>(page, "btnStart").Enabled);
+                Assert.Equal(0, Ui.Field<int>(page, "requestCount"));
 
                 // A restart with no link at all gets the same answer.
                 shown = null;
                 answer = Ui.Answer(box => { shown = Ui.MessageText(box); box.Close(); });
-                Ui.Field<TextEdit>(page, "descriptorSpecification").EditValue = "";
-                Ui.Field<SimpleButton>(page, "_Authentication").PerformClick();
+                Ui.Field<TextEdit>(page, "txtLink").EditValue = "";
+                Ui.Field<SimpleButton>(page, "btnRestart").PerformClick();
                 answer.Stop();
                 Assert.Contains("无法获取项目id", shown ?? "");
             });
