@@ -32,49 +32,49 @@ namespace app.SM.Login {
 
         public SplashScreen1() {
             // Builds the controls. It must run before the form is shown or sent commands.
-            SetupSpecification();
+            InitializeComponent();
         }
         #endregion
         #region methods
         /// <summary>
         /// Receives commands sent to the splash form while it is showing. The Enum says which
-        /// command, and caller carries its data.
+        /// command, and arg carries its data.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public override void ProcessCommand ( Enum ident,  object caller ) {
-            SetInfo(caller + "", labelLoading.ForeColor);
+        public override void ProcessCommand ( Enum cmd,  object arg ) {
+            SetInfo(arg + "", labelLoading.ForeColor);
         }
         /// <summary>
         /// Shows a status text in the given colour on the splash form.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public void SetInfo ( string init,  Color map ) {
-            labelLoading.Text = init;
-            labelLoading.ForeColor = map.IsEmpty ? Color.Black : map;
+        public void SetInfo ( string text,  Color color ) {
+            labelLoading.Text = text;
+            labelLoading.ForeColor = color.IsEmpty ? Color.Black : color;
         }
         /// <summary>
         /// Overridden so the splash form can handle window messages itself.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        protected override void WndProc ( ref Message last ) {
-            base.WndProc(ref last);
+        protected override void WndProc ( ref Message m ) {
+            base.WndProc(ref m);
         }
         /// <summary>
-        /// isinfo is true on an explicit Dispose and false from the finalizer. Only in the first
+        /// disposing is true on an explicit Dispose and false from the finalizer. Only in the first
         /// case should managed components be released.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        protected override void Dispose ( bool isinfo ) {
-            if (isinfo && components != null)
+        protected override void Dispose ( bool disposing ) {
+            if (disposing && components != null)
                 components.Dispose();
-            base.Dispose(isinfo);
+            base.Dispose(disposing);
         }
         /// <summary>
         /// Designer-style setup that creates and places the loading bar, labels and welcome
         /// picture.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private void SetupSpecification() {
+        private void InitializeComponent() {
             components = new System.ComponentModel.Container();
             pictureWelcome = new PictureEdit { Dock = DockStyle.Top, Height = 150, Image = app.Properties.Resources.欢迎 };
             labelTitle = new LabelControl { Text = Main.ProductName, Dock = DockStyle.Top, Height = 40, Font = new Font(Font.FontFamily, 16F), TextAlign = ContentAlignment.MiddleCenter };
