@@ -54,7 +54,7 @@ namespace app
         /// </summary>
         public void InitData()
         {
-            richLog.LoadDocument(SubFormRunLog._XMLPath);
+            richLog.LoadDocument(SubFormRunLog._LogFilePath);
         }
 
         /// <summary>
@@ -119,20 +119,20 @@ namespace app
                     break;
                 case "srtMenu"://保存日志
                     SaveLogToFile();
-                    SaveFileDialog _d = new SaveFileDialog();
-                    _d.FileName = $@"全部日志.txt";
-                    _d.Filter = "文本文件(*.txt)|*.txt|富文本文件(*.rtf)|*.rtf|XML文件(*.xml)|*.xml";
-                    if (_d.ShowDialog() == DialogResult.OK)
+                    SaveFileDialog saveDialog = new SaveFileDialog();
+                    saveDialog.FileName = $@"全部日志.txt";
+                    saveDialog.Filter = "文本文件(*.txt)|*.txt|富文本文件(*.rtf)|*.rtf|XML文件(*.xml)|*.xml";
+                    if (saveDialog.ShowDialog() == DialogResult.OK)
                     {
                         // Reads the stored log back (just written from the shown text) before
                         // saving it where the user chose.
-                        richLog.Text = File.ReadAllText(SubFormRunLog._XMLPath, System.Text.Encoding.UTF8);
+                        richLog.Text = File.ReadAllText(SubFormRunLog._LogFilePath, System.Text.Encoding.UTF8);
                         // .rtf saves as RTF, .txt as plain text and .xml as Word XML; any other extension
                         // saves as OpenXml. The match ignores case.
-                        richLog.SaveDocument(_d.FileName, System.IO.Path.GetExtension(_d.FileName).Equals(".rtf", StringComparison.OrdinalIgnoreCase) ? DevExpress.XtraRichEdit.DocumentFormat.Rtf : System.IO.Path.GetExtension(_d.FileName).Equals(".txt", StringComparison.OrdinalIgnoreCase) ? DevExpress.XtraRichEdit.DocumentFormat.PlainText : System.IO.Path.GetExtension(_d.FileName).Equals(".xml", StringComparison.OrdinalIgnoreCase) ? DevExpress.XtraRichEdit.DocumentFormat.WordML : DevExpress.XtraRichEdit.DocumentFormat.OpenXml);
+                        richLog.SaveDocument(saveDialog.FileName, System.IO.Path.GetExtension(saveDialog.FileName).Equals(".rtf", StringComparison.OrdinalIgnoreCase) ? DevExpress.XtraRichEdit.DocumentFormat.Rtf : System.IO.Path.GetExtension(saveDialog.FileName).Equals(".txt", StringComparison.OrdinalIgnoreCase) ? DevExpress.XtraRichEdit.DocumentFormat.PlainText : System.IO.Path.GetExtension(saveDialog.FileName).Equals(".xml", StringComparison.OrdinalIgnoreCase) ? DevExpress.XtraRichEdit.DocumentFormat.WordML : DevExpress.XtraRichEdit.DocumentFormat.OpenXml);
                         PubFunc.ShowHintWin("保存成功");
                     }
-                    _d.Dispose();
+                    saveDialog.Dispose();
                     break;
                 default:
                     break;
@@ -163,8 +163,8 @@ namespace app
         private void SaveLogToFile()
         {
             // Overwrites the whole file with the current plain text in UTF-8.
-            File.WriteAllText(SubFormRunLog._XMLPath, richLog.Text, System.Text.Encoding.UTF8);
-            PubFunc.ShowHintWin("保存文件地址：" + SubFormRunLog._XMLPath);
+            File.WriteAllText(SubFormRunLog._LogFilePath, richLog.Text, System.Text.Encoding.UTF8);
+            PubFunc.ShowHintWin("保存文件地址：" + SubFormRunLog._LogFilePath);
         }
     }
 }

@@ -41,7 +41,7 @@ namespace app
         /// saved to.
         /// </summary>
         internal static System.Data.DataTable _RunLogger = new System.Data.DataTable { Columns = { "RunTime", "GrpName", "LogStack" } };
-        internal static string _XMLPath = System.IO.Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "runlog.txt");
+        internal static string _LogFilePath = System.IO.Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "runlog.txt");
 
         /// <summary>
         /// Type initializer that runs FillInitializer, once per
