@@ -59,7 +59,7 @@ namespace app
             this.layoutControlGroup1.Items.AddRange(new BaseLayoutItem[] { this.emptySpaceItem2, this.layoutControlItem15, this.layoutControlItem16, this.layoutControlItem17, this.emptySpaceItem3 });
             this.panelControl1.Controls.Add(this.layoutControl2);
             this.Controls.Add(this.layoutControl1);
-            this.simpleButton1.Click += this.PrepareSchema;
+            this.simpleButton1.Click += this.SimpleButton1_Click;
             this.Name = "CommentFilterSetting";
             this.Size = new Size(420, 520);
             this.ResumeLayout(false);

@@ -141,7 +141,7 @@ namespace app
         }
 
 
-        private void PrepareSchema(object sender, EventArgs e)
+        private void SimpleButton1_Click(object sender, EventArgs e)
         {
             SaveConf();
         }
@@ -151,25 +151,25 @@ namespace app
         /// Static, so the filtering step can run without an instance of this panel. The ref
         /// parameter lets the check hand a value back to the caller.
         /// </summary>
-        public static bool IsFilterDrop(string task, JObject pred, ref string serv)
+        public static bool IsFilterDrop(string comment, JObject setting, ref string reason)
         {
-            string text = (task ?? "").Trim();
-            if ((bool?)pred[PddCommentSpider_ConfNameSpace.bEnableCharCount] == true)
+            string text = (comment ?? "").Trim();
+            if ((bool?)setting[PddCommentSpider_ConfNameSpace.bEnableCharCount] == true)
             {
-                int min = (int?)pred[PddCommentSpider_ConfNameSpace.sMinCharCount] ?? 0, max = (int?)pred[PddCommentSpider_ConfNameSpace.sMaxCharCount] ?? 0;
+                int min = (int?)setting[PddCommentSpider_ConfNameSpace.sMinCharCount] ?? 0, max = (int?)setting[PddCommentSpider_ConfNameSpace.sMaxCharCount] ?? 0;
                 if (text.Length < min || (max > 0 && text.Length > max))
                 {
-                    serv = $"字数 {text.Length} 不在 {min}-{(max > 0 ? max.ToString() : "不限")} 之内";
+                    reason = $"字数 {text.Length} 不在 {min}-{(max > 0 ? max.ToString() : "不限")} 之内";
                     return true;
                 }
             }
-            if ((bool?)pred[PddCommentSpider_ConfNameSpace.bEnableExceptWords] == true)
+            if ((bool?)setting[PddCommentSpider_ConfNameSpace.bEnableExceptWords] == true)
             {
-                foreach (string word in ((string)pred[PddCommentSpider_ConfNameSpace.sExceptWords] ?? "").Split(new[] { ',', '，', '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries))
+                foreach (string word in ((string)setting[PddCommentSpider_ConfNameSpace.sExceptWords] ?? "").Split(new[] { ',', '，', '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries))
                 {
                     if (word.Trim().Length > 0 && text.Contains(word.Trim()))
                     {
-                        serv = "含排除词：" + word.Trim();
+                        reason = "含排除词：" + word.Trim();
                         return true;
                     }
                 }

@@ -9,12 +9,12 @@ namespace app
 	public class PcapCatchQueue
 	{
 
-	    private static List<SPcapItem> m_Attribute;
+	    private static List<SPcapItem> m_ItemList;
 
 	    internal static PcapCatchQueue AddInterpreter;
 
 	    /// <summary>
-	    /// An auto-property, so it is separate from m_Attribute and starts null.
+	    /// An auto-property, so it is separate from m_ItemList and starts null.
 	    /// </summary>
 	    public static List<SPcapItem> pcapItemList
 	    {
@@ -35,7 +35,7 @@ namespace app
 		ExcludeInterpreter();
 		ResolveInterpreter();
 		CalcInterpreter();
-		m_Attribute = new List<SPcapItem>();
+		m_ItemList = new List<SPcapItem>();
 	    }
 
 		internal static void ResolveInterpreter()

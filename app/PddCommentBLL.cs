@@ -15,9 +15,9 @@ namespace app
         /// <summary>
         /// 添加单个任务记录
         /// </summary>
-        /// <param name="task"></param>
+        /// <param name="model"></param>
         /// <returns></returns>
-        public bool Add(PddCommentModel task)
+        public bool Add(PddCommentModel model)
         {
             // Returns true for any input, null included, so callers cannot use the result to
             // detect a failed insert.

@@ -15,7 +15,7 @@ namespace app
 {
     public class PddCommentSpider
     {
-        private PddCommentBLL reponse;
+        private PddCommentBLL commentBll;
         private int _Param;
         private int m_Manager;
         private HashSet<string> _Issuer;
@@ -88,7 +88,7 @@ namespace app
         /// 丢弃扩列卖家检查次数是否达到
         /// </summary>
         /// <returns></returns>
-        public bool IsDrop_Count_Enough(PddCommentModel res)
+        public bool IsDrop_Count_Enough(PddCommentModel model)
         {
             // This check currently always returns false, so no item is ever dropped on this count.
             return false;
@@ -102,9 +102,9 @@ namespace app
         /// 
         /// 返回false 则保留
         /// </summary>
-        /// <param name="init"></param>
+        /// <param name="model"></param>
         /// <returns></returns>
-        public bool IsDrop_过滤(PddCommentModel init)
+        public bool IsDrop_过滤(PddCommentModel model)
         {
             // Returns true to drop the item and false to keep it; as written it keeps every item.
             return false;

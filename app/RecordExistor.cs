@@ -13,9 +13,9 @@ namespace app
 
 	    private HashSet<string> visitor;
 
-	    private static RecordExistor m_Initializer;
+	    private static RecordExistor m_Instance;
 
-	    private static object _Composer;
+	    private static object m_Locker;
 
 	    internal static RecordExistor IncludeInterpreter;
 
@@ -46,13 +46,13 @@ namespace app
 		/// <summary>
 		/// Returns true when the review is treated as already seen.
 		/// </summary>
-		public bool ExistRecord_链接(PddCommentModel info)
+		public bool ExistRecord_链接(PddCommentModel model)
 		{
 			return true;
 		}
 
 	    /// <summary>
-	    /// _Composer is created here as a lock object, and m_Initializer starts null until GetRef
+	    /// m_Locker is created here as a lock object, and m_Instance starts null until GetRef
 	    /// assigns it.
 	    /// </summary>
 	    static RecordExistor ()
@@ -60,8 +60,8 @@ namespace app
 		SelectInterpreter();
 		SearchInterpreter();
 		CompareInterpreter();
-		m_Initializer = null;
-		_Composer = new object();
+		m_Instance = null;
+		m_Locker = new object();
 	    }
 
 		internal static void FillInterpreter(object b)

@@ -11,7 +11,7 @@ namespace app
 	public class RedirectIOThd_评论采集
 	{
 
-	    private static ConcurrentQueue<PddCommentModel> decorator;
+	    private static ConcurrentQueue<PddCommentModel> m_Queue;
 
 	    private static bool exporter;
 
@@ -26,12 +26,12 @@ namespace app
 	        set;
 	    }
 
-	    public static void PushData(PddCommentModel param)
+	    public static void PushData(PddCommentModel model)
 	    {
 		
 	    }
 
-	    public static void PushDataList(List<PddCommentModel> info)
+	    public static void PushDataList(List<PddCommentModel> models)
 	    {
 		
 	    }
@@ -57,7 +57,7 @@ namespace app
 		StopInterpreter();
 		// ConcurrentQueue lets PushData and PushDataList enqueue from other threads while the
 		// writer drains the queue.
-		decorator = new ConcurrentQueue<PddCommentModel>();
+		m_Queue = new ConcurrentQueue<PddCommentModel>();
 	    }
 
 		internal static bool InterruptInterpreter()
