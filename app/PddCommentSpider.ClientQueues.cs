@@ -28,8 +28,8 @@ namespace app
         /// <summary>
         /// 开始程序--普通采集收集件仅限评论,两步骤
         /// </summary>
-        /// <param name="instance">收集元数据</param>
-        public async Task DoCollectAsync(List<string> instance)
+        /// <param name="metadata">收集元数据</param>
+        public async Task DoCollectAsync(List<string> metadata)
         {
             #region 精细化程序控制
 
@@ -42,13 +42,13 @@ namespace app
                 while (_Clients.Count <= maxInitClientCount)
                 {
                     // A login that gives no client ends the wait.
-                    if (LoginAuthentication(maxInitClientCount) == null)
+                    if (LoginClient(maxInitClientCount) == null)
                         break;
                 }
 
                 WinformHelper.console("<------定义构建精准应用程序采集队列",ShowMode.NewEvent);
 
-                int datasize = instance.Count;
+                int datasize = metadata.Count;
 
                 int dx = 0;
                 // Waits one second per client plus one, so 3 clients take about 4 seconds.
@@ -118,7 +118,7 @@ namespace app
                 {
                     WinformHelper.console("<------精准应用程序采集第一异常无法匹配真实数量", ShowMode.WrayColor);
                     WinformHelper.console("<------精准应用程序采集第一错误信息丢包.....搁置系统", ShowMode.NewLine);
-                    // Set the interrupt flag before Dispose and the restart. IncludeAuthentication
+                    // Set the interrupt flag before Dispose and the restart. CanCollect
                     // returns false while it is true.
                     app.Helper.SystemHelper.hasCashInterrupt = true;
                     Dispose();//释放资源
@@ -148,16 +148,16 @@ namespace app
         /// <summary>
         /// 采集元数据,收集地址+页码数量
         /// </summary>
-        /// <param name="reference"></param>
-        /// <param name="sumcol"></param>
-        public async Task _DoCollectOneProduct(string reference, int sumcol)
+        /// <param name="url"></param>
+        /// <param name="pageCount"></param>
+        public async Task _DoCollectOneProduct(string url, int pageCount)
         {
 
-            string instanceSchema = ManageSchema();
+            string progress = GetProgressText();
 
-            if (instanceSchema == "采集当前进度:sdk_schema_7")
+            if (progress == "采集当前进度:sdk_schema_7")
             {
-                WinformHelper.console("<------程序温馨警告:" + instanceSchema, ShowMode.NewEvent);
+                WinformHelper.console("<------程序温馨警告:" + progress, ShowMode.NewEvent);
 
             }
 
@@ -170,7 +170,7 @@ namespace app
                 if (_Clients.Count == 1)
                 {
 
-                    _GetReviewUrl(reference);//采集元数据
+                    _GetReviewUrl(url);//采集元数据
 
                 }
                 else
@@ -270,7 +270,7 @@ namespace app
 
         #region 采集进度获取-画面保持
 
-        private string ManageSchema()
+        private string GetProgressText()
         {
 
             // Values below 100 show as a percentage, so 42 gives "采集当前进度:42%". 100 or more returns
@@ -297,7 +297,7 @@ namespace app
             await Task.Delay(1000 * 20);
 
             // The counter only ever rises to 100 here and is never lowered. That makes
-            // ManageSchema report the sdk_schema_7 marker.
+            // GetProgressText report the sdk_schema_7 marker.
             if (monitoringCollectClientSize < 100)
             {
                 monitoringCollectClientSize = 100;
@@ -333,7 +333,7 @@ namespace app
 
 
         #region 登录
-        internal static object LoginAuthentication(int maxinit)
+        internal static object LoginClient(int maxInitClientCount)
         {
 
 
@@ -342,7 +342,7 @@ namespace app
             return null;
         }
 
-        internal static bool IncludeAuthentication()
+        internal static bool CanCollect()
         {
 
 
