@@ -34,15 +34,15 @@ namespace app
         /// m_Browser must already be created. Events are wired before _Start so the first page load
         /// is observed.
         /// </summary>
-        public void SetupCef(string todo = "")
+        public void SetupCef(string url = "")
         {
             _engine_control = new bstcef.EngineControl(m_Browser);
 
             _engine_control.WireEvents();
 
             // A null or empty address falls back to the default start page.
-            todo = string.IsNullOrEmpty(todo) ? "https://www.baidu.com" : todo;
-            _engine_control._Start(todo);
+            url = string.IsNullOrEmpty(url) ? "https://www.baidu.com" : url;
+            _engine_control._Start(url);
         }
 
         private void LinkDigger_Load(object sender, System.EventArgs e)

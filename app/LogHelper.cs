@@ -24,9 +24,9 @@ namespace app
                 FrmMain.CallStatus(info, color);
         }
 
-        public static void AddRedLog(string item)
+        public static void AddRedLog(string text)
         {
-            AddLog(item, System.Drawing.Color.Red);
+            AddLog(text, System.Drawing.Color.Red);
         }
     }
 }

@@ -18,7 +18,7 @@ namespace app
             this.barDockControlBottom = new BarDockControl { Dock = DockStyle.Bottom, Height = 0 };
             this.barDockControlLeft = new BarDockControl { Dock = DockStyle.Left, Width = 0 };
             this.barDockControlRight = new BarDockControl { Dock = DockStyle.Right, Width = 0 };
-            this.barStaticStatus = new BarStaticItem { Caption = "运行日志", Name = "barStaticStatus" };
+            this.barStaticStatus = new BarStaticItem { Caption = FrmMain.XPageNameSpace.Name_运行日志, Name = "barStaticStatus" };
             this.stpMenu = new BarButtonItem { Caption = "暂停", Name = "stpMenu" };
             this.csrMenu = new BarButtonItem { Caption = "清空日志", Name = "csrMenu" };
             this.srtMenu = new BarButtonItem { Caption = "保存日志", Name = "srtMenu" };
