@@ -21,9 +21,9 @@ namespace app
 		// keys 为 系统定义
 		protected AppCookieSetting()
 		{
-            // PushTemplate must run first because it creates system, which SaveCookies and
+            // InitSystemKeys must run first because it creates system, which SaveCookies and
             // GetPageKey read.
-            if (PushTemplate() )
+            if (InitSystemKeys() )
             {
                 FileUtils.ReadAndPrintEncrytJSNText(Application.StartupPath + "/" + EVConst.FILE_REMEM_JSN, EVConst.PASS_PHRASE0);
             }
@@ -37,7 +37,7 @@ namespace app
 			return m_Instance;
 		}
 
-		private bool PushTemplate()
+		private bool InitSystemKeys()
 		{
 			bool bRet = false;
 			string cont ="{}";
