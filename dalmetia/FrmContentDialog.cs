@@ -18,18 +18,18 @@ namespace dalmetia
     /// </summary>
     public class FrmContentDialog : DevExpress.XtraEditors.XtraForm
     {
-        private SCrossPageData m_ErrorServer;
+        private SCrossPageData m_CrossPageData;
 
-        private System.ComponentModel.IContainer _VisitorServer = null;
-        private DevExpress.XtraLayout.LayoutControl m_MappingServer;
-        private DevExpress.XtraLayout.LayoutControlGroup _StatusServer;
-        private DevExpress.XtraEditors.MemoEdit m_WriterServer;
-        private DevExpress.XtraLayout.LayoutControlItem _BroadcasterServer;
-        private DevExpress.XtraEditors.SimpleButton wrapperServer;
-        private DevExpress.XtraEditors.SimpleButton _CollectionServer;
-        private DevExpress.XtraLayout.LayoutControlItem infoServer;
-        private DevExpress.XtraLayout.LayoutControlItem m_StructServer;
-        private DevExpress.XtraLayout.EmptySpaceItem m_SchemaServer;
+        private System.ComponentModel.IContainer components = null;
+        private DevExpress.XtraLayout.LayoutControl layoutControl;
+        private DevExpress.XtraLayout.LayoutControlGroup layoutControlGroup;
+        private DevExpress.XtraEditors.MemoEdit contentMemoEdit;
+        private DevExpress.XtraLayout.LayoutControlItem contentLayoutItem;
+        private DevExpress.XtraEditors.SimpleButton cancelButton;
+        private DevExpress.XtraEditors.SimpleButton saveButton;
+        private DevExpress.XtraLayout.LayoutControlItem cancelLayoutItem;
+        private DevExpress.XtraLayout.LayoutControlItem saveLayoutItem;
+        private DevExpress.XtraLayout.EmptySpaceItem emptySpaceItem;
 
         internal static FrmContentDialog VisitMessage;
 
@@ -37,54 +37,54 @@ namespace dalmetia
         {
             get
             {
-                return m_ErrorServer;
+                return m_CrossPageData;
             }
             set
             {
                 // The value must not be null, since its members are read at once. Title becomes
                 // the dialog's title, TipText the caption above the memo, and Content goes into
                 // the memo. Later edits reach Content only when save is pressed.
-                m_ErrorServer = value;
+                m_CrossPageData = value;
                 Text = value.Title;
-                _BroadcasterServer.Text = value.TipText;
-                m_WriterServer.Text = value.Content;
+                contentLayoutItem.Text = value.TipText;
+                contentMemoEdit.Text = value.Content;
             }
         }
 
         public FrmContentDialog()
         {
-            StopRole();
+            InitializeComponent();
         }
 
-        void CallRole(object reference, EventArgs token)
+        void FrmContentDialog_Shown(object sender, EventArgs e)
         {
             // Runs on Shown. Selecting all of the initial text lets the first keystroke replace
             // it, and focus starts in the memo rather than on a button.
-            m_WriterServer.SelectAll();
-            m_WriterServer.Focus();
+            contentMemoEdit.SelectAll();
+            contentMemoEdit.Focus();
         }
 
-        void EnableRole()
+        void ShowOkButtonOnly()
         {
-            wrapperServer.Visible = false;
-            _CollectionServer.Text = "确定";
-            infoServer.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Never;
-            m_SchemaServer.MaxSize = new Size(214, 0);
+            cancelButton.Visible = false;
+            saveButton.Text = "确定";
+            cancelLayoutItem.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Never;
+            emptySpaceItem.MaxSize = new Size(214, 0);
         }
 
-        void PublishRole(object config, EventArgs vis)
+        void SaveButton_Click(object sender, EventArgs e)
         {
             // Save handler. Content is written before the callback runs, so RefreshPageAction and
             // the caller of ShowDialog see the same text.
-            if (m_ErrorServer != null)
-                m_ErrorServer.Content = m_WriterServer.Text;
-            if (m_ErrorServer != null && m_ErrorServer.RefreshPageAction != null)
-                m_ErrorServer.RefreshPageAction(m_WriterServer.Text);
+            if (m_CrossPageData != null)
+                m_CrossPageData.Content = contentMemoEdit.Text;
+            if (m_CrossPageData != null && m_CrossPageData.RefreshPageAction != null)
+                m_CrossPageData.RefreshPageAction(contentMemoEdit.Text);
             // Setting DialogResult on a modal form closes it, so no explicit Close is needed here.
             DialogResult = DialogResult.OK;
         }
 
-        void RestartRole(object v, EventArgs cont)
+        void CancelButton_Click(object sender, EventArgs e)
         {
             // Cancel handler, also reached by Esc through CancelButton. Content keeps the value it
             // had before the dialog opened.
@@ -95,22 +95,21 @@ namespace dalmetia
         /// <summary>
         /// 获取配置信息的方法
         /// </summary>
-        public static string GetInputText(string init, string b, string state = "")
+        public static string GetInputText(string title, string tipText, string content = "")
         {
             // Returns the entered text, or "" when the user cancels or leaves only whitespace. Any
             // other text is returned as typed, without trimming.
             using (FrmContentDialog frmContentDialog = new FrmContentDialog())
             {
-                var cap_obj = new SCrossPageData()
+                frmContentDialog.CrossPageData = new SCrossPageData()
                 {
-                    Title = init,
-                    TipText = b,
-                    Content = state
+                    Title = title,
+                    TipText = tipText,
+                    Content = content
                 };
-                frmContentDialog.CrossPageData = cap_obj;
                 if (frmContentDialog.ShowDialog() == DialogResult.OK)
                 {
-                    var input = ((SCrossPageData)frmContentDialog.CrossPageData).Content;
+                    var input = frmContentDialog.CrossPageData.Content;
                     return string.IsNullOrWhiteSpace(input) ? "" : input;
                 }
             }
@@ -120,22 +119,21 @@ namespace dalmetia
         /// <summary>
         /// 获取配置信息的方法
         /// </summary>
-        public static List<string> GetInputList(string ident, string reg, string rule = "")
+        public static List<string> GetInputList(string title, string tipText, string content = "")
         {
             // Returns the non-blank lines of the entered text. It returns null, never an empty
             // list, on cancel or when every line is blank.
             using (FrmContentDialog frmContentDialog = new FrmContentDialog())
             {
-                var cap_obj = new SCrossPageData()
+                frmContentDialog.CrossPageData = new SCrossPageData()
                 {
-                    Title = ident,
-                    TipText = reg,
-                    Content = rule
+                    Title = title,
+                    TipText = tipText,
+                    Content = content
                 };
-                frmContentDialog.CrossPageData = cap_obj;
                 if (frmContentDialog.ShowDialog() == DialogResult.OK)
                 {
-                    var input = ((SCrossPageData)frmContentDialog.CrossPageData).Content;
+                    var input = frmContentDialog.CrossPageData.Content;
                     // Only the whole text is trimmed, not each line. Example: "a\r\n\r\n b \r\n"
                     // becomes "a\n\n b" once \r is removed and the ends are trimmed. That splits into
                     // "a", "" and " b", and blank removal leaves "a" and " b".
@@ -153,18 +151,18 @@ namespace dalmetia
         /// <summary>
         /// Clean up any resources being used.
         /// </summary>
-        protected override void Dispose(bool isfirst)
+        protected override void Dispose(bool disposing)
         {
             // The components container is disposed only on an explicit Dispose call, not on the
             // finalizer path.
-            if (isfirst)
+            if (disposing)
             {
-                if (_VisitorServer != null)
+                if (components != null)
                 {
-                    _VisitorServer.Dispose();
+                    components.Dispose();
                 }
             }
-            base.Dispose(isfirst);
+            base.Dispose(disposing);
         }
 
 
@@ -173,147 +171,147 @@ namespace dalmetia
         /// right, and an empty space item lies between them. Every item stays in BeginInit until
         /// its properties are set, so layout is worked out once at EndInit.
         /// </summary>
-        void StopRole()
+        void InitializeComponent()
         {
-            wrapperServer = new DevExpress.XtraEditors.SimpleButton();
-            _CollectionServer = new DevExpress.XtraEditors.SimpleButton();
-            m_MappingServer = new DevExpress.XtraLayout.LayoutControl();
-            _BroadcasterServer = new DevExpress.XtraLayout.LayoutControlItem();
-            _StatusServer = new DevExpress.XtraLayout.LayoutControlGroup();
-            infoServer = new DevExpress.XtraLayout.LayoutControlItem();
-            m_StructServer = new DevExpress.XtraLayout.LayoutControlItem();
-            m_WriterServer = new DevExpress.XtraEditors.MemoEdit();
-            m_SchemaServer = new DevExpress.XtraLayout.EmptySpaceItem();
+            cancelButton = new DevExpress.XtraEditors.SimpleButton();
+            saveButton = new DevExpress.XtraEditors.SimpleButton();
+            layoutControl = new DevExpress.XtraLayout.LayoutControl();
+            contentLayoutItem = new DevExpress.XtraLayout.LayoutControlItem();
+            layoutControlGroup = new DevExpress.XtraLayout.LayoutControlGroup();
+            cancelLayoutItem = new DevExpress.XtraLayout.LayoutControlItem();
+            saveLayoutItem = new DevExpress.XtraLayout.LayoutControlItem();
+            contentMemoEdit = new DevExpress.XtraEditors.MemoEdit();
+            emptySpaceItem = new DevExpress.XtraLayout.EmptySpaceItem();
 
-            ((System.ComponentModel.ISupportInitialize)(m_MappingServer)).BeginInit();
-            m_MappingServer.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(_BroadcasterServer)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(_StatusServer)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(infoServer)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(m_StructServer)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(m_WriterServer.Properties)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(m_SchemaServer)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(layoutControl)).BeginInit();
+            layoutControl.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(contentLayoutItem)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(layoutControlGroup)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(cancelLayoutItem)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(saveLayoutItem)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(contentMemoEdit.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(emptySpaceItem)).BeginInit();
             SuspendLayout();
             // 
-            // wrapperServer
+            // cancelButton
             // 
-            wrapperServer.Cursor = System.Windows.Forms.Cursors.Hand;
-            wrapperServer.Location = new System.Drawing.Point(276, 319);
-            wrapperServer.MaximumSize = new System.Drawing.Size(100, 0);
-            wrapperServer.Name = "wrapperServer";
-            wrapperServer.Size = new System.Drawing.Size(100, 28);
-            wrapperServer.StyleController = m_MappingServer;
-            wrapperServer.TabIndex = 7;
-            wrapperServer.Text = "取消";
-            wrapperServer.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            wrapperServer.Click += RestartRole;
+            cancelButton.Cursor = System.Windows.Forms.Cursors.Hand;
+            cancelButton.Location = new System.Drawing.Point(276, 319);
+            cancelButton.MaximumSize = new System.Drawing.Size(100, 0);
+            cancelButton.Name = "cancelButton";
+            cancelButton.Size = new System.Drawing.Size(100, 28);
+            cancelButton.StyleController = layoutControl;
+            cancelButton.TabIndex = 7;
+            cancelButton.Text = "取消";
+            cancelButton.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            cancelButton.Click += CancelButton_Click;
             // 
-            // _CollectionServer
+            // saveButton
             // 
-            _CollectionServer.Cursor = System.Windows.Forms.Cursors.Hand;
-            _CollectionServer.Location = new System.Drawing.Point(12, 319);
-            _CollectionServer.MaximumSize = new System.Drawing.Size(100, 0);
-            _CollectionServer.Name = "_CollectionServer";
-            _CollectionServer.Size = new System.Drawing.Size(100, 28);
-            _CollectionServer.StyleController = m_MappingServer;
-            _CollectionServer.TabIndex = 6;
-            _CollectionServer.Text = "保存";
-            _CollectionServer.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            _CollectionServer.Click += PublishRole;
+            saveButton.Cursor = System.Windows.Forms.Cursors.Hand;
+            saveButton.Location = new System.Drawing.Point(12, 319);
+            saveButton.MaximumSize = new System.Drawing.Size(100, 0);
+            saveButton.Name = "saveButton";
+            saveButton.Size = new System.Drawing.Size(100, 28);
+            saveButton.StyleController = layoutControl;
+            saveButton.TabIndex = 6;
+            saveButton.Text = "保存";
+            saveButton.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            saveButton.Click += SaveButton_Click;
             // 
-            // m_MappingServer
+            // layoutControl
             // 
-            m_MappingServer.AllowCustomizationMenu = false;
-            m_MappingServer.Controls.Add(wrapperServer);
-            m_MappingServer.Controls.Add(_CollectionServer);
-            m_MappingServer.Controls.Add(m_WriterServer);
-            m_MappingServer.Dock = System.Windows.Forms.DockStyle.Fill;
-            m_MappingServer.Location = new System.Drawing.Point(0, 0);
-            m_MappingServer.Name = "m_MappingServer";
-            m_MappingServer.Root = _StatusServer;
-            m_MappingServer.Size = new System.Drawing.Size(388, 357);
-            m_MappingServer.TabIndex = 0;
-            m_MappingServer.Text = "layoutControl1";
+            layoutControl.AllowCustomizationMenu = false;
+            layoutControl.Controls.Add(cancelButton);
+            layoutControl.Controls.Add(saveButton);
+            layoutControl.Controls.Add(contentMemoEdit);
+            layoutControl.Dock = System.Windows.Forms.DockStyle.Fill;
+            layoutControl.Location = new System.Drawing.Point(0, 0);
+            layoutControl.Name = "layoutControl";
+            layoutControl.Root = layoutControlGroup;
+            layoutControl.Size = new System.Drawing.Size(388, 357);
+            layoutControl.TabIndex = 0;
+            layoutControl.Text = "layoutControl1";
             // 
-            // _BroadcasterServer
+            // contentLayoutItem
             // 
-            _BroadcasterServer.Control = m_WriterServer;
-            _BroadcasterServer.Location = new System.Drawing.Point(0, 0);
-            _BroadcasterServer.Name = "_BroadcasterServer";
-            _BroadcasterServer.Size = new System.Drawing.Size(368, 297);
-            _BroadcasterServer.Text = "layoutControlItem1";
+            contentLayoutItem.Control = contentMemoEdit;
+            contentLayoutItem.Location = new System.Drawing.Point(0, 0);
+            contentLayoutItem.Name = "contentLayoutItem";
+            contentLayoutItem.Size = new System.Drawing.Size(368, 297);
+            contentLayoutItem.Text = "layoutControlItem1";
             // TipText is drawn above the memo, not beside it.
-            _BroadcasterServer.TextLocation = DevExpress.Utils.Locations.Top;
-            _BroadcasterServer.TextSize = new System.Drawing.Size(0, 14);
-            _BroadcasterServer.TextVisible = true;
+            contentLayoutItem.TextLocation = DevExpress.Utils.Locations.Top;
+            contentLayoutItem.TextSize = new System.Drawing.Size(0, 14);
+            contentLayoutItem.TextVisible = true;
             // 
-            // _StatusServer
+            // layoutControlGroup
             // 
-            _StatusServer.EnableIndentsWithoutBorders = DevExpress.Utils.DefaultBoolean.True;
-            _StatusServer.GroupBordersVisible = false;
-            _StatusServer.Items.AddRange(new DevExpress.XtraLayout.BaseLayoutItem[] { _BroadcasterServer, infoServer, m_StructServer, m_SchemaServer });
-            _StatusServer.Location = new System.Drawing.Point(0, 0);
-            _StatusServer.Name = "Root";
-            _StatusServer.Padding = new DevExpress.XtraLayout.Utils.Padding(10, 10, 10, 10);
-            _StatusServer.Size = new System.Drawing.Size(388, 357);
-            _StatusServer.TextVisible = false;
+            layoutControlGroup.EnableIndentsWithoutBorders = DevExpress.Utils.DefaultBoolean.True;
+            layoutControlGroup.GroupBordersVisible = false;
+            layoutControlGroup.Items.AddRange(new DevExpress.XtraLayout.BaseLayoutItem[] { contentLayoutItem, cancelLayoutItem, saveLayoutItem, emptySpaceItem });
+            layoutControlGroup.Location = new System.Drawing.Point(0, 0);
+            layoutControlGroup.Name = "Root";
+            layoutControlGroup.Padding = new DevExpress.XtraLayout.Utils.Padding(10, 10, 10, 10);
+            layoutControlGroup.Size = new System.Drawing.Size(388, 357);
+            layoutControlGroup.TextVisible = false;
             // 
-            // infoServer
+            // cancelLayoutItem
             // 
-            infoServer.Control = wrapperServer;
-            infoServer.Location = new System.Drawing.Point(264, 297);
-            infoServer.Name = "infoServer";
-            infoServer.Size = new System.Drawing.Size(104, 40);
-            infoServer.Text = "layoutControlItem2";
-            infoServer.TextSize = new System.Drawing.Size(0, 0);
-            infoServer.TextVisible = false;
+            cancelLayoutItem.Control = cancelButton;
+            cancelLayoutItem.Location = new System.Drawing.Point(264, 297);
+            cancelLayoutItem.Name = "cancelLayoutItem";
+            cancelLayoutItem.Size = new System.Drawing.Size(104, 40);
+            cancelLayoutItem.Text = "layoutControlItem2";
+            cancelLayoutItem.TextSize = new System.Drawing.Size(0, 0);
+            cancelLayoutItem.TextVisible = false;
             // 
-            // m_StructServer
+            // saveLayoutItem
             // 
-            m_StructServer.Control = _CollectionServer;
-            m_StructServer.Location = new System.Drawing.Point(0, 297);
-            m_StructServer.Name = "m_StructServer";
-            m_StructServer.Size = new System.Drawing.Size(104, 40);
-            m_StructServer.TextLocation = DevExpress.Utils.Locations.Left;
-            m_StructServer.TextSize = new System.Drawing.Size(0, 0);
-            m_StructServer.TextVisible = false;
+            saveLayoutItem.Control = saveButton;
+            saveLayoutItem.Location = new System.Drawing.Point(0, 297);
+            saveLayoutItem.Name = "saveLayoutItem";
+            saveLayoutItem.Size = new System.Drawing.Size(104, 40);
+            saveLayoutItem.TextLocation = DevExpress.Utils.Locations.Left;
+            saveLayoutItem.TextSize = new System.Drawing.Size(0, 0);
+            saveLayoutItem.TextVisible = false;
             // 
-            // m_WriterServer
+            // contentMemoEdit
             // 
-            m_WriterServer.Location = new System.Drawing.Point(12, 28);
-            m_WriterServer.Name = "m_WriterServer";
-            m_WriterServer.Size = new System.Drawing.Size(364, 277);
-            m_WriterServer.StyleController = m_MappingServer;
-            m_WriterServer.TabIndex = 0;
+            contentMemoEdit.Location = new System.Drawing.Point(12, 28);
+            contentMemoEdit.Name = "contentMemoEdit";
+            contentMemoEdit.Size = new System.Drawing.Size(364, 277);
+            contentMemoEdit.StyleController = layoutControl;
+            contentMemoEdit.TabIndex = 0;
             // 
-            // m_SchemaServer
+            // emptySpaceItem
             // 
-            m_SchemaServer.AllowHotTrack = false;
-            m_SchemaServer.Location = new System.Drawing.Point(104, 297);
-            m_SchemaServer.Name = "m_SchemaServer";
-            m_SchemaServer.Size = new System.Drawing.Size(160, 40);
+            emptySpaceItem.AllowHotTrack = false;
+            emptySpaceItem.Location = new System.Drawing.Point(104, 297);
+            emptySpaceItem.Name = "emptySpaceItem";
+            emptySpaceItem.Size = new System.Drawing.Size(160, 40);
             // 
             // FrmContentDialog
             // 
-            AcceptButton = _CollectionServer;
+            AcceptButton = saveButton;
             // Esc triggers the cancel handler through this button.
-            CancelButton = wrapperServer;
+            CancelButton = cancelButton;
             ClientSize = new System.Drawing.Size(388, 357);
-            Controls.Add(m_MappingServer);
+            Controls.Add(layoutControl);
             Name = "FrmMsg";
             StartPosition = FormStartPosition.CenterScreen;
             FormBorderStyle = FormBorderStyle.FixedDialog;
             // Focus and selection are applied on Shown because the memo can only take focus once
             // the form is visible.
-            Shown += CallRole;
-            ((System.ComponentModel.ISupportInitialize)(m_MappingServer)).EndInit();
-            m_MappingServer.ResumeLayout(false);
-            ((System.ComponentModel.ISupportInitialize)(_BroadcasterServer)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(_StatusServer)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(infoServer)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(m_StructServer)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(m_WriterServer.Properties)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(m_SchemaServer)).EndInit();
+            Shown += FrmContentDialog_Shown;
+            ((System.ComponentModel.ISupportInitialize)(layoutControl)).EndInit();
+            layoutControl.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(contentLayoutItem)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(layoutControlGroup)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(cancelLayoutItem)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(saveLayoutItem)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(contentMemoEdit.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(emptySpaceItem)).EndInit();
             ResumeLayout(false);
         }
 

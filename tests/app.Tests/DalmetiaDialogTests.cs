@@ -88,8 +88,8 @@ namespace app.Tests
         {
             var lines = WhileOpen<FrmContentDialog, System.Collections.Generic.List<string>>(() => FrmContentDialog.GetInputList("关键词", "每行一个：", ""), box =>
             {
-                Ui.Field<MemoEdit>(box, "m_WriterServer").Text = "a\r\n\r\n b \r\n  \r\n";
-                Click(box, "_CollectionServer");
+                Ui.Field<MemoEdit>(box, "contentMemoEdit").Text = "a\r\n\r\n b \r\n  \r\n";
+                Click(box, "saveButton");
             });
             Assert.Equal(new[] { "a", " b" }, lines);
         }
@@ -97,7 +97,7 @@ namespace app.Tests
         [Fact]
         public void FrmContentDialog_GetInputText_ReturnsEmptyOnCancel()
         {
-            var text = WhileOpen<FrmContentDialog, string>(() => FrmContentDialog.GetInputText("备注", "内容：", "原文"), box => Click(box, "wrapperServer"));
+            var text = WhileOpen<FrmContentDialog, string>(() => FrmContentDialog.GetInputText("备注", "内容：", "原文"), box => Click(box, "cancelButton"));
             Assert.Equal("", text);
         }
 
