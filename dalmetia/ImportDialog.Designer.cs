@@ -9,72 +9,72 @@ namespace dalmetia
         /// </summary>
         private void InitializeComponent()
         {
-            this.parserServer = new System.ComponentModel.Container();
-            this.m_HelperServer = new DevExpress.XtraEditors.LabelControl();
-            this._ConsumerServer = new DevExpress.XtraEditors.MemoEdit();
-            this._CreatorServer = new DevExpress.XtraEditors.SimpleButton();
-            this.m_ImporterServer = new DevExpress.XtraEditors.SimpleButton();
-            this.m_ProccesorServer = new DevExpress.XtraEditors.SimpleButton();
-            ((System.ComponentModel.ISupportInitialize)(this._ConsumerServer.Properties)).BeginInit();
+            this.components = new System.ComponentModel.Container();
+            this.subTitleLabel = new DevExpress.XtraEditors.LabelControl();
+            this.contentMemoEdit = new DevExpress.XtraEditors.MemoEdit();
+            this.okButton = new DevExpress.XtraEditors.SimpleButton();
+            this.importButton = new DevExpress.XtraEditors.SimpleButton();
+            this.cancelButton = new DevExpress.XtraEditors.SimpleButton();
+            ((System.ComponentModel.ISupportInitialize)(this.contentMemoEdit.Properties)).BeginInit();
             this.SuspendLayout();
             // 
-            // m_HelperServer
+            // subTitleLabel
             // 
-            this.m_HelperServer.Location = new System.Drawing.Point(12, 12);
-            this.m_HelperServer.Name = "m_HelperServer";
-            this.m_HelperServer.TabIndex = 0;
+            this.subTitleLabel.Location = new System.Drawing.Point(12, 12);
+            this.subTitleLabel.Name = "subTitleLabel";
+            this.subTitleLabel.TabIndex = 0;
             // 
-            // _ConsumerServer
+            // contentMemoEdit
             // 
-            this._ConsumerServer.Location = new System.Drawing.Point(12, 36);
-            this._ConsumerServer.Name = "_ConsumerServer";
-            this._ConsumerServer.Size = new System.Drawing.Size(376, 160);
-            this._ConsumerServer.TabIndex = 1;
-            this._ConsumerServer.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.CalculateServer);
+            this.contentMemoEdit.Location = new System.Drawing.Point(12, 36);
+            this.contentMemoEdit.Name = "contentMemoEdit";
+            this.contentMemoEdit.Size = new System.Drawing.Size(376, 160);
+            this.contentMemoEdit.TabIndex = 1;
+            this.contentMemoEdit.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.ContentMemoEdit_KeyPress);
             // 
-            // _CreatorServer
+            // okButton
             // 
-            this._CreatorServer.Location = new System.Drawing.Point(128, 208);
-            this._CreatorServer.Name = "_CreatorServer";
-            this._CreatorServer.Size = new System.Drawing.Size(80, 28);
-            this._CreatorServer.TabIndex = 2;
-            this._CreatorServer.Text = "确定";
-            this._CreatorServer.Click += new System.EventHandler(this.RateServer);
+            this.okButton.Location = new System.Drawing.Point(128, 208);
+            this.okButton.Name = "okButton";
+            this.okButton.Size = new System.Drawing.Size(80, 28);
+            this.okButton.TabIndex = 2;
+            this.okButton.Text = "确定";
+            this.okButton.Click += new System.EventHandler(this.OkButton_Click);
             // 
-            // m_ImporterServer
+            // importButton
             // 
-            this.m_ImporterServer.Location = new System.Drawing.Point(218, 208);
-            this.m_ImporterServer.Name = "m_ImporterServer";
-            this.m_ImporterServer.Size = new System.Drawing.Size(80, 28);
-            this.m_ImporterServer.TabIndex = 3;
-            this.m_ImporterServer.Text = "导入";
-            this.m_ImporterServer.Click += new System.EventHandler(this.DisableServer);
+            this.importButton.Location = new System.Drawing.Point(218, 208);
+            this.importButton.Name = "importButton";
+            this.importButton.Size = new System.Drawing.Size(80, 28);
+            this.importButton.TabIndex = 3;
+            this.importButton.Text = "导入";
+            this.importButton.Click += new System.EventHandler(this.Confirm);
             // 
-            // m_ProccesorServer
+            // cancelButton
             // 
-            this.m_ProccesorServer.Location = new System.Drawing.Point(308, 208);
-            this.m_ProccesorServer.Name = "m_ProccesorServer";
-            this.m_ProccesorServer.Size = new System.Drawing.Size(80, 28);
-            this.m_ProccesorServer.TabIndex = 4;
-            this.m_ProccesorServer.Text = "取消";
-            this.m_ProccesorServer.Click += new System.EventHandler(this.QueryServer);
+            this.cancelButton.Location = new System.Drawing.Point(308, 208);
+            this.cancelButton.Name = "cancelButton";
+            this.cancelButton.Size = new System.Drawing.Size(80, 28);
+            this.cancelButton.TabIndex = 4;
+            this.cancelButton.Text = "取消";
+            this.cancelButton.Click += new System.EventHandler(this.CancelButton_Click);
             // 
             // ImportDialog
             // 
             this.ClientSize = new System.Drawing.Size(400, 248);
-            this.Controls.Add(this.m_HelperServer);
-            this.Controls.Add(this._ConsumerServer);
-            this.Controls.Add(this._CreatorServer);
-            this.Controls.Add(this.m_ImporterServer);
-            this.Controls.Add(this.m_ProccesorServer);
+            this.Controls.Add(this.subTitleLabel);
+            this.Controls.Add(this.contentMemoEdit);
+            this.Controls.Add(this.okButton);
+            this.Controls.Add(this.importButton);
+            this.Controls.Add(this.cancelButton);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
             this.MaximizeBox = false;
             this.MinimizeBox = false;
             this.Name = "ImportDialog";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
-            this.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.ConnectServer);
-            this.Load += new System.EventHandler(this.CustomizeServer);
-            ((System.ComponentModel.ISupportInitialize)(this._ConsumerServer.Properties)).EndInit();
+            this.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.ImportDialog_KeyPress);
+            this.Load += new System.EventHandler(this.ImportDialog_Load);
+            ((System.ComponentModel.ISupportInitialize)(this.contentMemoEdit.Properties)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();
         }

@@ -9,24 +9,24 @@ namespace dalmetia
     {
         #region 规则定义
 
-        private SCrossPageData _RegistryServer;
+        private SCrossPageData m_CrossPageData;
 
         public SCrossPageData CrossPageData
         {
-            get { return _RegistryServer; }
-            set { _RegistryServer = value; }
+            get { return m_CrossPageData; }
+            set { m_CrossPageData = value; }
         }
 
         #endregion
 
         #region 控件定义
 
-        private IContainer parserServer;
-        private LabelControl m_HelperServer;
-        private SimpleButton _CreatorServer;
-        private MemoEdit _ConsumerServer;
-        private SimpleButton m_ImporterServer;
-        private SimpleButton m_ProccesorServer;
+        private IContainer components;
+        private LabelControl subTitleLabel;
+        private SimpleButton okButton;
+        private MemoEdit contentMemoEdit;
+        private SimpleButton importButton;
+        private SimpleButton cancelButton;
 
         #endregion
 
@@ -49,12 +49,12 @@ namespace dalmetia
         /// Fills the dialog from CrossPageData when the handler fires, so CrossPageData must be set
         /// by then. The memo is editable when Content is null or empty and read-only otherwise.
         /// </summary>
-        private void CustomizeServer(object ident, EventArgs second)
+        private void ImportDialog_Load(object sender, EventArgs e)
         {
-            this.Text = _RegistryServer.Title;
-            m_HelperServer.Text = _RegistryServer.SubTitle;
-            _ConsumerServer.Text = _RegistryServer.Content;
-            _ConsumerServer.Properties.ReadOnly = !string.IsNullOrEmpty(_RegistryServer.Content);
+            this.Text = m_CrossPageData.Title;
+            subTitleLabel.Text = m_CrossPageData.SubTitle;
+            contentMemoEdit.Text = m_CrossPageData.Content;
+            contentMemoEdit.Properties.ReadOnly = !string.IsNullOrEmpty(m_CrossPageData.Content);
         }
 
         protected void InitWindow()
@@ -65,17 +65,17 @@ namespace dalmetia
         /// <summary>
         /// Confirm path. The callback gets the memo text.
         /// </summary>
-        private void DisableServer(object ident, EventArgs cont)
+        private void Confirm(object sender, EventArgs e)
         {
-            if (_RegistryServer != null)
+            if (m_CrossPageData != null)
             {
-                if (_RegistryServer.RefreshPageAction != null)
+                if (m_CrossPageData.RefreshPageAction != null)
                 {
-                    _RegistryServer.RefreshPageAction(_ConsumerServer.Text);
+                    m_CrossPageData.RefreshPageAction(contentMemoEdit.Text);
                 }
                 // Dropping the reference means a second confirm on this instance skips the
                 // callback.
-                _RegistryServer = null;
+                m_CrossPageData = null;
             }
             // DialogResult is set before Close so the caller of ShowDialog sees Yes.
             this.DialogResult = DialogResult.Yes;
@@ -83,7 +83,7 @@ namespace dalmetia
             Dispose();
         }
 
-        private void QueryServer(object first, EventArgs caller)
+        private void CancelButton_Click(object sender, EventArgs e)
         {
             this.DialogResult = DialogResult.Cancel;
             this.Close();
@@ -94,22 +94,21 @@ namespace dalmetia
 
         #region 方法定义
 
-        private void NewServer(object info, EventArgs col)
+        private void CheckContentAndConfirm(object sender, EventArgs e)
         {
             // Only exactly empty text is rejected; text of spaces passes this check.
-            bool second = _ConsumerServer.Text == "";
-            if (second)
+            if (contentMemoEdit.Text == "")
             {
                 XtraMessageBox.Show(this, "主题名称不能为空！");
-                ActiveControl = _ConsumerServer;
-                _ConsumerServer.Focus();
+                ActiveControl = contentMemoEdit;
+                contentMemoEdit.Focus();
             }
-            else if (_ConsumerServer.Text.Length > 25)
+            else if (contentMemoEdit.Text.Length > 25)
             {
                 // Reached for 26 or more characters; exactly 25 is accepted.
-                XtraMessageBox.Show(this, "主题名称过长:" + _ConsumerServer.Text);
-                ActiveControl = _ConsumerServer;
-                _ConsumerServer.Focus();
+                XtraMessageBox.Show(this, "主题名称过长:" + contentMemoEdit.Text);
+                ActiveControl = contentMemoEdit;
+                contentMemoEdit.Focus();
             }
             else
             {
@@ -117,39 +116,39 @@ namespace dalmetia
             }
         }
 
-        private void CalculateServer(object res, KeyPressEventArgs caller)
+        private void ContentMemoEdit_KeyPress(object sender, KeyPressEventArgs e)
         {
             // Character 13 is Enter. BeginInvoke runs the check after this key event has returned.
-            if (caller.KeyChar == 13)
+            if (e.KeyChar == 13)
             {
-                this.BeginInvoke((EventHandler)NewServer);
+                this.BeginInvoke((EventHandler)CheckContentAndConfirm);
             }
         }
 
-        private void ConnectServer(object first, KeyPressEventArgs ord)
+        private void ImportDialog_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (ord.KeyChar == 13)
+            if (e.KeyChar == 13)
             {
                 // Enter here confirms, through the same deferred call as the Enter handler above.
-                this.BeginInvoke((EventHandler)DisableServer);
+                this.BeginInvoke((EventHandler)Confirm);
             }
         }
 
-        private void RateServer(object param, EventArgs map)
+        private void OkButton_Click(object sender, EventArgs e)
         {
-            this.BeginInvoke((EventHandler)NewServer);
+            this.BeginInvoke((EventHandler)CheckContentAndConfirm);
         }
 
         #endregion
-        protected override void Dispose(bool isitem)
+        protected override void Dispose(bool disposing)
         {
             // The component container is released only on an explicit Dispose, not from a
             // finalizer.
-            if (isitem && null != parserServer)
+            if (disposing && null != components)
             {
-                parserServer.Dispose();
+                components.Dispose();
             }
-            base.Dispose(isitem);
+            base.Dispose(disposing);
         }
         #region 执行方法
 
@@ -173,7 +172,7 @@ namespace dalmetia
 
         private void IncludeServer(string instance)
         {
-            DisableServer(this, EventArgs.Empty);
+            Confirm(this, EventArgs.Empty);
         }
         #endregion
 

@@ -119,10 +119,10 @@ namespace app.Tests
                 return dialog.ShowDialog();
             }, box =>
             {
-                var memo = Ui.Field<MemoEdit>(box, "_ConsumerServer");
+                var memo = Ui.Field<MemoEdit>(box, "contentMemoEdit");
                 editable = !memo.Properties.ReadOnly;
                 memo.Text = "夏季新品";
-                Click(box, "_CreatorServer");
+                Click(box, "okButton");
             });
             Assert.True(editable);
             Assert.Equal(DialogResult.Yes, result);
