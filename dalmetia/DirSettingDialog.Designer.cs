@@ -11,7 +11,7 @@ namespace dalmetia
             this.tipLabelControl = new DevExpress.XtraEditors.LabelControl();
             this.pathNameTextEdit = new DevExpress.XtraEditors.TextEdit();
             this.selectBtn = new DevExpress.XtraEditors.SimpleButton();
-            this.restartBtn = new DevExpress.XtraEditors.SimpleButton();
+            this.resetBtn = new DevExpress.XtraEditors.SimpleButton();
             this.okBtn = new DevExpress.XtraEditors.SimpleButton();
             this.cancelBtn = new DevExpress.XtraEditors.SimpleButton();
             this.SuspendLayout();
@@ -28,8 +28,8 @@ namespace dalmetia
             this.pathNameTextEdit.Name = "pathNameTextEdit";
             this.pathNameTextEdit.Size = new System.Drawing.Size(360, 22);
             this.pathNameTextEdit.TabIndex = 1;
-            this.pathNameTextEdit.DoubleClick += new System.EventHandler(this.InsertModel);
-            this.pathNameTextEdit.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.ListModel);
+            this.pathNameTextEdit.DoubleClick += new System.EventHandler(this.PathNameTextEdit_DoubleClick);
+            this.pathNameTextEdit.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.PathNameTextEdit_KeyPress);
             // 
             // selectBtn
             // 
@@ -38,16 +38,16 @@ namespace dalmetia
             this.selectBtn.Size = new System.Drawing.Size(70, 24);
             this.selectBtn.TabIndex = 2;
             this.selectBtn.Text = "选择";
-            this.selectBtn.Click += new System.EventHandler(this.SearchModel);
+            this.selectBtn.Click += new System.EventHandler(this.SelectBtn_Click);
             // 
-            // restartBtn
+            // resetBtn
             // 
-            this.restartBtn.Location = new System.Drawing.Point(12, 84);
-            this.restartBtn.Name = "restartBtn";
-            this.restartBtn.Size = new System.Drawing.Size(80, 28);
-            this.restartBtn.TabIndex = 3;
-            this.restartBtn.Text = "重置";
-            this.restartBtn.Click += new System.EventHandler(this.RestartModel);
+            this.resetBtn.Location = new System.Drawing.Point(12, 84);
+            this.resetBtn.Name = "resetBtn";
+            this.resetBtn.Size = new System.Drawing.Size(80, 28);
+            this.resetBtn.TabIndex = 3;
+            this.resetBtn.Text = "重置";
+            this.resetBtn.Click += new System.EventHandler(this.ResetBtn_Click);
             // 
             // okBtn
             // 
@@ -65,7 +65,7 @@ namespace dalmetia
             this.cancelBtn.Size = new System.Drawing.Size(80, 28);
             this.cancelBtn.TabIndex = 5;
             this.cancelBtn.Text = "取消";
-            this.cancelBtn.Click += new System.EventHandler(this.StopModel);
+            this.cancelBtn.Click += new System.EventHandler(this.CancelBtn_Click);
             // 
             // DirSettingDialog
             // 
@@ -75,7 +75,7 @@ namespace dalmetia
             this.Controls.Add(this.tipLabelControl);
             this.Controls.Add(this.pathNameTextEdit);
             this.Controls.Add(this.selectBtn);
-            this.Controls.Add(this.restartBtn);
+            this.Controls.Add(this.resetBtn);
             this.Controls.Add(this.okBtn);
             this.Controls.Add(this.cancelBtn);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;

@@ -14,7 +14,7 @@ namespace dalmetia
         private DevExpress.XtraEditors.TextEdit pathNameTextEdit;
         private DevExpress.XtraEditors.LabelControl tipLabelControl;
         private DevExpress.XtraEditors.SimpleButton selectBtn;
-        private DevExpress.XtraEditors.SimpleButton restartBtn;
+        private DevExpress.XtraEditors.SimpleButton resetBtn;
         private DevExpress.XtraEditors.SimpleButton okBtn;
         private DevExpress.XtraEditors.SimpleButton cancelBtn;
         private static DirSettingDialog GetWrapper;
@@ -87,22 +87,22 @@ namespace dalmetia
         {
             // A modal form is not disposed on close, so the using block releases it after the text
             // has been read.
-            using (dalmetia.DirSettingDialog DirSettingDialog = new DirSettingDialog())
+            using (dalmetia.DirSettingDialog dialog = new DirSettingDialog())
             {
-                DirSettingDialog.pathNameTextEdit.Text = init;
-                DirSettingDialog.Text = title;
-                DirSettingDialog.tipLabelControl.Text = tip;
-                DirSettingDialog.OpenDirBtnVisible = openDirBtnVisible;
+                dialog.pathNameTextEdit.Text = init;
+                dialog.Text = title;
+                dialog.tipLabelControl.Text = tip;
+                dialog.OpenDirBtnVisible = openDirBtnVisible;
                 // Returns null for any result other than OK; otherwise it returns the text as it
                 // stands in the box.
-                return DirSettingDialog.ShowDialog() == System.Windows.Forms.DialogResult.OK ? DirSettingDialog.pathNameTextEdit.Text : null;
+                return dialog.ShowDialog() == System.Windows.Forms.DialogResult.OK ? dialog.pathNameTextEdit.Text : null;
             }
         }
 
         /// <summary>
         /// 重新显示
         /// </summary>
-        private void RestartModel(object sender, System.EventArgs e)
+        private void ResetBtn_Click(object sender, System.EventArgs e)
         {
             // Resets the path to "export" under the working directory, for example C:\App becomes
             // C:\App\export. The folder is not created here.
@@ -112,7 +112,7 @@ namespace dalmetia
         /// <summary>
         /// 结束
         /// </summary>
-        private void StopModel(object sender, System.EventArgs e)
+        private void CancelBtn_Click(object sender, System.EventArgs e)
         {
             // Unless a DialogResult was already set, closing a modal form this way yields Cancel,
             // and GetPathName then returns null.
@@ -122,24 +122,24 @@ namespace dalmetia
         /// <summary>
         /// 插入
         /// </summary>
-        private void InsertModel(object sender, System.EventArgs e)
+        private void PathNameTextEdit_DoubleClick(object sender, System.EventArgs e)
         {
-            // Shares the folder picker with SearchModel.
-            SelectModel();
+            // Shares the folder picker with SelectBtn_Click.
+            SelectFolder();
         }
 
         /// <summary>
         /// 选择
         /// </summary>
-        private void SearchModel(object sender, System.EventArgs e)
+        private void SelectBtn_Click(object sender, System.EventArgs e)
         {
-            SelectModel();
+            SelectFolder();
         }
 
         /// <summary>
         /// 列表
         /// </summary>
-        private void ListModel(object sender, KeyPressEventArgs e)
+        private void PathNameTextEdit_KeyPress(object sender, KeyPressEventArgs e)
         {
         }
 
@@ -160,7 +160,7 @@ namespace dalmetia
         /// <summary>
         /// 选择
         /// </summary>
-        private void SelectModel()
+        private void SelectFolder()
         {
             using (FolderBrowserDialog folderBrowserDialog = new FolderBrowserDialog())
             {
