@@ -98,11 +98,11 @@ namespace dalmetia
         /// 富文本提示消息
         /// </summary>
         /// <param name="caption">提示标题</param>
-        public static DialogResult RichDialog(string init, string caption, string @field, int token2_length = 65535)
+        public static DialogResult RichDialog(string text, string caption, string tip, int maxLength = 65535)
         {
             // A form shown with ShowDialog is not disposed when it closes, so the using block
             // releases it once the result is read.
-            using (dalmetia.RichForm richForm = new RichForm(init, @field, token2_length))
+            using (dalmetia.RichForm richForm = new RichForm(text, tip, maxLength))
             {
                 richForm.Title = caption;
                 return richForm.ShowDialog();
@@ -110,11 +110,11 @@ namespace dalmetia
         }
 
         /// <summary>
-        /// 获取输入的文本(参数template为默认文本)
+        /// 获取输入的文本(参数defaultText为默认文本)
         /// </summary>
-        public static string GetInputText(string caption, string connection, string template = "")
+        public static string GetInputText(string caption, string prompt, string defaultText = "")
         {
-            using (InputBoxForm inputboxForm = new InputBoxForm(connection, template))
+            using (InputBoxForm inputboxForm = new InputBoxForm(prompt, defaultText))
             {
                 inputboxForm.Title = caption;
                 // Any result other than OK gives null, so a cancel can be told apart from an empty
