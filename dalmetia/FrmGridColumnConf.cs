@@ -22,45 +22,45 @@ namespace dalmetia
     /// </summary>
     public class FrmGridColumnConf : DevExpress.XtraEditors.XtraForm
     {
-        private JArray m_ContainerServer;
-        private bool _TestsServer;
-        private Action _PageServer;
-        private Action poolServer;
-        private System.ComponentModel.IContainer _CandidateServer = null;
-        private DevExpress.XtraGrid.GridControl _StrategyServer;
-        private DevExpress.XtraGrid.Views.Grid.GridView m_ProcServer;
-        private DevExpress.XtraGrid.Columns.GridColumn _PrototypeRole;
-        private DevExpress.XtraGrid.Columns.GridColumn m_ServerRole;
-        private DevExpress.XtraGrid.Columns.GridColumn roleRole;
-        private DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit _ModelRole;
-        private DevExpress.XtraEditors.Repository.RepositoryItemTextEdit _EventRole;
-        private DevExpress.XtraLayout.LayoutControl merchantRole;
-        private DevExpress.XtraEditors.SimpleButton m_ObjectRole;
-        private DevExpress.XtraEditors.SimpleButton configurationRole;
-        private DevExpress.XtraEditors.SimpleButton attributeRole;
-        private DevExpress.XtraEditors.SimpleButton _ClassRole;
-        private DevExpress.XtraEditors.SimpleButton requestRole;
-        private DevExpress.XtraLayout.LayoutControlGroup specificationRole;
-        private DevExpress.XtraLayout.LayoutControlItem expressionRole;
-        private DevExpress.XtraLayout.LayoutControlItem _ProcessRole;
-        private DevExpress.XtraLayout.LayoutControlItem connectionRole;
-        private DevExpress.XtraLayout.LayoutControlItem _PropertyRole;
-        private DevExpress.XtraLayout.LayoutControlItem m_OrderRole;
-        private DevExpress.XtraEditors.LabelControl m_ProxyRole;
-        private DevExpress.XtraLayout.EmptySpaceItem decoratorRole;
-        private DevExpress.XtraBars.PopupMenu m_ValueRole;
-        private DevExpress.XtraBars.BarButtonItem _AdvisorRole;
-        private DevExpress.XtraBars.BarButtonItem initializerRole;
-        private DevExpress.XtraBars.BarButtonItem _SerializerRole;
-        private DevExpress.XtraBars.BarManager ruleRole;
-        private DevExpress.XtraBars.BarDockControl m_AlgoRole;
-        private DevExpress.XtraBars.BarDockControl _IssuerRole;
-        private DevExpress.XtraBars.BarDockControl _TokenRole;
-        private DevExpress.XtraBars.BarDockControl m_ParamsRole;
-        private DevExpress.XtraLayout.LayoutControl _CodeRole;
-        private DevExpress.XtraLayout.LayoutControlGroup valRole;
-        private DevExpress.XtraLayout.LayoutControlItem m_ComposerRole;
-        private DevExpress.XtraLayout.LayoutControlItem m_TaskRole;
+        private JArray m_ColumnConf;
+        private bool m_IsConfSet;
+        private Action m_ResumeAction;
+        private Action m_SaveAction;
+        private System.ComponentModel.IContainer components = null;
+        private DevExpress.XtraGrid.GridControl gridControl;
+        private DevExpress.XtraGrid.Views.Grid.GridView gridView;
+        private DevExpress.XtraGrid.Columns.GridColumn groupColumn;
+        private DevExpress.XtraGrid.Columns.GridColumn nameColumn;
+        private DevExpress.XtraGrid.Columns.GridColumn visibleColumn;
+        private DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit visibleCheckEdit;
+        private DevExpress.XtraEditors.Repository.RepositoryItemTextEdit repositoryTextEdit;
+        private DevExpress.XtraLayout.LayoutControl buttonLayoutControl;
+        private DevExpress.XtraEditors.SimpleButton operateButton;
+        private DevExpress.XtraEditors.SimpleButton hideColumnButton;
+        private DevExpress.XtraEditors.SimpleButton resetButton;
+        private DevExpress.XtraEditors.SimpleButton saveButton;
+        private DevExpress.XtraEditors.SimpleButton cancelButton;
+        private DevExpress.XtraLayout.LayoutControlGroup buttonLayoutGroup;
+        private DevExpress.XtraLayout.LayoutControlItem tipLayoutItem;
+        private DevExpress.XtraLayout.LayoutControlItem hideColumnLayoutItem;
+        private DevExpress.XtraLayout.LayoutControlItem operateLayoutItem;
+        private DevExpress.XtraLayout.LayoutControlItem resetLayoutItem;
+        private DevExpress.XtraLayout.LayoutControlItem saveLayoutItem;
+        private DevExpress.XtraEditors.LabelControl tipLabel;
+        private DevExpress.XtraLayout.EmptySpaceItem emptySpaceItem;
+        private DevExpress.XtraBars.PopupMenu popupMenu;
+        private DevExpress.XtraBars.BarButtonItem deleteItem;
+        private DevExpress.XtraBars.BarButtonItem moveUpItem;
+        private DevExpress.XtraBars.BarButtonItem moveDownItem;
+        private DevExpress.XtraBars.BarManager barManager;
+        private DevExpress.XtraBars.BarDockControl barDockControlTop;
+        private DevExpress.XtraBars.BarDockControl barDockControlBottom;
+        private DevExpress.XtraBars.BarDockControl barDockControlLeft;
+        private DevExpress.XtraBars.BarDockControl barDockControlRight;
+        private DevExpress.XtraLayout.LayoutControl tipLayoutControl;
+        private DevExpress.XtraLayout.LayoutControlGroup tipLayoutGroup;
+        private DevExpress.XtraLayout.LayoutControlItem tipLayoutControlItem;
+        private DevExpress.XtraLayout.LayoutControlItem cancelLayoutItem;
 
         internal static FrmGridColumnConf ExcludeMessage;
 
@@ -81,39 +81,39 @@ namespace dalmetia
 
         public FrmGridColumnConf()
         {
-            AddRole();
+            InitializeComponent();
         }
 
-        void SearchRole(object res, EventArgs map)
+        void OnRebindGrid(object sender, EventArgs e)
         {
-            ListRole();
+            RebindGrid();
         }
 
-        void ListRole()
+        void RebindGrid()
         {
             // Nothing is bound until Setting has supplied an array.
-            if (m_ContainerServer == null)
+            if (m_ColumnConf == null)
             {
                 return;
             }
             // Called after every edit to rebind the array, regenerate the columns, and re-expand
             // the groups, so filtering and grouping match the changed data.
-            this._StrategyServer.DataSource = m_ContainerServer;
-            this.m_ProcServer.PopulateColumns();
-            this.m_ProcServer.RefreshData();
-            this.m_ProcServer.ExpandAllGroups();
+            this.gridControl.DataSource = m_ColumnConf;
+            this.gridView.PopulateColumns();
+            this.gridView.RefreshData();
+            this.gridView.ExpandAllGroups();
         }
 
         /// <summary>
         /// jarray:[{ "name":"列名", "visible":"是否显示" },{ "name":"列名", "visible":"是否显示" }]
         /// </summary>
-        /// <param name="key"></param>
-        public void Setting(JArray key)
+        /// <param name="conf"></param>
+        public void Setting(JArray conf)
         {
             // Keeps the caller's array by reference, not as a copy, so edits made in the dialog
             // show up in the caller's array. The flag makes GetUserConf return this same instance.
-            m_ContainerServer = key;
-            _TestsServer = true;
+            m_ColumnConf = conf;
+            m_IsConfSet = true;
         }
 
         /// <summary>
@@ -125,19 +125,19 @@ namespace dalmetia
             // After Setting, this returns the instance that was passed in. Without Setting, it
             // builds one entry per column of this dialog's own grid. VisibleIndex -1 marks a
             // hidden column, so visible is true for any other index.
-            if (_TestsServer)
+            if (m_IsConfSet)
             {
-                return m_ContainerServer;
+                return m_ColumnConf;
             }
             else
             {
                 var jarr = new JArray();
-                for (int i = 0; i < m_ProcServer.Columns.Count; i++)
+                for (int i = 0; i < gridView.Columns.Count; i++)
                 {
-                    var svcValue = new JObject();
-                    svcValue["name"] = m_ProcServer.Columns[i].Name;
-                    svcValue["visible"] = m_ProcServer.Columns[i].VisibleIndex != -1;
-                    jarr.Add(svcValue);
+                    var column = new JObject();
+                    column["name"] = gridView.Columns[i].Name;
+                    column["visible"] = gridView.Columns[i].VisibleIndex != -1;
+                    jarr.Add(column);
                 }
                 return jarr;
             }
@@ -145,258 +145,258 @@ namespace dalmetia
 
         public Action ResumeAction
         {
-            get { return _PageServer; }
-            set { _PageServer = value; }
+            get { return m_ResumeAction; }
+            set { m_ResumeAction = value; }
         }
 
         public Action SaveAction
         {
-            get { return poolServer; }
-            set { poolServer = value; }
+            get { return m_SaveAction; }
+            set { m_SaveAction = value; }
         }
 
 
-        void SelectRole(object reference, DevExpress.XtraEditors.Controls.QueryCheckStateByValueEventArgs attr)
+        void VisibleCheckEdit_QueryCheckStateByValue(object sender, DevExpress.XtraEditors.Controls.QueryCheckStateByValueEventArgs e)
         {
             // Maps the visible values true and false to checked and unchecked. Any other value
             // is left alone, so the editor's ValueChecked and ValueUnchecked decide.
-            switch (attr.Value.ToString())
+            switch (e.Value.ToString())
             {
                 case "True":
-                    attr.CheckState = CheckState.Checked;
+                    e.CheckState = CheckState.Checked;
                     break;
                 case "False":
-                    attr.CheckState = CheckState.Unchecked;
+                    e.CheckState = CheckState.Unchecked;
                     break;
             }
         }
 
-        void FillRole(object ident, RowIndicatorCustomDrawEventArgs vis)
+        void GridView_CustomDrawRowIndicator(object sender, RowIndicatorCustomDrawEventArgs e)
         {
             // Numbers data rows from 1 in the row indicator. Group rows and other special rows
             // have negative handles and keep their default text. Example: handle 0 shows "1" and
             // handle 4 shows "5".
-            if (vis.RowHandle >= 0)
+            if (e.RowHandle >= 0)
             {
-                vis.Info.DisplayText = (vis.RowHandle + 1).ToString();
+                e.Info.DisplayText = (e.RowHandle + 1).ToString();
             }
         }
 
-        void PushRole(object task, DevExpress.XtraGrid.Views.Base.ValidateRowEventArgs cfg)
+        void GridView_ValidateRow(object sender, DevExpress.XtraGrid.Views.Base.ValidateRowEventArgs e)
         {
         }
 
-        void InterruptRole(object ident, DevExpress.XtraGrid.Views.Base.InvalidRowExceptionEventArgs token)
+        void GridView_InvalidRowException(object sender, DevExpress.XtraGrid.Views.Base.InvalidRowExceptionEventArgs e)
         {
         }
 
-        void CreateRole(object info, EventArgs cfg)
+        void RunResumeActionAndClose(object sender, EventArgs e)
         {
             // Handler of the 保存 button. It runs ResumeAction when one is set and closes the dialog
             // either way.
-            if (_PageServer != null)
+            if (m_ResumeAction != null)
             {
-                _PageServer();
+                m_ResumeAction();
             }
             this.Close();
         }
 
-        void SetRole(object asset, EventArgs cust)
+        void RunSaveAction(object sender, EventArgs e)
         {
-            if (poolServer != null)
+            if (m_SaveAction != null)
             {
-                poolServer();
+                m_SaveAction();
             }
         }
 
-        void StartRole(object key, EventArgs caller)
+        void ResetButton_Click(object sender, EventArgs e)
         {
             // Handler of 重置. Every entry becomes visible and gets an index equal to its current
             // array position, so the third entry gets index 2. Every element must be a JObject,
             // or this throws.
-            for (int i = 0; i < m_ContainerServer.Count; i++)
+            for (int i = 0; i < m_ColumnConf.Count; i++)
             {
-                var item = m_ContainerServer[i] as JObject;
+                var item = m_ColumnConf[i] as JObject;
                 item["visible"] = true;
                 item["index"] = i;
             }
-            ListRole();
+            RebindGrid();
         }
 
-        void UpdateRole(object reference, KeyEventArgs visitor)
+        void GridView_KeyDown(object sender, KeyEventArgs e)
         {
-            // Keys: F5 rebinds and returns at once, Delete (key value 46) hides the focused entry,
+            // Keys: F5 rebinds and returns at once, Delete hides the focused entry,
             // Shift+Left moves it up one place, and Shift+Right moves it down one.
-            if (visitor.KeyCode == Keys.F5)
+            if (e.KeyCode == Keys.F5)
             {
-                ListRole();
+                RebindGrid();
                 return;
             }
-            if (visitor.KeyValue == 46)
+            if (e.KeyCode == Keys.Delete)
             {
-                SortRole();
+                HideFocused();
             }
-            else if (visitor.Shift && (visitor.KeyCode == Keys.Left || visitor.KeyCode == Keys.Right))
+            else if (e.Shift && (e.KeyCode == Keys.Left || e.KeyCode == Keys.Right))
             {
-                if (visitor.KeyCode == Keys.Left)
+                if (e.KeyCode == Keys.Left)
                 {
-                    PrintRole();
+                    MoveFocusedUp();
                 }
                 else
                 {
-                    ComputeRole();
+                    MoveFocusedDown();
                 }
             }
         }
 
-        void ComputeRole()
+        void MoveFocusedDown()
         {
             // Moves the focused entry one place later in the array. Example: with A, B, C and B
             // focused, B is removed at index 1 and reinserted at 2, giving A, C, B.
-            var obj = m_ProcServer.GetFocusedRow() as JObject;
+            var obj = gridView.GetFocusedRow() as JObject;
             if (obj == null)
             {
                 return;
             }
-            var index = m_ContainerServer.IndexOf(obj);
+            var index = m_ColumnConf.IndexOf(obj);
             // The last entry cannot move down, and an entry not found in the array (-1) is left
             // alone.
-            if (index < 0 || index >= m_ContainerServer.Count - 1)
+            if (index < 0 || index >= m_ColumnConf.Count - 1)
             {
                 return;
             }
-            m_ContainerServer.RemoveAt(index);
-            m_ContainerServer.Insert(index + 1, obj);
-            ListRole();
+            m_ColumnConf.RemoveAt(index);
+            m_ColumnConf.Insert(index + 1, obj);
+            RebindGrid();
             // Focus is set again after rebinding so the moved entry stays selected. GetRowHandle
             // turns the array index into the grid's row handle, which can differ from the index
             // while rows are grouped.
-            m_ProcServer.FocusedRowHandle = m_ProcServer.GetRowHandle(index + 1);
+            gridView.FocusedRowHandle = gridView.GetRowHandle(index + 1);
         }
 
-        void PrintRole()
+        void MoveFocusedUp()
         {
             // Moves the focused entry one place earlier. Example: with A, B, C and C focused, the
             // result is A, C, B.
-            var obj = m_ProcServer.GetFocusedRow() as JObject;
+            var obj = gridView.GetFocusedRow() as JObject;
             if (obj == null)
             {
                 return;
             }
-            var index = m_ContainerServer.IndexOf(obj);
+            var index = m_ColumnConf.IndexOf(obj);
             // Index 0 cannot move up, and -1 means the entry is not in the array.
             if (index <= 0)
             {
                 return;
             }
-            m_ContainerServer.RemoveAt(index);
-            m_ContainerServer.Insert(index - 1, obj);
-            ListRole();
-            m_ProcServer.FocusedRowHandle = m_ProcServer.GetRowHandle(index - 1);
+            m_ColumnConf.RemoveAt(index);
+            m_ColumnConf.Insert(index - 1, obj);
+            RebindGrid();
+            gridView.FocusedRowHandle = gridView.GetRowHandle(index - 1);
         }
 
-        void ResolveRole(object i, EventArgs cust)
+        void HideColumnButton_Click(object sender, EventArgs e)
         {
-            SortRole();
+            HideFocused();
         }
 
-        void DestroyRole(object spec, EventArgs pol)
+        void OperateButton_Click(object sender, EventArgs e)
         {
             // The 操作 button opens the popup menu at the cursor.
-            m_ValueRole.ShowPopup(MousePosition);
+            popupMenu.ShowPopup(MousePosition);
         }
 
-        void InstantiateRole(object reference, EventArgs connection)
+        void OnMoveDown(object sender, EventArgs e)
         {
-            ComputeRole();
+            MoveFocusedDown();
         }
 
-        void PatchRole(object instance, EventArgs cont)
+        void OnMoveUp(object sender, EventArgs e)
         {
-            PrintRole();
+            MoveFocusedUp();
         }
 
-        void ValidateRole(object sender, EventArgs col)
+        void MoveDownOrWarn(object sender, EventArgs e)
         {
-            if (m_ContainerServer == null || m_ContainerServer.Count == 0)
+            if (m_ColumnConf == null || m_ColumnConf.Count == 0)
             {
                 return;
             }
-            if (m_ProcServer.FocusedRowHandle == m_ContainerServer.Count - 1)
+            if (gridView.FocusedRowHandle == m_ColumnConf.Count - 1)
             {
                 XtraMessageBox.Show("末行列无法下移！");
                 return;
             }
-            ComputeRole();
+            MoveFocusedDown();
         }
 
-        void RunRole()
+        void MoveUpOrWarn()
         {
-            if (m_ContainerServer == null || m_ContainerServer.Count == 0)
+            if (m_ColumnConf == null || m_ColumnConf.Count == 0)
             {
                 return;
             }
-            if (m_ProcServer.FocusedRowHandle == 0)
+            if (gridView.FocusedRowHandle == 0)
             {
                 XtraMessageBox.Show("首行列无法上移！");
                 return;
             }
-            PrintRole();
+            MoveFocusedUp();
         }
 
-        void SortRole()
+        void HideFocused()
         {
             // Hides the focused entry by setting visible to false. The "[visible] = 1" filter then
             // drops it from the grid until a reset. The entry stays in the array, so its position
             // is kept.
-            var obj = m_ProcServer.GetFocusedRow() as JObject;
+            var obj = gridView.GetFocusedRow() as JObject;
             if (obj == null)
             {
                 return;
             }
             obj["visible"] = false;
-            ListRole();
+            RebindGrid();
         }
 
-        void ReflectRole(object asset, MouseEventArgs cfg)
+        void GridView_MouseUp(object sender, MouseEventArgs e)
         {
             // A right-click on the grid opens the same popup as the 操作 button.
-            if (cfg.Button == MouseButtons.Right)
+            if (e.Button == MouseButtons.Right)
             {
-                m_ValueRole.ShowPopup(MousePosition);
+                popupMenu.ShowPopup(MousePosition);
             }
         }
 
-        void AssetRole(object task, DevExpress.XtraBars.ItemClickEventArgs reg)
+        void DeleteItem_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
             // Popup handlers: 删除 hides the entry, 置顶 moves it up one place, and 置底 moves it down
             // one place.
-            SortRole();
+            HideFocused();
         }
 
-        void SetupRole(object param, DevExpress.XtraBars.ItemClickEventArgs caller)
+        void MoveUpItem_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            PrintRole();
+            MoveFocusedUp();
         }
 
-        void PrepareRole(object res, DevExpress.XtraBars.ItemClickEventArgs cont)
+        void MoveDownItem_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            ComputeRole();
+            MoveFocusedDown();
         }
 
         /// <summary>
         /// Clean up any resources being used.
         /// </summary>
-        protected override void Dispose(bool havereference)
+        protected override void Dispose(bool disposing)
         {
-            if (havereference)
+            if (disposing)
             {
-                if (_CandidateServer != null)
+                if (components != null)
                 {
-                    _CandidateServer.Dispose();
+                    components.Dispose();
                 }
             }
-            base.Dispose(havereference);
+            base.Dispose(disposing);
         }
 
 
@@ -404,473 +404,475 @@ namespace dalmetia
         /// Builds the grid, the popup menu and the bottom button bar. Every component stays in
         /// BeginInit until all of them are configured, and layout resumes once at the end.
         /// </summary>
-        void AddRole()
+        void InitializeComponent()
         {
-            _StrategyServer = new DevExpress.XtraGrid.GridControl();
-            m_ProcServer = new DevExpress.XtraGrid.Views.Grid.GridView();
-            _PrototypeRole = new DevExpress.XtraGrid.Columns.GridColumn();
-            m_ServerRole = new DevExpress.XtraGrid.Columns.GridColumn();
-            roleRole = new DevExpress.XtraGrid.Columns.GridColumn();
-            _ModelRole = new DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit();
-            _EventRole = new DevExpress.XtraEditors.Repository.RepositoryItemTextEdit();
-            ruleRole = new DevExpress.XtraBars.BarManager();
-            m_AlgoRole = new DevExpress.XtraBars.BarDockControl();
-            _IssuerRole = new DevExpress.XtraBars.BarDockControl();
-            _TokenRole = new DevExpress.XtraBars.BarDockControl();
-            m_ParamsRole = new DevExpress.XtraBars.BarDockControl();
-            m_ValueRole = new DevExpress.XtraBars.PopupMenu();
-            _AdvisorRole = new DevExpress.XtraBars.BarButtonItem();
-            initializerRole = new DevExpress.XtraBars.BarButtonItem();
-            _SerializerRole = new DevExpress.XtraBars.BarButtonItem();
-            merchantRole = new DevExpress.XtraLayout.LayoutControl();
-            specificationRole = new DevExpress.XtraLayout.LayoutControlGroup();
-            connectionRole = new DevExpress.XtraLayout.LayoutControlItem();
-            _CodeRole = new DevExpress.XtraLayout.LayoutControl();
-            _ProcessRole = new DevExpress.XtraLayout.LayoutControlItem();
-            _PropertyRole = new DevExpress.XtraLayout.LayoutControlItem();
-            m_OrderRole = new DevExpress.XtraLayout.LayoutControlItem();
-            m_TaskRole = new DevExpress.XtraLayout.LayoutControlItem();
-            valRole = new DevExpress.XtraLayout.LayoutControlGroup();
-            expressionRole = new DevExpress.XtraLayout.LayoutControlItem();
-            decoratorRole = new DevExpress.XtraLayout.EmptySpaceItem();
-            m_ComposerRole = new DevExpress.XtraLayout.LayoutControlItem();
-            m_ObjectRole = new DevExpress.XtraEditors.SimpleButton();
-            configurationRole = new DevExpress.XtraEditors.SimpleButton();
-            attributeRole = new DevExpress.XtraEditors.SimpleButton();
-            _ClassRole = new DevExpress.XtraEditors.SimpleButton();
-            requestRole = new DevExpress.XtraEditors.SimpleButton();
-            m_ProxyRole = new DevExpress.XtraEditors.LabelControl();
-            ((System.ComponentModel.ISupportInitialize)(_StrategyServer)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(m_ProcServer)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(_ModelRole)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(_EventRole)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(ruleRole)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(m_ValueRole)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(merchantRole)).BeginInit();
-            merchantRole.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(specificationRole)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(connectionRole)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(_CodeRole)).BeginInit();
-            _CodeRole.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(_ProcessRole)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(_PropertyRole)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(m_OrderRole)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(m_TaskRole)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(valRole)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(expressionRole)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(decoratorRole)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(m_ComposerRole)).BeginInit();
+            gridControl = new DevExpress.XtraGrid.GridControl();
+            gridView = new DevExpress.XtraGrid.Views.Grid.GridView();
+            groupColumn = new DevExpress.XtraGrid.Columns.GridColumn();
+            nameColumn = new DevExpress.XtraGrid.Columns.GridColumn();
+            visibleColumn = new DevExpress.XtraGrid.Columns.GridColumn();
+            visibleCheckEdit = new DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit();
+            repositoryTextEdit = new DevExpress.XtraEditors.Repository.RepositoryItemTextEdit();
+            barManager = new DevExpress.XtraBars.BarManager();
+            barDockControlTop = new DevExpress.XtraBars.BarDockControl();
+            barDockControlBottom = new DevExpress.XtraBars.BarDockControl();
+            barDockControlLeft = new DevExpress.XtraBars.BarDockControl();
+            barDockControlRight = new DevExpress.XtraBars.BarDockControl();
+            popupMenu = new DevExpress.XtraBars.PopupMenu();
+            deleteItem = new DevExpress.XtraBars.BarButtonItem();
+            moveUpItem = new DevExpress.XtraBars.BarButtonItem();
+            moveDownItem = new DevExpress.XtraBars.BarButtonItem();
+            buttonLayoutControl = new DevExpress.XtraLayout.LayoutControl();
+            buttonLayoutGroup = new DevExpress.XtraLayout.LayoutControlGroup();
+            operateLayoutItem = new DevExpress.XtraLayout.LayoutControlItem();
+            tipLayoutControl = new DevExpress.XtraLayout.LayoutControl();
+            hideColumnLayoutItem = new DevExpress.XtraLayout.LayoutControlItem();
+            resetLayoutItem = new DevExpress.XtraLayout.LayoutControlItem();
+            saveLayoutItem = new DevExpress.XtraLayout.LayoutControlItem();
+            cancelLayoutItem = new DevExpress.XtraLayout.LayoutControlItem();
+            tipLayoutGroup = new DevExpress.XtraLayout.LayoutControlGroup();
+            tipLayoutItem = new DevExpress.XtraLayout.LayoutControlItem();
+            emptySpaceItem = new DevExpress.XtraLayout.EmptySpaceItem();
+            tipLayoutControlItem = new DevExpress.XtraLayout.LayoutControlItem();
+            operateButton = new DevExpress.XtraEditors.SimpleButton();
+            hideColumnButton = new DevExpress.XtraEditors.SimpleButton();
+            resetButton = new DevExpress.XtraEditors.SimpleButton();
+            saveButton = new DevExpress.XtraEditors.SimpleButton();
+            cancelButton = new DevExpress.XtraEditors.SimpleButton();
+            tipLabel = new DevExpress.XtraEditors.LabelControl();
+            ((System.ComponentModel.ISupportInitialize)(gridControl)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(gridView)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(visibleCheckEdit)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(repositoryTextEdit)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(barManager)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(popupMenu)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(buttonLayoutControl)).BeginInit();
+            buttonLayoutControl.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(buttonLayoutGroup)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(operateLayoutItem)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(tipLayoutControl)).BeginInit();
+            tipLayoutControl.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(hideColumnLayoutItem)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(resetLayoutItem)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(saveLayoutItem)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(cancelLayoutItem)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(tipLayoutGroup)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(tipLayoutItem)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(emptySpaceItem)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(tipLayoutControlItem)).BeginInit();
             SuspendLayout();
             // 
-            // _StrategyServer
+            // gridControl
             // 
-            _StrategyServer.Dock = DockStyle.Fill;
-            _StrategyServer.Location = new System.Drawing.Point(0, 0);
-            _StrategyServer.MainView = m_ProcServer;
-            _StrategyServer.Name = "_StrategyServer";
-            _StrategyServer.RepositoryItems.AddRange(new DevExpress.XtraEditors.Repository.RepositoryItem[] { _ModelRole, _EventRole });
-            _StrategyServer.Size = new System.Drawing.Size(478, 364);
-            _StrategyServer.TabIndex = 0;
-            _StrategyServer.UseDisabledStatePainter = false;
-            _StrategyServer.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] { m_ProcServer });
+            gridControl.Dock = DockStyle.Fill;
+            gridControl.Location = new System.Drawing.Point(0, 0);
+            gridControl.MainView = gridView;
+            gridControl.Name = "gridControl";
+            gridControl.RepositoryItems.AddRange(new DevExpress.XtraEditors.Repository.RepositoryItem[] { visibleCheckEdit, repositoryTextEdit });
+            gridControl.Size = new System.Drawing.Size(478, 364);
+            gridControl.TabIndex = 0;
+            gridControl.UseDisabledStatePainter = false;
+            gridControl.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] { gridView });
             // 
-            // m_ProcServer
+            // gridView
             // 
-            m_ProcServer.ActiveFilterString = "[visible] = 1";
-            m_ProcServer.Appearance.FocusedRow.BackColor = System.Drawing.Color.PowderBlue;
-            m_ProcServer.Appearance.FocusedRow.Options.UseBackColor = true;
-            m_ProcServer.Appearance.FocusedRow.Options.UseFont = true;
-            m_ProcServer.Appearance.Row.BackColor = System.Drawing.Color.Lavender;
-            m_ProcServer.Appearance.Row.Options.UseBackColor = true;
-            m_ProcServer.Appearance.Row.Options.UseFont = true;
-            m_ProcServer.Appearance.SelectedRow.BackColor = System.Drawing.Color.LightSteelBlue;
-            m_ProcServer.Appearance.SelectedRow.Options.UseBackColor = true;
-            m_ProcServer.Appearance.SelectedRow.Options.UseFont = true;
-            m_ProcServer.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] { _PrototypeRole, m_ServerRole, roleRole });
-            m_ProcServer.FocusRectStyle = DevExpress.XtraGrid.Views.Grid.DrawFocusRectStyle.RowFocus;
-            m_ProcServer.GridControl = _StrategyServer;
-            m_ProcServer.GroupCount = 3;
-            m_ProcServer.GroupFormat = "{1} {2}";
-            m_ProcServer.GroupRowHeight = 30;
-            m_ProcServer.IndicatorWidth = 30;
-            m_ProcServer.Name = "m_ProcServer";
-            m_ProcServer.NewItemRowText = "单击此处添加列配置";
-            m_ProcServer.OptionsBehavior.AutoExpandAllGroups = true;
-            m_ProcServer.OptionsCustomization.AllowFilter = false;
-            m_ProcServer.OptionsCustomization.AllowGroup = false;
-            m_ProcServer.OptionsMenu.EnableFooterMenu = false;
-            m_ProcServer.OptionsMenu.EnableGroupPanelMenu = false;
-            m_ProcServer.OptionsView.ShowAutoFilterRow = true;
-            m_ProcServer.OptionsView.ShowGroupPanel = false;
-            m_ProcServer.MouseUp += ReflectRole;
-            m_ProcServer.CustomDrawRowIndicator += FillRole;
-            m_ProcServer.ValidateRow += PushRole;
-            m_ProcServer.InvalidRowException += InterruptRole;
-            m_ProcServer.KeyDown += UpdateRole;
+            gridView.ActiveFilterString = "[visible] = 1";
+            gridView.Appearance.FocusedRow.BackColor = System.Drawing.Color.PowderBlue;
+            gridView.Appearance.FocusedRow.Options.UseBackColor = true;
+            gridView.Appearance.FocusedRow.Options.UseFont = true;
+            gridView.Appearance.Row.BackColor = System.Drawing.Color.Lavender;
+            gridView.Appearance.Row.Options.UseBackColor = true;
+            gridView.Appearance.Row.Options.UseFont = true;
+            gridView.Appearance.SelectedRow.BackColor = System.Drawing.Color.LightSteelBlue;
+            gridView.Appearance.SelectedRow.Options.UseBackColor = true;
+            gridView.Appearance.SelectedRow.Options.UseFont = true;
+            gridView.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] { groupColumn, nameColumn, visibleColumn });
+            gridView.FocusRectStyle = DevExpress.XtraGrid.Views.Grid.DrawFocusRectStyle.RowFocus;
+            gridView.GridControl = gridControl;
+            gridView.GroupCount = 3;
+            gridView.GroupFormat = "{1} {2}";
+            gridView.GroupRowHeight = 30;
+            gridView.IndicatorWidth = 30;
+            gridView.Name = "gridView";
+            gridView.NewItemRowText = "单击此处添加列配置";
+            gridView.OptionsBehavior.AutoExpandAllGroups = true;
+            gridView.OptionsCustomization.AllowFilter = false;
+            gridView.OptionsCustomization.AllowGroup = false;
+            gridView.OptionsMenu.EnableFooterMenu = false;
+            gridView.OptionsMenu.EnableGroupPanelMenu = false;
+            gridView.OptionsView.ShowAutoFilterRow = true;
+            gridView.OptionsView.ShowGroupPanel = false;
+            gridView.MouseUp += GridView_MouseUp;
+            gridView.CustomDrawRowIndicator += GridView_CustomDrawRowIndicator;
+            gridView.ValidateRow += GridView_ValidateRow;
+            gridView.InvalidRowException += GridView_InvalidRowException;
+            gridView.KeyDown += GridView_KeyDown;
             // 
-            // _PrototypeRole
+            // groupColumn
             // 
-            _PrototypeRole.Caption = "类目";
+            groupColumn.Caption = "类目";
             // The 类目 column shows each entry's "group" property. Like 字段名, it is read-only and
             // cannot take focus, so only visibility can be edited in a cell.
-            _PrototypeRole.FieldName = "group";
-            _PrototypeRole.Name = "_PrototypeRole";
-            _PrototypeRole.OptionsColumn.AllowFocus = false;
-            _PrototypeRole.OptionsColumn.AllowMerge = DevExpress.Utils.DefaultBoolean.False;
-            _PrototypeRole.OptionsColumn.ReadOnly = true;
-            _PrototypeRole.OptionsColumn.TabStop = false;
+            groupColumn.FieldName = "group";
+            // The three columns keep these names: GetUserConf hands them out when no array was set.
+            groupColumn.Name = "_PrototypeRole";
+            groupColumn.OptionsColumn.AllowFocus = false;
+            groupColumn.OptionsColumn.AllowMerge = DevExpress.Utils.DefaultBoolean.False;
+            groupColumn.OptionsColumn.ReadOnly = true;
+            groupColumn.OptionsColumn.TabStop = false;
             // 
-            // m_ServerRole
+            // nameColumn
             // 
-            m_ServerRole.Caption = "字段名";
-            m_ServerRole.FieldName = "name";
-            m_ServerRole.Name = "m_ServerRole";
-            m_ServerRole.OptionsColumn.AllowFocus = false;
-            m_ServerRole.OptionsColumn.AllowMerge = DevExpress.Utils.DefaultBoolean.False;
-            m_ServerRole.OptionsColumn.ReadOnly = true;
-            m_ServerRole.OptionsColumn.TabStop = false;
-            m_ServerRole.Width = 124;
+            nameColumn.Caption = "字段名";
+            nameColumn.FieldName = "name";
+            nameColumn.Name = "m_ServerRole";
+            nameColumn.OptionsColumn.AllowFocus = false;
+            nameColumn.OptionsColumn.AllowMerge = DevExpress.Utils.DefaultBoolean.False;
+            nameColumn.OptionsColumn.ReadOnly = true;
+            nameColumn.OptionsColumn.TabStop = false;
+            nameColumn.Width = 124;
             // 
-            // roleRole
+            // visibleColumn
             // 
-            roleRole.Caption = "可见性";
-            roleRole.ColumnEdit = _ModelRole;
-            roleRole.FieldName = "visible";
-            roleRole.Name = "roleRole";
-            roleRole.OptionsColumn.AllowSize = false;
-            roleRole.Visible = true;
-            roleRole.VisibleIndex = 0;
-            roleRole.Width = 70;
+            visibleColumn.Caption = "可见性";
+            visibleColumn.ColumnEdit = visibleCheckEdit;
+            visibleColumn.FieldName = "visible";
+            visibleColumn.Name = "roleRole";
+            visibleColumn.OptionsColumn.AllowSize = false;
+            visibleColumn.Visible = true;
+            visibleColumn.VisibleIndex = 0;
+            visibleColumn.Width = 70;
             // 
-            // _ModelRole
+            // visibleCheckEdit
             // 
-            _ModelRole.AutoHeight = false;
-            _ModelRole.DisplayValueChecked = "True";
-            _ModelRole.DisplayValueUnchecked = "False";
-            _ModelRole.Name = "_ModelRole";
+            visibleCheckEdit.AutoHeight = false;
+            visibleCheckEdit.DisplayValueChecked = "True";
+            visibleCheckEdit.DisplayValueUnchecked = "False";
+            visibleCheckEdit.Name = "visibleCheckEdit";
             // A ticked box stores visible = true and an unticked box stores false. The display
             // text "True" and "False" follows the stored value.
-            _ModelRole.ValueChecked = true;
-            _ModelRole.ValueUnchecked = false;
-            _ModelRole.QueryCheckStateByValue += SelectRole;
+            visibleCheckEdit.ValueChecked = true;
+            visibleCheckEdit.ValueUnchecked = false;
+            visibleCheckEdit.QueryCheckStateByValue += VisibleCheckEdit_QueryCheckStateByValue;
             // 
-            // _EventRole
+            // repositoryTextEdit
             // 
-            _EventRole.AutoHeight = false;
-            _EventRole.Name = "_EventRole";
+            repositoryTextEdit.AutoHeight = false;
+            repositoryTextEdit.Name = "repositoryTextEdit";
             // 
-            // ruleRole
+            // barManager
             // 
-            ruleRole.DockControls.Add(m_AlgoRole);
-            ruleRole.DockControls.Add(_IssuerRole);
-            ruleRole.DockControls.Add(_TokenRole);
-            ruleRole.DockControls.Add(m_ParamsRole);
-            ruleRole.Form = this;
-            ruleRole.Items.AddRange(new DevExpress.XtraBars.BarItem[] { _AdvisorRole, initializerRole, _SerializerRole });
+            barManager.DockControls.Add(barDockControlTop);
+            barManager.DockControls.Add(barDockControlBottom);
+            barManager.DockControls.Add(barDockControlLeft);
+            barManager.DockControls.Add(barDockControlRight);
+            barManager.Form = this;
+            barManager.Items.AddRange(new DevExpress.XtraBars.BarItem[] { deleteItem, moveUpItem, moveDownItem });
             // Item ids 0 to 2 are in use, so the next id handed out is 3.
-            ruleRole.MaxItemId = 3;
+            barManager.MaxItemId = 3;
             // 
-            // m_AlgoRole
+            // barDockControlTop
             // 
-            m_AlgoRole.CausesValidation = false;
-            m_AlgoRole.Dock = DockStyle.Top;
-            m_AlgoRole.Location = new System.Drawing.Point(0, 0);
-            m_AlgoRole.Size = new System.Drawing.Size(640, 0);
+            barDockControlTop.CausesValidation = false;
+            barDockControlTop.Dock = DockStyle.Top;
+            barDockControlTop.Location = new System.Drawing.Point(0, 0);
+            barDockControlTop.Size = new System.Drawing.Size(640, 0);
             // 
-            // _IssuerRole
+            // barDockControlBottom
             // 
-            _IssuerRole.CausesValidation = false;
-            _IssuerRole.Dock = DockStyle.Bottom;
-            _IssuerRole.Location = new System.Drawing.Point(0, 404);
-            _IssuerRole.Size = new System.Drawing.Size(640, 0);
+            barDockControlBottom.CausesValidation = false;
+            barDockControlBottom.Dock = DockStyle.Bottom;
+            barDockControlBottom.Location = new System.Drawing.Point(0, 404);
+            barDockControlBottom.Size = new System.Drawing.Size(640, 0);
             // 
-            // _TokenRole
+            // barDockControlLeft
             // 
-            _TokenRole.CausesValidation = false;
-            _TokenRole.Dock = DockStyle.Left;
-            _TokenRole.Location = new System.Drawing.Point(0, 0);
-            _TokenRole.Size = new System.Drawing.Size(0, 404);
+            barDockControlLeft.CausesValidation = false;
+            barDockControlLeft.Dock = DockStyle.Left;
+            barDockControlLeft.Location = new System.Drawing.Point(0, 0);
+            barDockControlLeft.Size = new System.Drawing.Size(0, 404);
             // 
-            // m_ParamsRole
+            // barDockControlRight
             // 
-            m_ParamsRole.CausesValidation = false;
-            m_ParamsRole.Dock = DockStyle.Right;
-            m_ParamsRole.Location = new System.Drawing.Point(640, 0);
-            m_ParamsRole.Size = new System.Drawing.Size(0, 404);
+            barDockControlRight.CausesValidation = false;
+            barDockControlRight.Dock = DockStyle.Right;
+            barDockControlRight.Location = new System.Drawing.Point(640, 0);
+            barDockControlRight.Size = new System.Drawing.Size(0, 404);
             // 
-            // m_ValueRole
+            // popupMenu
             // 
-            m_ValueRole.ItemLinks.Add(_AdvisorRole, true);
-            m_ValueRole.ItemLinks.Add(initializerRole);
-            m_ValueRole.ItemLinks.Add(_SerializerRole, true);
-            m_ValueRole.Manager = ruleRole;
-            m_ValueRole.Ribbon = null;
+            popupMenu.ItemLinks.Add(deleteItem, true);
+            popupMenu.ItemLinks.Add(moveUpItem);
+            popupMenu.ItemLinks.Add(moveDownItem, true);
+            popupMenu.Manager = barManager;
+            popupMenu.Ribbon = null;
             // 
-            // _AdvisorRole
+            // deleteItem
             // 
-            _AdvisorRole.Caption = "删除";
-            _AdvisorRole.Glyph = Properties.Resources.clear16;
-            _AdvisorRole.Id = 0;
+            deleteItem.Caption = "删除";
+            deleteItem.Glyph = Properties.Resources.clear16;
+            deleteItem.Id = 0;
             // Delete is also caught by the grid's KeyDown handler, and both routes end in
-            // SortRole.
-            _AdvisorRole.ItemShortcut = new DevExpress.XtraBars.BarShortcut(System.Windows.Forms.Keys.Delete);
-            _AdvisorRole.Name = "_AdvisorRole";
-            _AdvisorRole.ItemClick += AssetRole;
+            // HideFocused.
+            deleteItem.ItemShortcut = new DevExpress.XtraBars.BarShortcut(System.Windows.Forms.Keys.Delete);
+            deleteItem.Name = "deleteItem";
+            deleteItem.ItemClick += DeleteItem_ItemClick;
             // 
-            // initializerRole
+            // moveUpItem
             // 
-            initializerRole.Caption = "置顶";
-            initializerRole.Glyph = Properties.Resources.up12;
-            initializerRole.Id = 1;
-            initializerRole.ItemShortcut = new DevExpress.XtraBars.BarShortcut((System.Windows.Forms.Keys.Up | System.Windows.Forms.Keys.Shift));
-            initializerRole.Name = "initializerRole";
-            // RunRole moves up one place and tells the user when the first row cannot. SetupRole
-            // and PatchRole make the same move without telling; wired too, the row would move twice.
-            initializerRole.ItemClick += (s, e) => RunRole();
+            moveUpItem.Caption = "置顶";
+            moveUpItem.Glyph = Properties.Resources.up12;
+            moveUpItem.Id = 1;
+            moveUpItem.ItemShortcut = new DevExpress.XtraBars.BarShortcut((System.Windows.Forms.Keys.Up | System.Windows.Forms.Keys.Shift));
+            moveUpItem.Name = "moveUpItem";
+            // MoveUpOrWarn moves up one place and tells the user when the first row cannot.
+            // MoveUpItem_ItemClick and OnMoveUp make the same move without telling; wired too, the
+            // row would move twice.
+            moveUpItem.ItemClick += (s, e) => MoveUpOrWarn();
             // 
-            // _SerializerRole
+            // moveDownItem
             // 
-            _SerializerRole.Caption = "置底";
-            _SerializerRole.Glyph = Properties.Resources.down12;
-            _SerializerRole.Id = 2;
-            _SerializerRole.ItemShortcut = new DevExpress.XtraBars.BarShortcut((System.Windows.Forms.Keys.Down | System.Windows.Forms.Keys.Shift));
-            _SerializerRole.Name = "_SerializerRole";
-            // ValidateRole likewise moves down (PrepareRole and InstantiateRole are its silent twins).
-            _SerializerRole.ItemClick += ValidateRole;
+            moveDownItem.Caption = "置底";
+            moveDownItem.Glyph = Properties.Resources.down12;
+            moveDownItem.Id = 2;
+            moveDownItem.ItemShortcut = new DevExpress.XtraBars.BarShortcut((System.Windows.Forms.Keys.Down | System.Windows.Forms.Keys.Shift));
+            moveDownItem.Name = "moveDownItem";
+            // MoveDownOrWarn likewise moves down (MoveDownItem_ItemClick and OnMoveDown are its silent twins).
+            moveDownItem.ItemClick += MoveDownOrWarn;
             // 
-            // merchantRole
+            // buttonLayoutControl
             // 
-            merchantRole.Controls.Add(_CodeRole);
-            merchantRole.Controls.Add(m_ObjectRole);
-            merchantRole.Controls.Add(configurationRole);
-            merchantRole.Controls.Add(attributeRole);
-            merchantRole.Controls.Add(_ClassRole);
-            merchantRole.Controls.Add(requestRole);
-            merchantRole.Dock = DockStyle.Bottom;
-            merchantRole.Location = new System.Drawing.Point(0, 364);
-            merchantRole.Name = "merchantRole";
-            merchantRole.Root = specificationRole;
-            merchantRole.Size = new System.Drawing.Size(478, 75);
-            merchantRole.TabIndex = 1;
-            merchantRole.Text = "layoutControl1";
+            buttonLayoutControl.Controls.Add(tipLayoutControl);
+            buttonLayoutControl.Controls.Add(operateButton);
+            buttonLayoutControl.Controls.Add(hideColumnButton);
+            buttonLayoutControl.Controls.Add(resetButton);
+            buttonLayoutControl.Controls.Add(saveButton);
+            buttonLayoutControl.Controls.Add(cancelButton);
+            buttonLayoutControl.Dock = DockStyle.Bottom;
+            buttonLayoutControl.Location = new System.Drawing.Point(0, 364);
+            buttonLayoutControl.Name = "buttonLayoutControl";
+            buttonLayoutControl.Root = buttonLayoutGroup;
+            buttonLayoutControl.Size = new System.Drawing.Size(478, 75);
+            buttonLayoutControl.TabIndex = 1;
+            buttonLayoutControl.Text = "layoutControl1";
             // 
-            // specificationRole
+            // buttonLayoutGroup
             // 
-            specificationRole.EnableIndentsWithoutBorders = DevExpress.Utils.DefaultBoolean.True;
-            specificationRole.GroupBordersVisible = false;
-            specificationRole.Items.AddRange(new DevExpress.XtraLayout.BaseLayoutItem[] { connectionRole, _ProcessRole, _PropertyRole, m_OrderRole, m_TaskRole, decoratorRole, m_ComposerRole });
-            specificationRole.Location = new System.Drawing.Point(0, 0);
-            specificationRole.Name = "specificationRole";
-            specificationRole.Padding = new DevExpress.XtraLayout.Utils.Padding(5, 5, 5, 5);
-            specificationRole.Size = new System.Drawing.Size(478, 75);
-            specificationRole.TextVisible = false;
+            buttonLayoutGroup.EnableIndentsWithoutBorders = DevExpress.Utils.DefaultBoolean.True;
+            buttonLayoutGroup.GroupBordersVisible = false;
+            buttonLayoutGroup.Items.AddRange(new DevExpress.XtraLayout.BaseLayoutItem[] { operateLayoutItem, hideColumnLayoutItem, resetLayoutItem, saveLayoutItem, cancelLayoutItem, emptySpaceItem, tipLayoutControlItem });
+            buttonLayoutGroup.Location = new System.Drawing.Point(0, 0);
+            buttonLayoutGroup.Name = "buttonLayoutGroup";
+            buttonLayoutGroup.Padding = new DevExpress.XtraLayout.Utils.Padding(5, 5, 5, 5);
+            buttonLayoutGroup.Size = new System.Drawing.Size(478, 75);
+            buttonLayoutGroup.TextVisible = false;
             // 
-            // connectionRole
+            // operateLayoutItem
             // 
-            connectionRole.Control = m_ObjectRole;
-            connectionRole.Location = new System.Drawing.Point(415, 0);
-            connectionRole.Name = "connectionRole";
-            connectionRole.Size = new System.Drawing.Size(53, 30);
-            connectionRole.TextSize = new System.Drawing.Size(0, 0);
-            connectionRole.TextVisible = false;
+            operateLayoutItem.Control = operateButton;
+            operateLayoutItem.Location = new System.Drawing.Point(415, 0);
+            operateLayoutItem.Name = "operateLayoutItem";
+            operateLayoutItem.Size = new System.Drawing.Size(53, 30);
+            operateLayoutItem.TextSize = new System.Drawing.Size(0, 0);
+            operateLayoutItem.TextVisible = false;
             // 
-            // _CodeRole
+            // tipLayoutControl
             // 
-            _CodeRole.AllowCustomizationMenu = false;
-            _CodeRole.Controls.Add(m_ProxyRole);
-            _CodeRole.Location = new System.Drawing.Point(7, 37);
-            _CodeRole.Name = "_CodeRole";
-            _CodeRole.Root = valRole;
-            _CodeRole.Size = new System.Drawing.Size(464, 31);
-            _CodeRole.TabIndex = 6;
-            _CodeRole.Text = "layoutControl2";
+            tipLayoutControl.AllowCustomizationMenu = false;
+            tipLayoutControl.Controls.Add(tipLabel);
+            tipLayoutControl.Location = new System.Drawing.Point(7, 37);
+            tipLayoutControl.Name = "tipLayoutControl";
+            tipLayoutControl.Root = tipLayoutGroup;
+            tipLayoutControl.Size = new System.Drawing.Size(464, 31);
+            tipLayoutControl.TabIndex = 6;
+            tipLayoutControl.Text = "layoutControl2";
             // 
-            // _ProcessRole
+            // hideColumnLayoutItem
             // 
-            _ProcessRole.Control = configurationRole;
-            _ProcessRole.Location = new System.Drawing.Point(320, 0);
-            _ProcessRole.Name = "_ProcessRole";
-            _ProcessRole.Size = new System.Drawing.Size(95, 30);
-            _ProcessRole.TextSize = new System.Drawing.Size(0, 0);
-            _ProcessRole.TextVisible = false;
+            hideColumnLayoutItem.Control = hideColumnButton;
+            hideColumnLayoutItem.Location = new System.Drawing.Point(320, 0);
+            hideColumnLayoutItem.Name = "hideColumnLayoutItem";
+            hideColumnLayoutItem.Size = new System.Drawing.Size(95, 30);
+            hideColumnLayoutItem.TextSize = new System.Drawing.Size(0, 0);
+            hideColumnLayoutItem.TextVisible = false;
             // 
-            // _PropertyRole
+            // resetLayoutItem
             // 
-            _PropertyRole.Control = attributeRole;
-            _PropertyRole.Location = new System.Drawing.Point(180, 0);
-            _PropertyRole.Name = "_PropertyRole";
-            _PropertyRole.Size = new System.Drawing.Size(85, 30);
-            _PropertyRole.TextSize = new System.Drawing.Size(0, 0);
-            _PropertyRole.TextVisible = false;
+            resetLayoutItem.Control = resetButton;
+            resetLayoutItem.Location = new System.Drawing.Point(180, 0);
+            resetLayoutItem.Name = "resetLayoutItem";
+            resetLayoutItem.Size = new System.Drawing.Size(85, 30);
+            resetLayoutItem.TextSize = new System.Drawing.Size(0, 0);
+            resetLayoutItem.TextVisible = false;
             // 
-            // m_OrderRole
+            // saveLayoutItem
             // 
-            m_OrderRole.Control = _ClassRole;
-            m_OrderRole.Location = new System.Drawing.Point(90, 0);
-            m_OrderRole.Name = "m_OrderRole";
-            m_OrderRole.Size = new System.Drawing.Size(90, 30);
-            m_OrderRole.TextSize = new System.Drawing.Size(0, 0);
-            m_OrderRole.TextVisible = false;
+            saveLayoutItem.Control = saveButton;
+            saveLayoutItem.Location = new System.Drawing.Point(90, 0);
+            saveLayoutItem.Name = "saveLayoutItem";
+            saveLayoutItem.Size = new System.Drawing.Size(90, 30);
+            saveLayoutItem.TextSize = new System.Drawing.Size(0, 0);
+            saveLayoutItem.TextVisible = false;
             // 
-            // m_TaskRole
+            // cancelLayoutItem
             // 
-            m_TaskRole.Control = requestRole;
-            m_TaskRole.Location = new System.Drawing.Point(0, 0);
-            m_TaskRole.Name = "m_TaskRole";
-            m_TaskRole.Size = new System.Drawing.Size(90, 30);
-            m_TaskRole.TextSize = new System.Drawing.Size(0, 0);
-            m_TaskRole.TextVisible = false;
+            cancelLayoutItem.Control = cancelButton;
+            cancelLayoutItem.Location = new System.Drawing.Point(0, 0);
+            cancelLayoutItem.Name = "cancelLayoutItem";
+            cancelLayoutItem.Size = new System.Drawing.Size(90, 30);
+            cancelLayoutItem.TextSize = new System.Drawing.Size(0, 0);
+            cancelLayoutItem.TextVisible = false;
             // 
-            // valRole
+            // tipLayoutGroup
             // 
-            valRole.AppearanceItemCaption.BackColor = System.Drawing.Color.AliceBlue;
-            valRole.AppearanceItemCaption.Options.UseBackColor = true;
-            valRole.EnableIndentsWithoutBorders = DevExpress.Utils.DefaultBoolean.False;
-            valRole.GroupBordersVisible = false;
-            valRole.Items.AddRange(new DevExpress.XtraLayout.BaseLayoutItem[] { expressionRole });
-            valRole.Location = new System.Drawing.Point(0, 0);
-            valRole.Name = "valRole";
-            valRole.Size = new System.Drawing.Size(464, 31);
-            valRole.TextVisible = false;
+            tipLayoutGroup.AppearanceItemCaption.BackColor = System.Drawing.Color.AliceBlue;
+            tipLayoutGroup.AppearanceItemCaption.Options.UseBackColor = true;
+            tipLayoutGroup.EnableIndentsWithoutBorders = DevExpress.Utils.DefaultBoolean.False;
+            tipLayoutGroup.GroupBordersVisible = false;
+            tipLayoutGroup.Items.AddRange(new DevExpress.XtraLayout.BaseLayoutItem[] { tipLayoutItem });
+            tipLayoutGroup.Location = new System.Drawing.Point(0, 0);
+            tipLayoutGroup.Name = "tipLayoutGroup";
+            tipLayoutGroup.Size = new System.Drawing.Size(464, 31);
+            tipLayoutGroup.TextVisible = false;
             // 
-            // expressionRole
+            // tipLayoutItem
             // 
-            expressionRole.Control = m_ProxyRole;
-            expressionRole.Location = new System.Drawing.Point(0, 0);
-            expressionRole.Name = "expressionRole";
-            expressionRole.Size = new System.Drawing.Size(444, 18);
-            expressionRole.TextSize = new System.Drawing.Size(0, 0);
-            expressionRole.TextVisible = false;
+            tipLayoutItem.Control = tipLabel;
+            tipLayoutItem.Location = new System.Drawing.Point(0, 0);
+            tipLayoutItem.Name = "tipLayoutItem";
+            tipLayoutItem.Size = new System.Drawing.Size(444, 18);
+            tipLayoutItem.TextSize = new System.Drawing.Size(0, 0);
+            tipLayoutItem.TextVisible = false;
             // 
-            // decoratorRole
+            // emptySpaceItem
             // 
-            decoratorRole.AllowHotTrack = false;
-            decoratorRole.Location = new System.Drawing.Point(265, 0);
-            decoratorRole.Name = "decoratorRole";
-            decoratorRole.Size = new System.Drawing.Size(55, 30);
-            decoratorRole.TextSize = new System.Drawing.Size(0, 0);
+            emptySpaceItem.AllowHotTrack = false;
+            emptySpaceItem.Location = new System.Drawing.Point(265, 0);
+            emptySpaceItem.Name = "emptySpaceItem";
+            emptySpaceItem.Size = new System.Drawing.Size(55, 30);
+            emptySpaceItem.TextSize = new System.Drawing.Size(0, 0);
             // 
-            // m_ComposerRole
+            // tipLayoutControlItem
             // 
-            m_ComposerRole.Control = _CodeRole;
-            m_ComposerRole.Location = new System.Drawing.Point(0, 30);
-            m_ComposerRole.Name = "m_ComposerRole";
-            m_ComposerRole.Size = new System.Drawing.Size(468, 35);
-            m_ComposerRole.TextSize = new System.Drawing.Size(0, 0);
-            m_ComposerRole.TextVisible = false;
+            tipLayoutControlItem.Control = tipLayoutControl;
+            tipLayoutControlItem.Location = new System.Drawing.Point(0, 30);
+            tipLayoutControlItem.Name = "tipLayoutControlItem";
+            tipLayoutControlItem.Size = new System.Drawing.Size(468, 35);
+            tipLayoutControlItem.TextSize = new System.Drawing.Size(0, 0);
+            tipLayoutControlItem.TextVisible = false;
             // 
-            // m_ObjectRole
+            // operateButton
             // 
-            m_ObjectRole.Cursor = System.Windows.Forms.Cursors.Hand;
-            m_ObjectRole.ImageOptions.Image = Properties.Resources.down16;
-            m_ObjectRole.Location = new System.Drawing.Point(415, 5);
-            m_ObjectRole.Margin = new System.Windows.Forms.Padding(4);
-            m_ObjectRole.Name = "m_ObjectRole";
-            m_ObjectRole.Size = new System.Drawing.Size(53, 35);
-            m_ObjectRole.StyleController = merchantRole;
-            m_ObjectRole.TabIndex = 13;
-            m_ObjectRole.Text = "操作";
-            m_ObjectRole.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            m_ObjectRole.Click += DestroyRole;
+            operateButton.Cursor = System.Windows.Forms.Cursors.Hand;
+            operateButton.ImageOptions.Image = Properties.Resources.down16;
+            operateButton.Location = new System.Drawing.Point(415, 5);
+            operateButton.Margin = new System.Windows.Forms.Padding(4);
+            operateButton.Name = "operateButton";
+            operateButton.Size = new System.Drawing.Size(53, 35);
+            operateButton.StyleController = buttonLayoutControl;
+            operateButton.TabIndex = 13;
+            operateButton.Text = "操作";
+            operateButton.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            operateButton.Click += OperateButton_Click;
             // 
-            // configurationRole
+            // hideColumnButton
             // 
-            configurationRole.Cursor = System.Windows.Forms.Cursors.Hand;
-            configurationRole.ImageOptions.Image = Properties.Resources.hideProps16;
-            configurationRole.Location = new System.Drawing.Point(320, 5);
-            configurationRole.Margin = new System.Windows.Forms.Padding(4);
-            configurationRole.Name = "configurationRole";
-            configurationRole.Size = new System.Drawing.Size(95, 35);
-            configurationRole.StyleController = merchantRole;
-            configurationRole.TabIndex = 12;
-            configurationRole.Text = "隐藏列";
-            configurationRole.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            configurationRole.Click += ResolveRole;
+            hideColumnButton.Cursor = System.Windows.Forms.Cursors.Hand;
+            hideColumnButton.ImageOptions.Image = Properties.Resources.hideProps16;
+            hideColumnButton.Location = new System.Drawing.Point(320, 5);
+            hideColumnButton.Margin = new System.Windows.Forms.Padding(4);
+            hideColumnButton.Name = "hideColumnButton";
+            hideColumnButton.Size = new System.Drawing.Size(95, 35);
+            hideColumnButton.StyleController = buttonLayoutControl;
+            hideColumnButton.TabIndex = 12;
+            hideColumnButton.Text = "隐藏列";
+            hideColumnButton.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            hideColumnButton.Click += HideColumnButton_Click;
             // 
-            // attributeRole
+            // resetButton
             // 
-            attributeRole.Cursor = System.Windows.Forms.Cursors.Hand;
-            attributeRole.ImageOptions.Image = Properties.Resources.reload16;
-            attributeRole.Location = new System.Drawing.Point(180, 5);
-            attributeRole.Margin = new System.Windows.Forms.Padding(4);
-            attributeRole.Name = "attributeRole";
-            attributeRole.Size = new System.Drawing.Size(85, 35);
-            attributeRole.StyleController = merchantRole;
-            attributeRole.TabIndex = 11;
-            attributeRole.Text = "重置";
-            attributeRole.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            attributeRole.Click += StartRole;
+            resetButton.Cursor = System.Windows.Forms.Cursors.Hand;
+            resetButton.ImageOptions.Image = Properties.Resources.reload16;
+            resetButton.Location = new System.Drawing.Point(180, 5);
+            resetButton.Margin = new System.Windows.Forms.Padding(4);
+            resetButton.Name = "resetButton";
+            resetButton.Size = new System.Drawing.Size(85, 35);
+            resetButton.StyleController = buttonLayoutControl;
+            resetButton.TabIndex = 11;
+            resetButton.Text = "重置";
+            resetButton.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            resetButton.Click += ResetButton_Click;
             // 
-            // _ClassRole
+            // saveButton
             // 
-            _ClassRole.Cursor = System.Windows.Forms.Cursors.Hand;
-            _ClassRole.ImageOptions.Image = Properties.Resources.apply16;
-            _ClassRole.Location = new System.Drawing.Point(90, 5);
-            _ClassRole.Margin = new System.Windows.Forms.Padding(4);
-            _ClassRole.Name = "_ClassRole";
-            _ClassRole.Size = new System.Drawing.Size(90, 35);
-            _ClassRole.StyleController = merchantRole;
-            _ClassRole.TabIndex = 10;
-            _ClassRole.Text = "保存";
-            _ClassRole.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            // The caller's SaveAction runs first, then CreateRole runs ResumeAction and closes.
-            _ClassRole.Click += SetRole;
-            _ClassRole.Click += CreateRole;
+            saveButton.Cursor = System.Windows.Forms.Cursors.Hand;
+            saveButton.ImageOptions.Image = Properties.Resources.apply16;
+            saveButton.Location = new System.Drawing.Point(90, 5);
+            saveButton.Margin = new System.Windows.Forms.Padding(4);
+            saveButton.Name = "saveButton";
+            saveButton.Size = new System.Drawing.Size(90, 35);
+            saveButton.StyleController = buttonLayoutControl;
+            saveButton.TabIndex = 10;
+            saveButton.Text = "保存";
+            saveButton.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            // The caller's SaveAction runs first, then RunResumeActionAndClose runs ResumeAction and closes.
+            saveButton.Click += RunSaveAction;
+            saveButton.Click += RunResumeActionAndClose;
             // 
-            // requestRole
+            // cancelButton
             // 
-            requestRole.Cursor = System.Windows.Forms.Cursors.Hand;
-            requestRole.ImageOptions.Image = Properties.Resources.x_closered16;
-            requestRole.Location = new System.Drawing.Point(5, 5);
-            requestRole.Margin = new System.Windows.Forms.Padding(4);
-            requestRole.Name = "requestRole";
-            requestRole.Size = new System.Drawing.Size(80, 35);
-            requestRole.StyleController = merchantRole;
-            requestRole.TabIndex = 9;
-            requestRole.Text = "取消";
-            requestRole.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            requestRole.Click += SearchRole;
+            cancelButton.Cursor = System.Windows.Forms.Cursors.Hand;
+            cancelButton.ImageOptions.Image = Properties.Resources.x_closered16;
+            cancelButton.Location = new System.Drawing.Point(5, 5);
+            cancelButton.Margin = new System.Windows.Forms.Padding(4);
+            cancelButton.Name = "cancelButton";
+            cancelButton.Size = new System.Drawing.Size(80, 35);
+            cancelButton.StyleController = buttonLayoutControl;
+            cancelButton.TabIndex = 9;
+            cancelButton.Text = "取消";
+            cancelButton.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            cancelButton.Click += OnRebindGrid;
             // 
-            // m_ProxyRole
+            // tipLabel
             // 
-            m_ProxyRole.AllowHtmlString = true;
-            m_ProxyRole.Appearance.ForeColor = System.Drawing.Color.RoyalBlue;
-            m_ProxyRole.Appearance.Options.UseForeColor = true;
-            m_ProxyRole.Location = new System.Drawing.Point(12, 12);
-            m_ProxyRole.Name = "m_ProxyRole";
-            m_ProxyRole.Size = new System.Drawing.Size(196, 14);
-            m_ProxyRole.StyleController = _CodeRole;
-            m_ProxyRole.TabIndex = 14;
-            m_ProxyRole.Text = "拖放或双击列节点可改变可见顺序";
+            tipLabel.AllowHtmlString = true;
+            tipLabel.Appearance.ForeColor = System.Drawing.Color.RoyalBlue;
+            tipLabel.Appearance.Options.UseForeColor = true;
+            tipLabel.Location = new System.Drawing.Point(12, 12);
+            tipLabel.Name = "tipLabel";
+            tipLabel.Size = new System.Drawing.Size(196, 14);
+            tipLabel.StyleController = tipLayoutControl;
+            tipLabel.TabIndex = 14;
+            tipLabel.Text = "拖放或双击列节点可改变可见顺序";
             // 
             // FrmGridColumnConf
             // 
-            CancelButton = requestRole;
+            CancelButton = cancelButton;
             ClientSize = new System.Drawing.Size(478, 439);
-            Controls.Add(_StrategyServer);
-            Controls.Add(merchantRole);
+            Controls.Add(gridControl);
+            Controls.Add(buttonLayoutControl);
             // Shown rebinds, so the array must already be set when the dialog is shown.
-            Shown += SearchRole;
-            ((System.ComponentModel.ISupportInitialize)(_StrategyServer)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(m_ProcServer)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(_ModelRole)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(_EventRole)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(ruleRole)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(m_ValueRole)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(merchantRole)).EndInit();
-            merchantRole.ResumeLayout(false);
-            ((System.ComponentModel.ISupportInitialize)(specificationRole)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(connectionRole)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(_CodeRole)).EndInit();
-            _CodeRole.ResumeLayout(false);
-            ((System.ComponentModel.ISupportInitialize)(_ProcessRole)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(_PropertyRole)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(m_OrderRole)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(m_TaskRole)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(valRole)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(expressionRole)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(decoratorRole)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(m_ComposerRole)).EndInit();
+            Shown += OnRebindGrid;
+            ((System.ComponentModel.ISupportInitialize)(gridControl)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(gridView)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(visibleCheckEdit)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(repositoryTextEdit)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(barManager)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(popupMenu)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(buttonLayoutControl)).EndInit();
+            buttonLayoutControl.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(buttonLayoutGroup)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(operateLayoutItem)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(tipLayoutControl)).EndInit();
+            tipLayoutControl.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(hideColumnLayoutItem)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(resetLayoutItem)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(saveLayoutItem)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(cancelLayoutItem)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(tipLayoutGroup)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(tipLayoutItem)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(emptySpaceItem)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(tipLayoutControlItem)).EndInit();
             ResumeLayout(false);
         }
 

@@ -170,12 +170,12 @@ namespace app.Tests
                 return dialog.ShowDialog();
             }, box =>
             {
-                var view = Ui.Field<DevExpress.XtraGrid.Views.Grid.GridView>(box, "m_ProcServer");
+                var view = Ui.Field<DevExpress.XtraGrid.Views.Grid.GridView>(box, "gridView");
                 view.FocusedRowHandle = 0;
-                Click(box, "configurationRole");
+                Click(box, "hideColumnButton");
                 view.FocusedRowHandle = 1;
-                Ui.Field<DevExpress.XtraBars.BarButtonItem>(box, "initializerRole").PerformClick();
-                Click(box, "_ClassRole");
+                Ui.Field<DevExpress.XtraBars.BarButtonItem>(box, "moveUpItem").PerformClick();
+                Click(box, "saveButton");
             });
             // a stays hidden on open, so the rows are b, c, d: b is hidden, then d moves up past c.
             Assert.Equal("[{\"name\":\"a\",\"visible\":false},{\"name\":\"b\",\"visible\":false},{\"name\":\"d\",\"visible\":true},{\"name\":\"c\",\"visible\":true}]", saved);
@@ -193,9 +193,9 @@ namespace app.Tests
                 return dialog.ShowDialog();
             }, box =>
             {
-                Ui.Field<DevExpress.XtraGrid.Views.Grid.GridView>(box, "m_ProcServer").FocusedRowHandle = 1;
+                Ui.Field<DevExpress.XtraGrid.Views.Grid.GridView>(box, "gridView").FocusedRowHandle = 1;
                 using (Ui.Answer(message => { told = Ui.MessageText(message); message.Close(); }))
-                    Ui.Field<DevExpress.XtraBars.BarButtonItem>(box, "_SerializerRole").PerformClick();
+                    Ui.Field<DevExpress.XtraBars.BarButtonItem>(box, "moveDownItem").PerformClick();
                 box.Close();
             });
             Assert.Contains("末行列无法下移！", told);
