@@ -21,16 +21,16 @@ namespace dalmetia
         }
 
         /// <summary>
-        /// The Chinese default captions are used when the caller gives none. The cfg2 callback is
+        /// The Chinese default captions are used when the caller gives none. The action callback is
         /// optional.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public static void OpenSSM(Form last, string b = "请等待", string c = "正在加载中...", Action<SSM> cfg2 = null)
+        public static void OpenSSM(Form owner, string caption = "请等待", string description = "正在加载中...", Action<SSM> action = null)
         {
-            SSM ssm = OpenSSM2(last, b, c);
+            SSM ssm = OpenSSM2(owner, caption, description);
             try
             {
-                cfg2?.Invoke(ssm);
+                action?.Invoke(ssm);
             }
             finally
             {
@@ -42,14 +42,14 @@ namespace dalmetia
         /// The bool result arrives through the Task, so callers must await it to read it.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public static async Task<bool> OpenSSM_Async(Form first, string visitor = "请等待", string pool = "正在加载中...", Func<SSM, Task> ivk2 = null)
+        public static async Task<bool> OpenSSM_Async(Form owner, string caption = "请等待", string description = "正在加载中...", Func<SSM, Task> action = null)
         {
-            SSM ssm = OpenSSM2(first, visitor, pool);
+            SSM ssm = OpenSSM2(owner, caption, description);
             try
             {
-                if (ivk2 != null)
+                if (action != null)
                 {
-                    await ivk2(ssm);
+                    await action(ssm);
                 }
             }
             finally
@@ -60,12 +60,12 @@ namespace dalmetia
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public static SSM OpenSSM2(Form i, string selection = "请等待", string state = "正在加载中...")
+        public static SSM OpenSSM2(Form owner, string caption = "请等待", string description = "正在加载中...")
         {
             SSM ssm = new SSM();
-            ssm._splashManager = new SplashScreenManager(i, typeof(WaitForm1));
+            ssm._splashManager = new SplashScreenManager(owner, typeof(WaitForm1));
             ssm._splashManager.ShowWaitForm();
-            ssm.UpdateLog(selection, state);
+            ssm.UpdateLog(caption, description);
             return ssm;
         }
 
@@ -74,22 +74,22 @@ namespace dalmetia
         /// exceptions through this call.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public static void OpenSSM_LockAsync(Func<WaitFormDialog, Task> info, string ivk = "请等待", string template = "正在加载中...", bool ist2 = false)
+        public static void OpenSSM_LockAsync(Func<WaitFormDialog, Task> doingAction, string caption = "请等待", string desc = "正在加载中...", bool ist2 = false)
         {
-            WaitFormDialog.OpenWaitFormDialog(info, ivk, template, ist2);
+            WaitFormDialog.OpenWaitFormDialog(doingAction, caption, desc, ist2);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public void UpdateLog(string def)
+        public void UpdateLog(string description)
         {
-            _splashManager.SetWaitFormDescription(def);
+            _splashManager.SetWaitFormDescription(description);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public void UpdateLog(string task, string second)
+        public void UpdateLog(string caption, string description)
         {
-            _splashManager.SetWaitFormCaption(task);
-            _splashManager.SetWaitFormDescription(second);
+            _splashManager.SetWaitFormCaption(caption);
+            _splashManager.SetWaitFormDescription(description);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

@@ -16,7 +16,7 @@ namespace dalmetia
         /// </summary>
         public WaitForm1()
         {
-            PublishModel();
+            InitializeComponent();
         }
 
         /// <summary>
@@ -56,11 +56,11 @@ namespace dalmetia
         /// 命令
         /// </summary>
         /// <param name="cmd">命令</param>
-        /// <param name="cust">数据</param>
-        public override void ProcessCommand(System.Enum cmd, object cust)
+        /// <param name="arg">数据</param>
+        public override void ProcessCommand(System.Enum cmd, object arg)
         {
             // Passes the command on so the wait form's built-in command handling still applies.
-            base.ProcessCommand(cmd, cust);
+            base.ProcessCommand(cmd, arg);
         }
 
         /// <summary>
@@ -87,9 +87,9 @@ namespace dalmetia
         private System.Windows.Forms.TableLayoutPanel tableLayoutPanel;
 
         /// <summary>
-        /// 发布模型
+        /// 初始化控件
         /// </summary>
-        private void PublishModel()
+        private void InitializeComponent()
         {
             this.tableLayoutPanel = new System.Windows.Forms.TableLayoutPanel();
             this.progressPanel = new DevExpress.XtraWaitForm.ProgressPanel();

@@ -46,7 +46,7 @@ namespace dalmetia
 
         protected WaitFormDialog()
         {
-            GetPrototype();
+            InitializeComponent();
         }
 
         internal static WaitFormDialog CompareInfo;

@@ -11,7 +11,7 @@ namespace dalmetia
         /// on the progress panel, passes this dialog to DoingAction so the job can call
         /// BestSetDesc, and closes the dialog once the returned task completes.
         /// </summary>
-        private async void RegisterPrototype(object sender, EventArgs e)
+        private async void WaitFormDialog_Load(object sender, EventArgs e)
         {
             if (this.CrossPageData != null)
             {
@@ -32,7 +32,7 @@ namespace dalmetia
             }
         }
 
-        protected void SetCaption(string ident)
+        protected void SetCaption(string caption)
         {
             // BeginInvoke posts to the UI thread and returns without waiting. The repeated call
             // then runs where InvokeRequired is false.
@@ -40,12 +40,12 @@ namespace dalmetia
             {
                 BeginInvoke(new Action(() =>
                 {
-                    SetCaption(ident);
+                    SetCaption(caption);
                 }));
             }
             else
             {
-                this.Text = ident;
+                this.Text = caption;
             }
         }
 
@@ -53,40 +53,40 @@ namespace dalmetia
         /// <summary>
         /// Writes the progress panel's Caption, the larger 12pt text, not its Description.
         /// </summary>
-        protected void SetDesc(string asset)
+        protected void SetDesc(string desc)
         {
             if (InvokeRequired)
             {
                 BeginInvoke(new Action(() =>
                 {
-                    SetDesc(asset);
+                    SetDesc(desc);
                 }));
             }
             else
             {
-                this.progressPanel1.Caption = asset;
+                this.progressPanel1.Caption = desc;
             }
         }
 
         /// <summary>
         /// 设置描述
         /// </summary>
-        /// <param name="last"></param>
-        public void BestSetDesc(string last)
+        /// <param name="desc"></param>
+        public void BestSetDesc(string desc)
         {
             // Public entry for the running job and may be called from any thread.
-            this.SetDesc(last);
+            this.SetDesc(desc);
         }
 
-        public static WaitFormDialog OpenWaitFormDialog(Func<WaitFormDialog, Task> config, string pred = "请等待", string template = "正在加载中...", bool istoken2 = false)
+        public static WaitFormDialog OpenWaitFormDialog(Func<WaitFormDialog, Task> doingAction, string caption = "请等待", string desc = "正在加载中...", bool istoken2 = false)
         {
             WaitFormDialog dlg = new WaitFormDialog
             {
                 CrossPageData = new WaitFormDialog.SCrossPageData
                 {
-                    DoingAction = config,
-                    Caption = pred,
-                    Desc = template
+                    DoingAction = doingAction,
+                    Caption = caption,
+                    Desc = desc
                 }
             };
 
@@ -106,7 +106,7 @@ namespace dalmetia
             base.Dispose(disposing);
         }  
 
-        private void GetPrototype()
+        private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
             this.progressPanel1 = new DevExpress.XtraWaitForm.ProgressPanel();
@@ -137,7 +137,7 @@ namespace dalmetia
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "执行中";
             // This hookup is what starts the job and later closes the dialog.
-            this.Load += new System.EventHandler(this.RegisterPrototype);
+            this.Load += new System.EventHandler(this.WaitFormDialog_Load);
             ((System.ComponentModel.ISupportInitialize)(this.progressPanel1)).EndInit();
             this.ResumeLayout(false);
 
