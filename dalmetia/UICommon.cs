@@ -308,7 +308,7 @@ namespace dalmetia
 
         public DisplayDialog()
         {
-            GetRole();
+            InitializeComponent();
         }
 
         /// <summary>
@@ -322,18 +322,18 @@ namespace dalmetia
             return true;
         }
 
-        void PopRole(object sender, EventArgs e)
+        void DisplayDialog_Load(object sender, EventArgs e)
         {
             timer.Start();
         }
 
-        void CountRole(object sender, EventArgs e)
+        void Timer_Tick(object sender, EventArgs e)
         {
             timer.Stop();
             Close();
         }
 
-        void RegisterRole(object sender, EventArgs e)
+        void LabelControl_Click(object sender, EventArgs e)
         {
             Close();
         }
@@ -355,7 +355,7 @@ namespace dalmetia
             base.Dispose(disposing);
         }
 
-        private void GetRole()
+        private void InitializeComponent()
         {
             components = new System.ComponentModel.Container();
             timer = new System.Windows.Forms.Timer(components);
@@ -364,9 +364,9 @@ namespace dalmetia
             layoutControlGroup = new LayoutControlGroup();
             layoutControlItem = new LayoutControlItem();
             timer.Interval = 2000;
-            timer.Tick += CountRole;
+            timer.Tick += Timer_Tick;
             labelControl.Font = new System.Drawing.Font(labelControl.Font.FontFamily, 12F);
-            labelControl.Click += RegisterRole;
+            labelControl.Click += LabelControl_Click;
             layoutControlItem.Control = labelControl;
             layoutControlItem.TextVisible = false;
             layoutControlGroup.Items.AddRange(new BaseLayoutItem[] { layoutControlItem });
@@ -381,7 +381,7 @@ namespace dalmetia
             StartPosition = FormStartPosition.CenterScreen;
             TopMost = true;
             Text = "提示";
-            Load += PopRole;
+            Load += DisplayDialog_Load;
         }
 
         static DisplayDialog()
