@@ -65,54 +65,54 @@ namespace dalmetia
         /// <summary>
         /// Reads the label text on every call, so it is only as current as that label.
         /// </summary>
-        public string CurrentBoardId => m_Token.Text;
+        public string CurrentBoardId => idLabel.Text;
 
         /// <summary>
         /// Every SwitchInterval: the first notice shows if none does yet, otherwise the current one
         /// slides up and the next one in.
         /// </summary>
-        private void StopPrototype(System.Object sender, System.EventArgs e)
+        private void SwitchTimer_Tick(System.Object sender, System.EventArgs e)
         {
-            _Issuer.Interval = Math.Max(1, switchInterval);
+            switchTimer.Interval = Math.Max(1, switchInterval);
             if (currentIndex < 0)
                 ShowBoard(0);
-            else if (boardMsgLst != null && boardMsgLst.Count > 1 && !m_Test.Enabled)
-                m_Test.Start();
+            else if (boardMsgLst != null && boardMsgLst.Count > 1 && !slideTimer.Enabled)
+                slideTimer.Start();
         }
 
         /// <summary>
         /// On load the first notice shows and switching starts.
         /// </summary>
-        private void InsertPrototype(System.Object sender, System.EventArgs e)
+        private void BoardNews_Load(System.Object sender, System.EventArgs e)
         {
             ShowBoard(0);
-            _Issuer.Interval = Math.Max(1, switchInterval);
-            _Issuer.Start();
+            switchTimer.Interval = Math.Max(1, switchInterval);
+            switchTimer.Start();
         }
 
         [Description("按钮点击事件"), Category("自定义")]
         public event EventHandler BtnClick;
-        private void SearchPrototype(System.Object sender, System.EventArgs e) { BtnClick?.Invoke(this, e); }
-        private void ListPrototype(System.Object sender, System.EventArgs e) { BtnClick?.Invoke(this, e); }
+        private void NoticeButton_Click(System.Object sender, System.EventArgs e) { BtnClick?.Invoke(this, e); }
+        private void TitleLabel_Click(System.Object sender, System.EventArgs e) { BtnClick?.Invoke(this, e); }
 
         /// <summary>
         /// One step of the slide: the notice moves up out of view, the next one comes in from below
         /// and stops in place.
         /// </summary>
-        private void SelectPrototype(System.Object sender, System.EventArgs e)
+        private void SlideTimer_Tick(System.Object sender, System.EventArgs e)
         {
-            int top = _Algo.Top - 5;
+            int top = titleLabel.Top - 5;
             if (top <= -itemHeight)
             {
                 ShowBoard(currentIndex + 1);
                 top = itemHeight;
             }
-            else if (_Algo.Top > 0 && top <= 0)
+            else if (titleLabel.Top > 0 && top <= 0)
             {
                 top = 0;
-                m_Test.Stop();
+                slideTimer.Stop();
             }
-            _Algo.Top = top;
+            titleLabel.Top = top;
         }
 
         /// <summary>
@@ -124,91 +124,91 @@ namespace dalmetia
             if (boardMsgLst == null || boardMsgLst.Count == 0)
             {
                 currentIndex = -1;
-                _Algo.Text = m_Token.Text = string.Empty;
+                titleLabel.Text = idLabel.Text = string.Empty;
                 return;
             }
             currentIndex = index % boardMsgLst.Count;
             JToken item = boardMsgLst[currentIndex];
-            _Algo.Text = item["title"]?.ToString() ?? string.Empty;
-            m_Token.Text = item["id"]?.ToString() ?? string.Empty;
+            titleLabel.Text = item["title"]?.ToString() ?? string.Empty;
+            idLabel.Text = item["id"]?.ToString() ?? string.Empty;
         }
 
 
         #endregion
         #region 函数
-        public BoardNews() { FillPrototype(); }
+        public BoardNews() { InitializeComponent(); }
         #endregion
         #region Component Designer generated code
         protected override void Dispose(bool disposing)
         {
-            if (disposing && serializer != null)
-                serializer.Dispose();
+            if (disposing && components != null)
+                components.Dispose();
             base.Dispose(disposing);
         }
        
-        private void FillPrototype()
+        private void InitializeComponent()
         {
-            this.serializer = new System.ComponentModel.Container();
-            this._Rule = new DevExpress.XtraEditors.SimpleButton();
-            this._Algo = new DevExpress.XtraEditors.LabelControl();
-            this.m_Token = new DevExpress.XtraEditors.LabelControl();
-            this._Issuer = new System.Windows.Forms.Timer(this.serializer);
-            this.m_Test = new System.Windows.Forms.Timer(this.serializer);
+            this.components = new System.ComponentModel.Container();
+            this.noticeButton = new DevExpress.XtraEditors.SimpleButton();
+            this.titleLabel = new DevExpress.XtraEditors.LabelControl();
+            this.idLabel = new DevExpress.XtraEditors.LabelControl();
+            this.switchTimer = new System.Windows.Forms.Timer(this.components);
+            this.slideTimer = new System.Windows.Forms.Timer(this.components);
             this.SuspendLayout();
             // 
-            // _Rule
+            // noticeButton
             // 
-            this._Rule.Dock = System.Windows.Forms.DockStyle.Left;
-            this._Rule.Name = "_Rule";
-            this._Rule.Size = new System.Drawing.Size(50, itemHeight);
-            this._Rule.TabIndex = 0;
-            this._Rule.Text = "公告";
-            this._Rule.Click += new System.EventHandler(this.SearchPrototype);
+            this.noticeButton.Dock = System.Windows.Forms.DockStyle.Left;
+            this.noticeButton.Name = "noticeButton";
+            this.noticeButton.Size = new System.Drawing.Size(50, itemHeight);
+            this.noticeButton.TabIndex = 0;
+            this.noticeButton.Text = "公告";
+            this.noticeButton.Click += new System.EventHandler(this.NoticeButton_Click);
             // 
-            // _Algo
+            // titleLabel
             // 
-            this._Algo.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
-            this._Algo.AutoSize = false;
-            this._Algo.Cursor = System.Windows.Forms.Cursors.Hand;
-            this._Algo.Location = new System.Drawing.Point(56, 0);
-            this._Algo.Name = "_Algo";
-            this._Algo.Size = new System.Drawing.Size(244, itemHeight);
-            this._Algo.TabIndex = 1;
-            this._Algo.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            this._Algo.Click += new System.EventHandler(this.ListPrototype);
+            this.titleLabel.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
+            this.titleLabel.AutoSize = false;
+            this.titleLabel.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.titleLabel.Location = new System.Drawing.Point(56, 0);
+            this.titleLabel.Name = "titleLabel";
+            this.titleLabel.Size = new System.Drawing.Size(244, itemHeight);
+            this.titleLabel.TabIndex = 1;
+            this.titleLabel.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.titleLabel.Click += new System.EventHandler(this.TitleLabel_Click);
             // 
-            // m_Token
+            // idLabel
             // 
-            this.m_Token.Name = "m_Token";
-            this.m_Token.Visible = false;
+            this.idLabel.Name = "idLabel";
+            this.idLabel.Visible = false;
             // 
-            // _Issuer
+            // switchTimer
             // 
-            this._Issuer.Interval = 1000;
-            this._Issuer.Tick += new System.EventHandler(this.StopPrototype);
+            this.switchTimer.Interval = 1000;
+            this.switchTimer.Tick += new System.EventHandler(this.SwitchTimer_Tick);
             // 
-            // m_Test
+            // slideTimer
             // 
-            this.m_Test.Interval = 20;
-            this.m_Test.Tick += new System.EventHandler(this.SelectPrototype);
+            this.slideTimer.Interval = 20;
+            this.slideTimer.Tick += new System.EventHandler(this.SlideTimer_Tick);
             // 
             // BoardNews
             // 
-            this.Controls.Add(this._Algo);
-            this.Controls.Add(this._Rule);
-            this.Controls.Add(this.m_Token);
+            this.Controls.Add(this.titleLabel);
+            this.Controls.Add(this.noticeButton);
+            this.Controls.Add(this.idLabel);
             this.Name = "BoardNews";
             this.Size = new System.Drawing.Size(300, itemHeight);
-            this.Load += new System.EventHandler(this.InsertPrototype);
+            this.Load += new System.EventHandler(this.BoardNews_Load);
             this.ResumeLayout(false);
         }
         private System.EventHandler m_Initializer;
-        private System.ComponentModel.IContainer serializer;
-        private DevExpress.XtraEditors.SimpleButton _Rule;
-        private DevExpress.XtraEditors.LabelControl _Algo;
-        private System.Windows.Forms.Timer _Issuer;
-        private System.Windows.Forms.Timer m_Test;
-        private DevExpress.XtraEditors.LabelControl m_Token;
+        private System.ComponentModel.IContainer components;
+        private DevExpress.XtraEditors.SimpleButton noticeButton;
+        private DevExpress.XtraEditors.LabelControl titleLabel;
+        private System.Windows.Forms.Timer switchTimer;
+        private System.Windows.Forms.Timer slideTimer;
+        private DevExpress.XtraEditors.LabelControl idLabel;
 
 
         internal static BoardNews ResolveInfo;

@@ -184,7 +184,7 @@ namespace app.Tests
                     Assert.True(Ui.Until(() => board.CurrentBoardId == "n2"));
                     object sender = null;
                     board.BtnClick += (s, e) => sender = s;
-                    Ui.Call(Ui.Field<LabelControl>(board, "_Algo"), "OnClick", EventArgs.Empty);
+                    Ui.Call(Ui.Field<LabelControl>(board, "titleLabel"), "OnClick", EventArgs.Empty);
                     Assert.Same(board, sender);
                 }
             });
