@@ -10,55 +10,55 @@ namespace dalmetia
         /// </summary>
         private void InitializeComponent()
         {
-            this.m_CreatorRole = new System.ComponentModel.Container();
-            this._ConsumerRole = new DevExpress.Utils.FlyoutPanel();
-            this._ImporterRole = new DevExpress.Utils.FlyoutPanelControl();
-            this.m_ProccesorRole = new DevExpress.XtraEditors.LabelControl();
-            this._ConsumerRole.SuspendLayout();
-            this._ImporterRole.SuspendLayout();
+            this.components = new System.ComponentModel.Container();
+            this.flyoutPanel = new DevExpress.Utils.FlyoutPanel();
+            this.flyoutPanelControl = new DevExpress.Utils.FlyoutPanelControl();
+            this.tipLabel = new DevExpress.XtraEditors.LabelControl();
+            this.flyoutPanel.SuspendLayout();
+            this.flyoutPanelControl.SuspendLayout();
             this.SuspendLayout();
             // 
-            // _ConsumerRole
+            // flyoutPanel
             // 
-            this._ConsumerRole.AutoSize = true;
-            this._ConsumerRole.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this._ConsumerRole.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(225)))));
-            this._ConsumerRole.Controls.Add(this._ImporterRole);
-            this._ConsumerRole.Location = new System.Drawing.Point(0, 0);
-            this._ConsumerRole.Name = "_ConsumerRole";
-            this._ConsumerRole.OptionsBeakPanel.BeakLocation = DevExpress.Utils.BeakPanelBeakLocation.Default;
-            this._ConsumerRole.OwnerControl = this;
-            this._ConsumerRole.Size = new System.Drawing.Size(120, 36);
-            this._ConsumerRole.TabIndex = 0;
+            this.flyoutPanel.AutoSize = true;
+            this.flyoutPanel.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
+            this.flyoutPanel.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(225)))));
+            this.flyoutPanel.Controls.Add(this.flyoutPanelControl);
+            this.flyoutPanel.Location = new System.Drawing.Point(0, 0);
+            this.flyoutPanel.Name = "flyoutPanel";
+            this.flyoutPanel.OptionsBeakPanel.BeakLocation = DevExpress.Utils.BeakPanelBeakLocation.Default;
+            this.flyoutPanel.OwnerControl = this;
+            this.flyoutPanel.Size = new System.Drawing.Size(120, 36);
+            this.flyoutPanel.TabIndex = 0;
             // 
-            // _ImporterRole
+            // flyoutPanelControl
             // 
-            this._ImporterRole.AutoSize = true;
-            this._ImporterRole.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this._ImporterRole.Controls.Add(this.m_ProccesorRole);
-            this._ImporterRole.Location = new System.Drawing.Point(0, 0);
-            this._ImporterRole.Name = "_ImporterRole";
-            this._ImporterRole.Padding = new System.Windows.Forms.Padding(8);
-            this._ImporterRole.Size = new System.Drawing.Size(120, 36);
-            this._ImporterRole.TabIndex = 0;
+            this.flyoutPanelControl.AutoSize = true;
+            this.flyoutPanelControl.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
+            this.flyoutPanelControl.Controls.Add(this.tipLabel);
+            this.flyoutPanelControl.Location = new System.Drawing.Point(0, 0);
+            this.flyoutPanelControl.Name = "flyoutPanelControl";
+            this.flyoutPanelControl.Padding = new System.Windows.Forms.Padding(8);
+            this.flyoutPanelControl.Size = new System.Drawing.Size(120, 36);
+            this.flyoutPanelControl.TabIndex = 0;
             // 
-            // m_ProccesorRole
+            // tipLabel
             // 
-            this.m_ProccesorRole.Font = new System.Drawing.Font("微软雅黑", 9F);
-            this.m_ProccesorRole.Location = new System.Drawing.Point(8, 8);
-            this.m_ProccesorRole.Name = "m_ProccesorRole";
-            this.m_ProccesorRole.TabIndex = 0;
-            this.m_ProccesorRole.Visible = false;
+            this.tipLabel.Font = new System.Drawing.Font("微软雅黑", 9F);
+            this.tipLabel.Location = new System.Drawing.Point(8, 8);
+            this.tipLabel.Name = "tipLabel";
+            this.tipLabel.TabIndex = 0;
+            this.tipLabel.Visible = false;
             // 
             // BrivonorPoptipBtn
             // 
-            this.Controls.Add(this._ConsumerRole);
+            this.Controls.Add(this.flyoutPanel);
             this.Name = "BrivonorPoptipBtn";
             this.Size = new System.Drawing.Size(120, 36);
-            this._ImporterRole.ResumeLayout(false);
-            this._ImporterRole.PerformLayout();
-            this._ConsumerRole.ResumeLayout(false);
-            this._ConsumerRole.PerformLayout();
+            this.flyoutPanelControl.ResumeLayout(false);
+            this.flyoutPanelControl.PerformLayout();
+            this.flyoutPanel.ResumeLayout(false);
+            this.flyoutPanel.PerformLayout();
             this.ResumeLayout(false);
         }
 

@@ -16,10 +16,10 @@ namespace dalmetia
     /// </summary>
     public partial class BrivonorPoptipBtn : XtraUserControl
     {
-        private IContainer m_CreatorRole;
-        private FlyoutPanel _ConsumerRole;
-        private FlyoutPanelControl _ImporterRole;
-        private LabelControl m_ProccesorRole;
+        private IContainer components;
+        private FlyoutPanel flyoutPanel;
+        private FlyoutPanelControl flyoutPanelControl;
+        private LabelControl tipLabel;
 
         public override string Text
         {
@@ -29,7 +29,7 @@ namespace dalmetia
                 // string instead of throwing.
                 try
                 {
-                   return   _ImporterRole.Text;
+                   return   flyoutPanelControl.Text;
                 }
                 catch 
                 {
@@ -44,10 +44,10 @@ namespace dalmetia
                     
                     // Both texts are assigned before Trim runs, so a null value still sets them;
                     // Trim then throws, is swallowed, and Visible keeps its previous state.
-                    m_ProccesorRole.Text = _ImporterRole.Text = value;
+                    tipLabel.Text = flyoutPanelControl.Text = value;
 
                     // Whitespace-only text hides the label.
-                    m_ProccesorRole.Visible = !string.IsNullOrEmpty(value.Trim());
+                    tipLabel.Visible = !string.IsNullOrEmpty(value.Trim());
                 }
                 catch
                 {
@@ -55,7 +55,7 @@ namespace dalmetia
             }
         }
 
-        public FlyoutPanel FlyoutPanelObj { get { return _ConsumerRole; } }
+        public FlyoutPanel FlyoutPanelObj { get { return flyoutPanel; } }
         public Control OwnerControl { get; set; }
 
         public BrivonorPoptipBtn()
@@ -65,20 +65,20 @@ namespace dalmetia
 
         }
 
-        protected override void Dispose(bool skipvalue)
+        protected override void Dispose(bool disposing)
         {
-            if (skipvalue && (m_CreatorRole != null))
+            if (disposing && (components != null))
             {
-                m_CreatorRole.Dispose();
+                components.Dispose();
             }
-            base.Dispose(skipvalue);
+            base.Dispose(disposing);
         }
 
-        private void MoveRole()
+        private void CenterLabel()
         {
                // Centers the label: a 200x40 panel with an 80x20 label gives (60, 10); odd
                // differences round toward zero.
-               m_ProccesorRole.Location = new Point((_ImporterRole.Width - m_ProccesorRole.Width) / 2, (_ImporterRole.Height - m_ProccesorRole.Height) / 2);
+               tipLabel.Location = new Point((flyoutPanelControl.Width - tipLabel.Width) / 2, (flyoutPanelControl.Height - tipLabel.Height) / 2);
         }
 
      }
@@ -94,21 +94,21 @@ namespace dalmetia
         /// The first call makes the control's pop tip, shown beside it while the mouse is over it
         /// and the tip has text; every call sets the text and where the beak points.
         /// </summary>
-        public static bool SetPopTipText(this Control value, string attr, BeakPanelBeakLocation control)
+        public static bool SetPopTipText(this Control control, string text, BeakPanelBeakLocation beakLocation)
         {
             BrivonorPoptipBtn tip;
-            if (!s_PopTips.TryGetValue(value, out tip))
+            if (!s_PopTips.TryGetValue(control, out tip))
             {
                 tip = new BrivonorPoptipBtn();
-                tip.OwnerControl = value;
-                tip.FlyoutPanelObj.OwnerControl = value;
-                value.MouseEnter += (s, e) => { if (tip.Text.Trim().Length > 0) tip.FlyoutPanelObj.ShowBeakForm(); };
-                value.MouseLeave += (s, e) => tip.FlyoutPanelObj.HideBeakForm();
-                value.Disposed += (s, e) => tip.Dispose();
-                s_PopTips.Add(value, tip);
+                tip.OwnerControl = control;
+                tip.FlyoutPanelObj.OwnerControl = control;
+                control.MouseEnter += (s, e) => { if (tip.Text.Trim().Length > 0) tip.FlyoutPanelObj.ShowBeakForm(); };
+                control.MouseLeave += (s, e) => tip.FlyoutPanelObj.HideBeakForm();
+                control.Disposed += (s, e) => tip.Dispose();
+                s_PopTips.Add(control, tip);
             }
-            tip.FlyoutPanelObj.OptionsBeakPanel.BeakLocation = control;
-            tip.Text = attr;
+            tip.FlyoutPanelObj.OptionsBeakPanel.BeakLocation = beakLocation;
+            tip.Text = text;
             return true;
         }
         /// <summary>
@@ -116,10 +116,10 @@ namespace dalmetia
         /// 使用方式一般为 1 Control类型控件 过早实例化popform
         /// 2判断控件中是否存在有提示文本内容  如果有的话提示
         /// </summary>
-        public static bool SetPopTipText(this Control config, string counter, bool outputstate = true)
+        public static bool SetPopTipText(this Control control, string text, bool showTip = true)
         {
-            // outputstate false leaves the tip without text, so nothing pops up.
-            return config.SetPopTipText(outputstate ? counter : string.Empty, BeakPanelBeakLocation.Default);
+            // showTip false leaves the tip without text, so nothing pops up.
+            return control.SetPopTipText(showTip ? text : string.Empty, BeakPanelBeakLocation.Default);
         }
     }
 
