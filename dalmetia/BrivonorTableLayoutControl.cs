@@ -18,7 +18,7 @@ namespace dalmetia
         /// Returns the inner panel field itself, so changes made through it act on this control's
         /// own layout.
         /// </summary>
-        public ScrollTableLayoutPanel xTableLayoutPanel => m_Connection;
+        public ScrollTableLayoutPanel xTableLayoutPanel => tableLayoutPanel;
 
         private bool isDebug = false;
         public bool IsDebug
@@ -29,14 +29,14 @@ namespace dalmetia
         /// <summary>
         /// On load, IsDebug shows the table's cell borders.
         /// </summary>
-        private void CallPrototype(System.Object sender, System.EventArgs e)
+        private void BrivonorTableLayoutControl_Load(System.Object sender, System.EventArgs e)
         {
-            m_Connection.CellBorderStyle = isDebug ? TableLayoutPanelCellBorderStyle.Single : TableLayoutPanelCellBorderStyle.None;
+            tableLayoutPanel.CellBorderStyle = isDebug ? TableLayoutPanelCellBorderStyle.Single : TableLayoutPanelCellBorderStyle.None;
         }
         #endregion
 
         #region 构造函数
-        public BrivonorTableLayoutControl() { EnablePrototype(); }
+        public BrivonorTableLayoutControl() { InitializeComponent(); }
         #endregion
 
         #region 方法
@@ -47,9 +47,9 @@ namespace dalmetia
         public void AddContent(string caption, Control control)
         {
             int row = AddRow();
-            m_Connection.Controls.Add(new Label { Text = caption, AutoSize = true, Anchor = AnchorStyles.Right }, 0, row);
+            tableLayoutPanel.Controls.Add(new Label { Text = caption, AutoSize = true, Anchor = AnchorStyles.Right }, 0, row);
             control.Anchor = AnchorStyles.Left | AnchorStyles.Right;
-            m_Connection.Controls.Add(control, 1, row);
+            tableLayoutPanel.Controls.Add(control, 1, row);
         }
 
         /// <summary>
@@ -58,8 +58,8 @@ namespace dalmetia
         public void AddHLine()
         {
             HLine line = new HLine { Height = 9, Offset = 4, Dock = DockStyle.Fill };
-            m_Connection.Controls.Add(line, 0, AddRow());
-            m_Connection.SetColumnSpan(line, 2);
+            tableLayoutPanel.Controls.Add(line, 0, AddRow());
+            tableLayoutPanel.SetColumnSpan(line, 2);
         }
 
         /// <summary>
@@ -68,8 +68,8 @@ namespace dalmetia
         public void AddSpanControl(Control control)
         {
             control.Anchor = AnchorStyles.Left | AnchorStyles.Right;
-            m_Connection.Controls.Add(control, 0, AddRow());
-            m_Connection.SetColumnSpan(control, 2);
+            tableLayoutPanel.Controls.Add(control, 0, AddRow());
+            tableLayoutPanel.SetColumnSpan(control, 2);
         }
 
         /// <summary>
@@ -79,8 +79,8 @@ namespace dalmetia
         {
             Label lbl = new Label { Text = caption, AutoSize = true, Padding = new Padding(0, 6, 0, 2) };
             lbl.Font = new System.Drawing.Font(lbl.Font, System.Drawing.FontStyle.Bold);
-            m_Connection.Controls.Add(lbl, x, AddRow());
-            m_Connection.SetColumnSpan(lbl, 2 - x);
+            tableLayoutPanel.Controls.Add(lbl, x, AddRow());
+            tableLayoutPanel.SetColumnSpan(lbl, 2 - x);
         }
 
         /// <summary>
@@ -88,15 +88,15 @@ namespace dalmetia
         /// </summary>
         public void ClearControls()
         {
-            m_Connection.Controls.Clear();
-            m_Connection.RowStyles.Clear();
-            m_Connection.RowCount = 0;
+            tableLayoutPanel.Controls.Clear();
+            tableLayoutPanel.RowStyles.Clear();
+            tableLayoutPanel.RowCount = 0;
         }
 
         private int AddRow()
         {
-            m_Connection.RowStyles.Add(new RowStyle(SizeType.AutoSize));
-            return m_Connection.RowCount++;
+            tableLayoutPanel.RowStyles.Add(new RowStyle(SizeType.AutoSize));
+            return tableLayoutPanel.RowCount++;
         }
         #endregion
 
@@ -110,35 +110,35 @@ namespace dalmetia
         #region Component Designer generated code
         protected override void Dispose(bool disposing)
         {
-            if (disposing && m_Process != null)
-                m_Process.Dispose();
+            if (disposing && components != null)
+                components.Dispose();
             base.Dispose(disposing);
         }
-        private void EnablePrototype()
+        private void InitializeComponent()
         {
-            this.m_Process = new System.ComponentModel.Container();
-            this.m_Connection = new ScrollTableLayoutPanel();
+            this.components = new System.ComponentModel.Container();
+            this.tableLayoutPanel = new ScrollTableLayoutPanel();
             this.SuspendLayout();
             // 
-            // m_Connection
+            // tableLayoutPanel
             // 
-            this.m_Connection.ColumnCount = 2;
-            this.m_Connection.ColumnStyles.Add(new ColumnStyle(SizeType.AutoSize));
-            this.m_Connection.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100F));
-            this.m_Connection.Dock = DockStyle.Fill;
-            this.m_Connection.Name = "m_Connection";
-            this.m_Connection.RowCount = 0;
-            this.m_Connection.TabIndex = 0;
+            this.tableLayoutPanel.ColumnCount = 2;
+            this.tableLayoutPanel.ColumnStyles.Add(new ColumnStyle(SizeType.AutoSize));
+            this.tableLayoutPanel.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100F));
+            this.tableLayoutPanel.Dock = DockStyle.Fill;
+            this.tableLayoutPanel.Name = "tableLayoutPanel";
+            this.tableLayoutPanel.RowCount = 0;
+            this.tableLayoutPanel.TabIndex = 0;
             // 
             // BrivonorTableLayoutControl
             // 
-            this.Controls.Add(this.m_Connection);
+            this.Controls.Add(this.tableLayoutPanel);
             this.Name = "BrivonorTableLayoutControl";
             this.Size = new System.Drawing.Size(400, 300);
-            this.Load += new System.EventHandler(this.CallPrototype);
+            this.Load += new System.EventHandler(this.BrivonorTableLayoutControl_Load);
             this.ResumeLayout(false);
         }
-        private System.ComponentModel.IContainer m_Process;
+        private System.ComponentModel.IContainer components;
         /// <summary>
         /// Runs once, before first use of the type. The switch walks states 2, 1, 0, 3, so the
         /// calls go RegisterInfo, StopInfo, then return. An exception here
@@ -175,7 +175,7 @@ namespace dalmetia
 
 
 
-        private ScrollTableLayoutPanel m_Connection;
+        private ScrollTableLayoutPanel tableLayoutPanel;
         internal static void RegisterInfo() { }
         internal static void PatchInfo() { }
         internal static bool SetupInfo() { return true; }
