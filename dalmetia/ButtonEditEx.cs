@@ -211,24 +211,24 @@ namespace dalmetia
         /// <summary>
         /// 当控件用作金额时使用本方法
         /// </summary>
-        /// <param name="idx_value"></param>
-        public void BeUsedAsDecimal(int idx_value = 3)
+        /// <param name="decimals"></param>
+        public void BeUsedAsDecimal(int decimals = 3)
         {
             // Negative counts are clamped to 0. For example, 3 gives the edit mask "F3" and the
             // display format "n3".
-            if (idx_value < 0)
+            if (decimals < 0)
             {
-                idx_value = 0;
+                decimals = 0;
             }
 
-            string strFormat = string.Format("F{0}", idx_value);
+            string strFormat = string.Format("F{0}", decimals);
 
             buttonEdit1.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.Numeric;
             buttonEdit1.Properties.Mask.EditMask = strFormat;
             buttonEdit1.Properties.Mask.UseMaskAsDisplayFormat = true;
 
             buttonEdit1.Properties.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
-            buttonEdit1.Properties.DisplayFormat.FormatString = string.Format("n{0}", idx_value);
+            buttonEdit1.Properties.DisplayFormat.FormatString = string.Format("n{0}", decimals);
         }
 
 

@@ -183,7 +183,7 @@ namespace dalmetia
         /// <summary>
         /// 初始化控件为"使用时输入小数类型"
         /// </summary>
-        public void BeUsedAsDecimal(int flags_task = 3)
+        public void BeUsedAsDecimal(int decimals = 3)
         {
             //设置限定输入值为小数
             m_TextEdit.Properties.Mask.EditMask = "[-+]?[0-9]*[.]?[0-9]*";
@@ -259,7 +259,7 @@ namespace dalmetia
         #region StepValue - 键盘按下("up" "down")
 
         /// <summary>
-        /// Handles key codes 40 (down) and 38 (up). It is also called with null arguments from
+        /// Handles the Down and Up keys. It is also called with null arguments from
         /// TextEdit_EditValueChanged. In that case it only replaces a null EditValue with "0".
         /// </summary>
         private void StepValue(object sender, EventArgs e)
@@ -282,10 +282,10 @@ namespace dalmetia
             string strText = this.m_TextEdit.EditValue.ToString();
 
             int intDot = strText.IndexOf(".");
-            decimal m_Value = 0, m_Step = 1;
+            decimal value = 0, step = 1;
             // Text that does not parse, such as the text set by SetIdeaHeight, makes the arrow
             // keys do nothing until a number is entered.
-            if (!decimal.TryParse(strText, out m_Value))
+            if (!decimal.TryParse(strText, out value))
                 return;
             #endregion
 
@@ -300,24 +300,24 @@ namespace dalmetia
             this.m_TextEdit.Properties.DisplayFormat.FormatType = (intDot + 1 != 0 && intDot + 1 >= 0)?DevExpress.Utils.FormatType.Numeric:DevExpress.Utils.FormatType.None;
 
             //2.2 获取m_Value的值
-            if (eventKeyDown.KeyValue == 40)
+            if (eventKeyDown.KeyCode == Keys.Down)
             {
                 //向下方向键
-                m_Value = m_Value - m_Step;
+                value = value - step;
                 // Down never goes below 0. For example -3 steps to -4, which is then set to 0.
-                if (m_Value <= 0)
+                if (value <= 0)
                 {
-                    m_Value = 0;
+                    value = 0;
                 }
             }
-            else if (eventKeyDown.KeyValue == 38)
+            else if (eventKeyDown.KeyCode == Keys.Up)
             {
                 //向上方向键
-                m_Value = m_Value + m_Step;
+                value = value + step;
                 // Up is capped at 999999999999 - 1 = 999999999998.
-                if (m_Value >= 999999999999 - m_Step)
+                if (value >= 999999999999 - step)
                 {
-                    m_Value = 999999999999 - m_Step;
+                    value = 999999999999 - step;
                 }
             }
             else
@@ -333,7 +333,7 @@ namespace dalmetia
             // A decimal replaces the string value. This raises EditValueChanged again, which calls
             // StepValue with null arguments; that call returns early because the value is not
             // null.
-            this.m_TextEdit.EditValue = m_Value;
+            this.m_TextEdit.EditValue = value;
 
             #endregion
         }
@@ -470,16 +470,16 @@ namespace dalmetia
 
         #region dispose - 清理资源
 
-        protected override void Dispose(bool removeinstance)
+        protected override void Dispose(bool disposing)
         {
-            if (removeinstance)
+            if (disposing)
             {
                 if (components != null)
                     components.Dispose();
                 if (s_LastCreated == this)
                     s_LastCreated = null;
             }
-            base.Dispose(removeinstance);
+            base.Dispose(disposing);
         }
 
         #endregion
