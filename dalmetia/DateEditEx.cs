@@ -156,9 +156,8 @@ namespace dalmetia {
         /// <returns></returns>
         public string GetDateStringEx()
         {
-            // The object cast makes this a plain reference check. Returns an empty string instead
-            // of throwing.
-            if ((object)DateEditControl == null)
+            // Returns an empty string instead of throwing.
+            if (DateEditControl == null)
             {
                 return "";
             }
@@ -172,7 +171,7 @@ namespace dalmetia {
             return m_DateEdit.DateTime.ToString();
         }
 
-        protected override void OnPaint(PaintEventArgs ident)
+        protected override void OnPaint(PaintEventArgs e)
         {
             // Falls back to LineColor only while CurPenColor is Color.Empty. Load also copies it
             // once, so later LineColor changes show only after CurPenColor is reset to
@@ -183,7 +182,7 @@ namespace dalmetia {
             }
             Pen pen = new Pen(this.CurPenColor, 1f);
             pen.Color = this.CurPenColor;
-            ident.Graphics.DrawLine(pen, 0, 0, this.Width, 0);
+            e.Graphics.DrawLine(pen, 0, 0, this.Width, 0);
             pen.Dispose();
         }
 
