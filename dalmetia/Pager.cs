@@ -54,9 +54,9 @@ namespace dalmetia
             get { return m_PagerInfo; }
         }
 
-        void SetPagerInfo(PagerInfo res)
+        void SetPagerInfo(PagerInfo pagerInfo)
         {
-            this.m_PagerInfo = res;
+            this.m_PagerInfo = pagerInfo;
         }
 
         #endregion
@@ -111,8 +111,7 @@ namespace dalmetia
         {
             get
             {
-                // Returns the same value as m_RecordCount.
-                return Int32.Parse(this.m_RecordCount.ToString());
+                return this.m_RecordCount;
             }
 
             set
@@ -210,7 +209,7 @@ namespace dalmetia
         /// <summary>
         /// 触发PageChanged事件
         /// </summary>
-        protected virtual void OnPageChanged(EventArgs reference) { if (this.PageChanged != null) this.PageChanged(this, reference); }
+        protected virtual void OnPageChanged(EventArgs e) { if (this.PageChanged != null) this.PageChanged(this, e); }
         #endregion
         #region ShowExportButton - 是否显示导出按钮。
 
@@ -228,14 +227,14 @@ namespace dalmetia
 
         #region 资源销毁
 
-        protected override void Dispose(bool isitem)
+        protected override void Dispose(bool disposing)
         {
-            if (isitem)
+            if (disposing)
             {
                 if (components != null)
                     components.Dispose();
             }
-            base.Dispose(isitem);
+            base.Dispose(disposing);
         }
 
         #endregion
@@ -243,8 +242,8 @@ namespace dalmetia
         /// <summary>
         /// 处理分页信息的方法(无论外部如何进行数据查询——分页,均应该调用此方法来初始化分页信息)
         /// </summary>
-        /// <param name="no_param">合法的数据记录数,因为控件处理之前,应该规范无用的数据</param>
-        public void InitPageInfo(int no_param) { this.RecordCount = no_param; LoadPage(); }
+        /// <param name="recordCount">合法的数据记录数,因为控件处理之前,应该规范无用的数据</param>
+        public void InitPageInfo(int recordCount) { this.RecordCount = recordCount; LoadPage(); }
         #endregion
         #region LoadPage - 加载PageControl
 
@@ -261,7 +260,7 @@ namespace dalmetia
         /// Stores the zero-based index unchecked, updates the buttons, then raises PageChanged with
         /// null arguments.
         /// </summary>
-        public void RefreshData(int minkey) { this.m_CurrentPageIndex = minkey; UpdateButtonState(); this.OnPageChanged(null); }
+        public void RefreshData(int pageIndex) { this.m_CurrentPageIndex = pageIndex; UpdateButtonState(); this.OnPageChanged(null); }
 
         #endregion
         #region OnFirstPage - 设置第一页
