@@ -72,14 +72,14 @@ namespace dalmetia {
             }
         }
 
-        protected override void OnPaint(PaintEventArgs reference)
+        protected override void OnPaint(PaintEventArgs e)
         {
             // A positive X1 is the line's end; zero or negative runs it to the right edge.
             Pen pen = new Pen(Color.Black, 1f);
             // Runs from X0 to the end at y = Offset. Example: Offset 5, X0 10, X1 0, Width
             // 200 gives a line from (10,5) to (200,5). An Offset outside 0..Height-1 draws
             // nothing visible.
-            reference.Graphics.DrawLine(pen, this.X0, this.m_Offset, this.X1 > 0 ? this.X1 : this.Width, this.m_Offset);
+            e.Graphics.DrawLine(pen, this.X0, this.m_Offset, this.X1 > 0 ? this.X1 : this.Width, this.m_Offset);
             pen.Dispose();
         }
 

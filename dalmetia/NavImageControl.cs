@@ -121,16 +121,16 @@ namespace dalmetia
 
         #region 资源销毁
 
-        protected override void Dispose(bool isinit)
+        protected override void Dispose(bool disposing)
         {
-            if (isinit)
+            if (disposing)
             {
                 if (components != null)
                     components.Dispose();
                 if (s_LastCreated == this)
                     s_LastCreated = null;
             }
-            base.Dispose(isinit);
+            base.Dispose(disposing);
         }
 
         #endregion
