@@ -130,11 +130,11 @@ namespace dalmetia
         /// <summary>
         /// 添加所有组
         /// </summary>
-        /// <param name="reference">The reference</param>
+        /// <param name="data">The data</param>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public void AddAllGroup(JObject reference)
+        public void AddAllGroup(JObject data)
         {
-            this.AddOptions(reference);
+            this.AddOptions(data);
         }
 
         /// <summary>
@@ -162,13 +162,13 @@ namespace dalmetia
         /// <summary>
         /// 添加选项按钮
         /// </summary>
-        /// <param name="asset">The asset</param>
+        /// <param name="data">The data</param>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void AddOptions(JObject asset)
+        private void AddOptions(JObject data)
         {
             // "options" must be a JSON array. Another token type makes the cast throw, and a
             // missing key makes the Count call throw.
-            JArray jsonopts = (JArray)asset["options"];
+            JArray jsonopts = (JArray)data["options"];
             for (int i = 0; i < jsonopts.Count; ++i)
             {
                 string html = jsonopts[i]["title"]?.ToString();
@@ -187,28 +187,28 @@ namespace dalmetia
 
         /// <inheritdoc cref="Dispose(Boolean)"/>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        protected override void Dispose(bool requiresitem)
+        protected override void Dispose(bool disposing)
         {
-            if (requiresitem == true)
+            if (disposing == true)
             {
                 // components is disposed here before ReleaseResources drops the reference to it.
                 this.components?.Dispose();
                 this.ReleaseResources();
             }
-            base.Dispose(requiresitem);
+            base.Dispose(disposing);
         }
 
         /// <summary>
         /// 选项按钮自绘
         /// </summary>
-        /// <param name="i">The i</param>
-        /// <param name="pred">The pred</param>
+        /// <param name="sender">The sender</param>
+        /// <param name="args">The args</param>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void BtnOption_CustomDraw(object i, System.EventArgs pred)
+        private void BtnOption_CustomDraw(object sender, System.EventArgs args)
         {
             // A selected option is framed, so the choice shows.
-            BrivonorOptionBtn btn = i as BrivonorOptionBtn;
-            PaintEventArgs e = pred as PaintEventArgs;
+            BrivonorOptionBtn btn = sender as BrivonorOptionBtn;
+            PaintEventArgs e = args as PaintEventArgs;
             if (btn == null || e == null || !btn.Checked) return;
             using (Pen pen = new Pen(Color.Orange, 4))
             {
@@ -237,53 +237,53 @@ namespace dalmetia
         /// <summary>
         /// 选项按钮鼠标按下
         /// </summary>
-        /// <param name="def">The def</param>
-        /// <param name="pred">The pred</param>
+        /// <param name="sender">The sender</param>
+        /// <param name="e">The e</param>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void BtnOption_MouseDown(object def, System.Windows.Forms.MouseEventArgs pred)
+        private void BtnOption_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e)
         {
         }
 
         /// <summary>
         /// 选项按钮鼠标抬起
         /// </summary>
-        /// <param name="i">The i</param>
-        /// <param name="v">The v</param>
+        /// <param name="sender">The sender</param>
+        /// <param name="e">The e</param>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void BtnOption_MouseUp(object i, System.Windows.Forms.MouseEventArgs v)
+        private void BtnOption_MouseUp(object sender, System.Windows.Forms.MouseEventArgs e)
         {
         }
 
         /// <summary>
         /// 选项按钮双击
         /// </summary>
-        /// <param name="task">The task</param>
-        /// <param name="attr">The attr</param>
+        /// <param name="sender">The sender</param>
+        /// <param name="e">The e</param>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void BtnOption_MouseDoubleClick(object task, System.EventArgs attr)
+        private void BtnOption_MouseDoubleClick(object sender, System.EventArgs e)
         {
         }
 
         /// <summary>
         /// 选项按钮单击，取消其它按钮的选中状态
         /// </summary>
-        /// <param name="obj">The obj</param>
-        /// <param name="args">The args</param>
+        /// <param name="sender">The sender</param>
+        /// <param name="e">The e</param>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void BtnOption_Click(object obj, System.EventArgs args)
+        private void BtnOption_Click(object sender, System.EventArgs e)
         {
             // Clears Checked on every option button except the sender. The clicked button's own
             // state is not changed here.
-            void ActionStatement(object i, object arg)
+            void UncheckUnlessSender(object button, object arg)
             {
-                BrivonorOptionBtn btn = i as BrivonorOptionBtn;
-                if (btn != null && object.Equals(obj, btn) == false)
+                BrivonorOptionBtn btn = button as BrivonorOptionBtn;
+                if (btn != null && object.Equals(sender, btn) == false)
                 {
                     btn.Checked = false;
                 }
             }
             // The second argument is not read, so null only fills the signature.
-            this.optionButtons.ForEach(btn => ActionStatement(btn, null));
+            this.optionButtons.ForEach(btn => UncheckUnlessSender(btn, null));
         }
 
         #endregion 私有方法 
