@@ -6,7 +6,7 @@ using DevExpress.XtraBars;
 
 public class BarManagerSetting
 {
-    public static void Setting(BarManager param)
+    public static void Setting(BarManager barManager)
     {
     }
 }

@@ -7,12 +7,12 @@ namespace dalmetia
 	public static class FormExtensions_HasMethod
 	{
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public static bool IsDefinedMethod(this XtraForm ident, string pred)
+		public static bool IsDefinedMethod(this XtraForm form, string methodName)
 		{
 			return true;
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public static bool ExeAutoInitIfDefined(this XtraForm def, string token = "")
+		public static bool ExeAutoInitIfDefined(this XtraForm form, string token = "")
 		{
 			return true;
 		}
@@ -20,7 +20,7 @@ namespace dalmetia
 		/// T appears in no parameter, so callers must always name it explicitly.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public static T ExeMethodIfDefined<T>(this XtraForm info, string pol, string dir)
+		public static T ExeMethodIfDefined<T>(this XtraForm form, string pol, string dir)
 		{ 
 			return default(T);
 		}

@@ -16,11 +16,11 @@ namespace dalmetia
 	public static class GridViewExtensions_ColumnEdit
 	{		
 		/// <summary>
-		/// Any RepositoryItem subclass can be passed as util, including a RepositoryItemComboBox
+		/// Any RepositoryItem subclass can be passed as repositoryItem, including a RepositoryItemComboBox
 		/// filled by the combo-box extensions.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public static bool BindColumnEditEx(this GridView var1, string caller, RepositoryItem util)
+		public static bool BindColumnEditEx(this GridView view, string fieldName, RepositoryItem repositoryItem)
 		{
 			return true;
 		}

@@ -7,13 +7,13 @@ namespace dalmetia
         /// <summary>
         /// 禁用列移动
         /// </summary>
-        public static bool ColumnMoveForbid(this GridView spec)
+        public static bool ColumnMoveForbid(this GridView view)
         {
-            spec.OptionsCustomization.AllowColumnMoving = false;
-            spec.OptionsCustomization.AllowGroup = false;
-            spec.OptionsCustomization.AllowQuickHideColumns = false;
+            view.OptionsCustomization.AllowColumnMoving = false;
+            view.OptionsCustomization.AllowGroup = false;
+            view.OptionsCustomization.AllowQuickHideColumns = false;
             // Users also cannot sort or group, so headers cannot change row order or layout.
-            spec.OptionsCustomization.AllowSort = false;
+            view.OptionsCustomization.AllowSort = false;
 
             return true;
         }

@@ -14,7 +14,7 @@ namespace dalmetia
         /// grid events.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static bool IsHitInRowEx(this GridView def, EventArgs cont) 
+        public static bool IsHitInRowEx(this GridView view, EventArgs e) 
         {
             return true;
         }

@@ -39,7 +39,7 @@ namespace dalmetia
         /// 用户定义列表上列的宽度，队友双击处理。
         /// </summary>
         /// <returns></returns>
-        bool UpdateColumnWidthByUser(string param, int second_min);
+        bool UpdateColumnWidthByUser(string fieldName, int width);
 
         /// <summary>
         /// 提取当前显示列的数据库存储字段
