@@ -5,7 +5,7 @@ namespace dalmetia
 {
     public static class ButtonEdit_Extensions_LockedTask
     {
-        public static void DoLockedTask(this DevExpress.XtraEditors.ButtonEdit value, Action vis) { }
+        public static void DoLockedTask(this DevExpress.XtraEditors.ButtonEdit buttonEdit, Action task) { }
         internal static void VerifyInfo(object a) { }
         internal static bool QueryInfo() { return true; }
         internal static void CallInfo() { }

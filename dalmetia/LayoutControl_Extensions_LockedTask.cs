@@ -5,7 +5,7 @@ namespace dalmetia
 {
     public static class LayoutControl_Extensions_LockedTask
     {
-        public static void DoLockedTask(this LayoutControl config, Action reg) {}
+        public static void DoLockedTask(this LayoutControl layoutControl, Action task) {}
 
         internal static bool IncludeInfo() { return true; }
         internal static void MapInfo() { }

@@ -12,11 +12,11 @@ namespace dalmetia
 	public static partial class SimpleButtonExtensions
 	{
 		/// <summary>
-		/// The LayoutControl is passed in explicitly, not looked up from the button; appendcontrol
+		/// The LayoutControl is passed in explicitly, not looked up from the button; visible
 		/// has no default and must always be given.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public static bool SetLayoutItemVisible(this SimpleButton first, LayoutControl counter, bool appendcontrol)
+		public static bool SetLayoutItemVisible(this SimpleButton button, LayoutControl layoutControl, bool visible)
 		{
 			return true;
 		}

@@ -11,17 +11,17 @@ namespace dalmetia
         /// <summary>
         /// SimpleButton绑定拖拽事件（单个文件）
         /// </summary>
-        public static void BindEvent_DragFile(this SimpleButton ident, Func<string, bool> token, Action<string> filter)
+        public static void BindEvent_DragFile(this SimpleButton button, Func<string, bool> filter, Action<string> action)
         {
-            ident.AllowDrop = true;
+            button.AllowDrop = true;
             // Copy is shown for any drag, even non-file data; the drop handler ignores those
             // because GetData returns null.
-            ident.DragOver += (sender, e) =>
+            button.DragOver += (sender, e) =>
             {
                 //设置拖拽的样式
                 e.Effect = DragDropEffects.Copy;
             };
-            ident.DragDrop += (sender, e) =>
+            button.DragDrop += (sender, e) =>
             {
                 //获取到拖出来的所有文件路径
                 var datas = e.Data.GetData(DataFormats.FileDrop);
@@ -29,15 +29,15 @@ namespace dalmetia
                     return;
 
                 // Only the first dropped path is used; the others are ignored.
-                var File_Path = (datas as string[])[0];
-                // A null token rejects every drop, so filter runs only when token exists and
+                var filePath = (datas as string[])[0];
+                // A null filter rejects every drop, so action runs only when filter exists and
                 // returns true.
-                if (token == null || !token(File_Path))
+                if (filter == null || !filter(filePath))
                     return;
 
-                if (filter != null)
+                if (action != null)
                 {
-                    filter(File_Path);
+                    action(filePath);
                 }
             };
         }
@@ -45,31 +45,31 @@ namespace dalmetia
         /// <summary>
         /// SimpleButton绑定拖拽事件（多个文件）
         /// </summary>
-        public static void BindEvent_DragFileList(this SimpleButton spec, Func<List<string>, bool> col, Action<List<string>> res)
+        public static void BindEvent_DragFileList(this SimpleButton button, Func<List<string>, bool> filter, Action<List<string>> action)
         {
-            spec.AllowDrop = true;
-            spec.DragOver += (sender, e) =>
+            button.AllowDrop = true;
+            button.DragOver += (sender, e) =>
             {
                 //设置拖拽的样式
                 e.Effect = DragDropEffects.Copy;
             };
-            spec.DragDrop += (sender, e) =>
+            button.DragDrop += (sender, e) =>
             {
                 //获取到拖出来的所有文件路径
                 var datas = e.Data.GetData(DataFormats.FileDrop);
                 if (datas == null)
                     return;
 
-                var File_Path_List = datas as string[];
+                var filePaths = datas as string[];
 
-                // Same rule as the single-file version: a null col blocks the drop. ToList gives
-                // col and res separate lists, so col's changes never reach res.
-                if (col == null || col(File_Path_List.ToList()) == false)
+                // Same rule as the single-file version: a null filter blocks the drop. ToList gives
+                // filter and action separate lists, so filter's changes never reach action.
+                if (filter == null || filter(filePaths.ToList()) == false)
                     return;
 
-                if (res != null)
+                if (action != null)
                 {
-                    res(File_Path_List.ToList());
+                    action(filePaths.ToList());
                 }
 
             };

@@ -6,7 +6,7 @@ namespace dalmetia
     public static class   SimpleButton_Extensions_Locked
     {
 
-        public static void DoLockedTask(this SimpleButton ident, Action ord) {}
+        public static void DoLockedTask(this SimpleButton button, Action task) {}
 
 
         internal static void CustomizeInfo(object a) { }
