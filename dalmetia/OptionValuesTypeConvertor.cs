@@ -15,7 +15,7 @@ namespace dalmetia
         /// Returning true makes the editor show a drop-down of the standard values.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public override bool GetStandardValuesSupported(ITypeDescriptorContext setup)
+        public override bool GetStandardValuesSupported(ITypeDescriptorContext context)
         {
             return true;
         }
@@ -25,7 +25,7 @@ namespace dalmetia
         /// text is not offered.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public override bool GetStandardValuesExclusive(ITypeDescriptorContext param)
+        public override bool GetStandardValuesExclusive(ITypeDescriptorContext context)
         {
             return true;
         }
@@ -35,7 +35,7 @@ namespace dalmetia
         /// relied on to reach the property.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public override StandardValuesCollection GetStandardValues(ITypeDescriptorContext instance)
+        public override StandardValuesCollection GetStandardValues(ITypeDescriptorContext context)
         {
             return null;
         }

@@ -22,13 +22,13 @@ namespace dalmetia
         /// <summary>
         /// 自定义事件构造函数
         /// </summary>
-        /// <param name="issetup"></param>
-        /// <param name="ivkHigh"></param>
-        public PullEventArgs(bool issetup, int ivkHigh)
+        /// <param name="isToLeft"></param>
+        /// <param name="length"></param>
+        public PullEventArgs(bool isToLeft, int length)
         {
             // The grid helper passes false here and a value above zero.
-            bFlag = issetup;
-            pullLength = ivkHigh;
+            bFlag = isToLeft;
+            pullLength = length;
         }
     }
 }

@@ -9,13 +9,13 @@ namespace dalmetia
     public static class RepositoryItemCheckEditExtensions
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static void SetXPStyle(this RepositoryItemCheckEdit value)
+        public static void SetXPStyle(this RepositoryItemCheckEdit item)
         {
             
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static void SettingMultiSelect(this RepositoryItemCheckEdit first)
+        public static void SettingMultiSelect(this RepositoryItemCheckEdit item)
         {
            
         }

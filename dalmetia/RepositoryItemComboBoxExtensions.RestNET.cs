@@ -24,7 +24,7 @@ namespace dalmetia
 		/// column_control may be left out; its default of 0 is compiled into each caller.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public static void AddItems(this RepositoryItemComboBox info, Newtonsoft.Json.Linq.JArray col, int column_control = 0)
+		public static void AddItems(this RepositoryItemComboBox item, Newtonsoft.Json.Linq.JArray items, int column_control = 0)
 		{ 
 			
 		}
@@ -33,12 +33,12 @@ namespace dalmetia
  		/// null argument matches both and will not compile without a cast.
  		/// </summary>
  		[MethodImpl(MethodImplOptions.NoInlining)]
-		public static void SetDataSourceEx(this RepositoryItemComboBox info, IList<MyComboItem> attr)
+		public static void SetDataSourceEx(this RepositoryItemComboBox item, IList<MyComboItem> dataSource)
 		{ 
 			
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public static void SetDataSourceEx(this RepositoryItemComboBox spec, IList<MyComboColorItem> cfg)
+		public static void SetDataSourceEx(this RepositoryItemComboBox item, IList<MyComboColorItem> dataSource)
 		{ 
 			
 		}

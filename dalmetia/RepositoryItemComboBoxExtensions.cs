@@ -23,7 +23,7 @@ namespace dalmetia
 		/// declared in the other part.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public static void AddNames(this RepositoryItemComboBox first, List<string> second)
+		public static void AddNames(this RepositoryItemComboBox item, List<string> names)
 		{ 
 
 		}
@@ -32,12 +32,12 @@ namespace dalmetia
 		/// overload instead, since JArray is not a List&lt;T&gt;.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public static void AddItems<T>(this RepositoryItemComboBox key, List<T> col)
+		public static void AddItems<T>(this RepositoryItemComboBox item, List<T> items)
 		{
 
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public static MyComboItem AddItem(this RepositoryItemComboBox spec, string caller, object template)
+		public static MyComboItem AddItem(this RepositoryItemComboBox item, string text, object value)
 		{
 			return null;
 		}
