@@ -10,7 +10,7 @@ namespace dalmetia
     /// </summary>
     public class RepositoryItemComboBoxEditSetting
     {
-        public static void Setting(RepositoryItemComboBox spec, bool overridepred = true)
+        public static void Setting(RepositoryItemComboBox item, bool overridepred = true)
         {
             
 
@@ -23,7 +23,7 @@ namespace dalmetia
         /// Extension method, so callers write item.SettingActions(pred, temp) on the repository
         /// item itself.
         /// </summary>
-        public static void SettingActions(this RepositoryItemPopupContainerEdit setup ,Action<object> pred,Action<object> temp)
+        public static void SettingActions(this RepositoryItemPopupContainerEdit item ,Action<object> pred,Action<object> temp)
         {
          
         }

@@ -17,7 +17,7 @@ namespace dalmetia
         internal static RepositoryPlug CalcVal;
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public static RepositoryItemTextEdit GetMoneyPlug(int column_item = 2)
+        public static RepositoryItemTextEdit GetMoneyPlug(int decimals = 2)
         {
             return null;
         }
@@ -29,7 +29,7 @@ namespace dalmetia
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public static RepositoryItemTextEdit GetDecimalPlug(int res = 3)
+        public static RepositoryItemTextEdit GetDecimalPlug(int decimals = 3)
         {
             return null;
         }
@@ -41,7 +41,7 @@ namespace dalmetia
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public static RepositoryItemComboBox GetComboBoxPlug(ButtonPredefines info = (ButtonPredefines)9, int tokenPosition = 0)
+        public static RepositoryItemComboBox GetComboBoxPlug(ButtonPredefines buttonKind = (ButtonPredefines)9, int tokenPosition = 0)
         {
             return null;
         }

@@ -17,7 +17,7 @@ namespace dalmetia
         /// 仓库中指定的恶心edit实体的设置，用于select操作。
         /// </summary>
         public static void SettingActions(
-            this RepositoryItemButtonEdit key
+            this RepositoryItemButtonEdit item
             , Action<object> token
             , Action<object> tag
             )

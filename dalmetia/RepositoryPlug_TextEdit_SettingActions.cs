@@ -16,31 +16,31 @@ namespace dalmetia
         /// <summary>
         /// 文本框输入和更新时检查数据是否在范围内。
         /// </summary>
-        /// <param name="def"></param>
-        /// <param name="second"></param>
-        /// <param name="state"></param>
+        /// <param name="item"></param>
+        /// <param name="validating"></param>
+        /// <param name="keyDown"></param>
         public static void SettingValidActions(
-            this RepositoryItemTextEdit def
-            , Action<object> second
-            , Action<object> state = null
+            this RepositoryItemTextEdit item
+            , Action<object> validating
+            , Action<object> keyDown = null
             )
         {
             // The callback receives the CancelEventArgs, so it can set Cancel to keep focus in the
             // editor when the value is out of range.
-            def.Validating +=
+            item.Validating +=
             delegate (object sender, CancelEventArgs e)
             {
-                if(second != null) { second(e); };
+                if(validating != null) { validating(e); };
             };
 
             // KeyDown fires before KeyPress, so this callback sees the key before the character
             // filter below.
-            def.KeyDown += delegate (object sender, KeyEventArgs e)
+            item.KeyDown += delegate (object sender, KeyEventArgs e)
             {
-                if (state != null) { state(e); }
+                if (keyDown != null) { keyDown(e); }
             };
             
-            def.KeyPress += delegate(object sender, KeyPressEventArgs e)
+            item.KeyPress += delegate(object sender, KeyPressEventArgs e)
             {
                 var v = sender as TextEdit;
                 // Only TextEdit-based senders are filtered; any other sender keeps default key
