@@ -11,7 +11,7 @@ namespace dalmetia
 		/// The control is the only parameter, so callers cannot pass per-panel values.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public static void Setting(this SplitContainerControl reference)
+		public static void Setting(this SplitContainerControl splitContainer)
 		{
 		}
 	}

@@ -4,7 +4,7 @@ using DevExpress.XtraEditors;
 
 public static class TabControlExtensions
 {
-    public static void AddWidget(this TabControl def, string caller, Form dic)
+    public static void AddWidget(this TabControl tabControl, string text, Form form)
     {
     }
 }

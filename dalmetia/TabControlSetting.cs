@@ -10,13 +10,13 @@ namespace dalmetia
     public class TabControlSetting
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static void ShowTabOption(TabControl task)
+        public static void ShowTabOption(TabControl tabControl)
         {
             
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static void HidTabOption(TabControl asset)
+        public static void HidTabOption(TabControl tabControl)
         {
             
         }

@@ -16,8 +16,8 @@ namespace dalmetia
         /// ColumnType.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static bool Create(JArray config, DataTable ivk,
-                                   GridView proc)
+        public static bool Create(JArray config, DataTable table,
+                                   GridView view)
         {
             return true;
         }

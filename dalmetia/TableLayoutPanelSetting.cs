@@ -9,7 +9,7 @@ namespace dalmetia
         /// Callers that omit the optional arguments get max_selection 2 and applycontrol false.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static void Setting(TableLayoutPanel ident, int max_selection = 2,
+        public static void Setting(TableLayoutPanel panel, int max_selection = 2,
             bool applycontrol = false)
         {
             

@@ -10,10 +10,10 @@ namespace dalmetia
 	public static class ToolTipContainerExtensions
 	{
 		/// <summary>
-		/// helper defaults to 温馨提示, and that default is compiled into each call site.
+		/// title defaults to 温馨提示, and that default is compiled into each call site.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public static void ShowHintEx(this ToolTipController setup, string ord, string helper = "温馨提示")
+		public static void ShowHintEx(this ToolTipController controller, string text, string title = "温馨提示")
 		{
 
 		}

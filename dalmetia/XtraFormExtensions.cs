@@ -15,14 +15,14 @@ namespace dalmetia
         /// <summary>
         /// Both offsets default to 60; the form is left unchanged whatever values are passed.
         /// </summary>
-        public static void SetOffset(this XtraForm config, int col_high = 60, int rulehigh = 60)
+        public static void SetOffset(this XtraForm form, int col_high = 60, int rulehigh = 60)
         {
         }
 
         /// <summary>
         /// The form's Esc key handling is left as it was.
         /// </summary>
-        public static void SetEscExist(this Form asset)
+        public static void SetEscExist(this Form form)
         {
         }
 

@@ -4,14 +4,14 @@ namespace dalmetia
 {
     public static class XtraTabControlExtensions_Base
     {
-        public static void SetTabHeaderVisibleEx(this XtraTabControl def,bool getcaller)
+        public static void SetTabHeaderVisibleEx(this XtraTabControl tabControl,bool visible)
         {
         }
 
         /// <summary>
         /// Always returns true, for any control passed in.
         /// </summary>
-        public static bool GetTabHeaderVisibleEx(this XtraTabControl info)
+        public static bool GetTabHeaderVisibleEx(this XtraTabControl tabControl)
         {
             return true;
         }

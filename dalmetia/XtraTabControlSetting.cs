@@ -9,7 +9,7 @@ namespace dalmetia
         /// NoInlining keeps this method its own frame, so the JIT never inlines it into callers.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static void Setting(XtraTabControl info, bool hasresult = true)
+        public static void Setting(XtraTabControl tabControl, bool hasresult = true)
         {
             
         }
