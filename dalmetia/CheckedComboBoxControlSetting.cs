@@ -13,23 +13,23 @@ namespace dalmetia
         /// <summary>
         /// 设置
         /// </summary>
-        /// <param name="config">The config</param>
-        /// <param name="bvip">The bvip</param>
+        /// <param name="edit">The edit</param>
+        /// <param name="showSelectAll">The showSelectAll</param>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static void Setting(CheckedComboBoxEdit config, bool bvip = true)
+        public static void Setting(CheckedComboBoxEdit edit, bool showSelectAll = true)
         {
-            // bvip decides whether the select-all entry is shown.
-            config.Properties.SelectAllItemVisible = bvip;
-            config.Properties.ShowCustomHighlightText = true;
-            config.Properties.CheckedStateChanged += (o, e) =>
+            // showSelectAll decides whether the select-all entry is shown.
+            edit.Properties.SelectAllItemVisible = showSelectAll;
+            edit.Properties.ShowCustomHighlightText = true;
+            edit.Properties.CheckedStateChanged += (o, e) =>
             {
-                if (config.Properties.Items != null && config.Properties.Items.Count > 0)
+                if (edit.Properties.Items != null && edit.Properties.Items.Count > 0)
                 {
                     // A first item with a null value is treated as a marker row. Every
                     // checked-state change flips its check state, no matter which item changed.
-                    if (config.Properties.Items[0].Value == null)
+                    if (edit.Properties.Items[0].Value == null)
                     {
-                        config.Properties.Items[0].CheckState = (config.Properties.Items[0].CheckState == System.Windows.Forms.CheckState.Unchecked) ?
+                        edit.Properties.Items[0].CheckState = (edit.Properties.Items[0].CheckState == System.Windows.Forms.CheckState.Unchecked) ?
                         System.Windows.Forms.CheckState.Checked : System.Windows.Forms.CheckState.Unchecked;
                     }
                 }

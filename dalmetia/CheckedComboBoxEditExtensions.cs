@@ -44,14 +44,12 @@ namespace dalmetia
             // Only checked items with a non-null value are returned, so a null-valued first row is
             // skipped. A value that is not a MyCheckedComboItem makes Cast throw, and T must be
             // reachable from it by a reference cast.
-            List<T> targetlist = ccb.Properties.Items.Cast<CheckedListBoxItem>()
+            return ccb.Properties.Items.Cast<CheckedListBoxItem>()
                 .Where(obj => obj.CheckState == System.Windows.Forms.CheckState.Checked && obj.Value != null)
                 .Select(obj => obj.Value)
                 .Cast<MyCheckedComboItem>()
                 .Select(obj => (T)(object)obj)
                 .ToList();
-
-            return targetlist;
         }
 
         #endregion 公开方法 

@@ -8,20 +8,20 @@ namespace dalmetia
         /// <summary>
         /// 绑定事件：GridView,AjaxData
         /// </summary>
-        public static void BindEvent_AjaxDataRequest(this GridView info, Action b)
+        public static void BindEvent_AjaxDataRequest(this GridView view, Action request)
         {
             EventHandler requestHandler = (sender, e) =>
             {
-                if(info == null)
+                if(view == null)
                     return;
 
-                b();
+                request();
 
                 return;
             };
-            // Fires on every change of the first visible row, so b runs repeatedly while
-            // scrolling; b must be non-null.
-            info.TopRowChanged += requestHandler;
+            // Fires on every change of the first visible row, so request runs repeatedly while
+            // scrolling; request must be non-null.
+            view.TopRowChanged += requestHandler;
         }
     }
 }

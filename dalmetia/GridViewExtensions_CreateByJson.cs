@@ -19,12 +19,12 @@ namespace dalmetia
                 template();
                 return true;
             }
-            // ResetColumns is passed as the rule, so existing columns are cleared before the
+            // ResetColumns is passed as resetColumns, so existing columns are cleared before the
             // columns from json are added.
             view.CreateColumns(json, () => ResetColumns(view), createColumn);
             return true;
         }
-        private static bool CreateColumns(this object target, object token, Action rule = null, Action<GridColumn, int> createColumn = null)
+        private static bool CreateColumns(this object target, object config, Action resetColumns = null, Action<GridColumn, int> createColumn = null)
         {
             GridView view = target as GridView;
             if (null == view)
@@ -32,17 +32,17 @@ namespace dalmetia
             // Column changes are batched between BeginUpdate and EndUpdate. A column that throws
             // is skipped and the rest are still built, so EndUpdate is always reached.
             view.BeginUpdate();
-            if (rule != null)
+            if (resetColumns != null)
             {
-                rule();
+                resetColumns();
             } else {
             view.Columns.Clear();
             }
             createColumn = createColumn ?? DefaultCreateItemForColumn;
-            // The token may already be a ConfigList; otherwise it is read as a JArray.
-            ConfigList configs = token as ConfigList;
+            // The config may already be a ConfigList; otherwise it is read as a JArray.
+            ConfigList configs = config as ConfigList;
             if (null == configs)
-                configs = ConfigList.Create(token as JArray);
+                configs = ConfigList.Create(config as JArray);
             updateColumnIndex(configs); // 用json顺序更新index
             for (int i = 0; i < configs.Count; ++i)
             {

@@ -13,26 +13,26 @@ namespace dalmetia
         /// split on commas and not trimmed, so "A, B" matches " B" and not "B". Each call adds
         /// another handler.
         /// </summary>
-        public static void SetColumnTextCenter(this GridView info, string pred)
+        public static void SetColumnTextCenter(this GridView view, string columns)
         {
-            List<string> m_VisitorModel = new List<string>();
-            System.Func<GridColumn, string> statusModel = new System.Func<GridColumn, string>((o) =>
+            List<string> fieldNames = new List<string>();
+            System.Func<GridColumn, string> getFieldName = new System.Func<GridColumn, string>((o) =>
             {
                 return o.FieldName;
             });
-            if (string.IsNullOrEmpty(pred))
+            if (string.IsNullOrEmpty(columns))
             {
-                m_VisitorModel.AddRange(info.Columns.Select(statusModel));
+                fieldNames.AddRange(view.Columns.Select(getFieldName));
 
             }
             else
             {
-                m_VisitorModel.AddRange(pred.Split(','));
+                fieldNames.AddRange(columns.Split(','));
             }
 
-            info.CustomDrawFooterCell += new FooterCellCustomDrawEventHandler((o, e) =>
+            view.CustomDrawFooterCell += new FooterCellCustomDrawEventHandler((o, e) =>
             {
-                if (m_VisitorModel.Contains(e.Column.FieldName))
+                if (fieldNames.Contains(e.Column.FieldName))
                 {
                     // Applies only to footer cells; data cells keep their alignment.
                     e.Appearance.TextOptions.HAlignment = HorzAlignment.Center;

@@ -9,13 +9,12 @@ namespace dalmetia
         /// Blanks cells in the listed columns whose value is a boxed decimal zero. Any scale
         /// counts, so 0.00m is hidden too.
         /// </summary>
-        public static void BindEvent_ZeroDecimalValueNoDisplay(this GridView reference, List<string> cont)
+        public static void BindEvent_ZeroDecimalValueNoDisplay(this GridView view, List<string> fieldNames)
         {
-            List<string> m_WriterModel = cont;
-            reference.CustomDrawCell += (o, e) =>
+            view.CustomDrawCell += (o, e) =>
             {
                 if (e.Column == null) return;
-                if (!m_WriterModel.Contains(e.Column.FieldName)) return;
+                if (!fieldNames.Contains(e.Column.FieldName)) return;
                 if (e.CellValue == null || e.CellValue.ToString() == "")
                     return;
                 // Values of other types are shown as they are, even when they are zero.

@@ -8,13 +8,12 @@ namespace dalmetia
         /// <summary>
         /// Blanks cells in the listed columns whose value is a boxed Int32 zero.
         /// </summary>
-        public static void BindEvent_ZeroIntValueNoDisplay(this GridView setup, List<string> map)
+        public static void BindEvent_ZeroIntValueNoDisplay(this GridView view, List<string> fieldNames)
         {
-            List<string> _BroadcasterModel = map;
-            setup.CustomDrawCell += (o, e) =>
+            view.CustomDrawCell += (o, e) =>
             {
                 if (e.Column == null) return;
-                if (!_BroadcasterModel.Contains(e.Column.FieldName)) return;
+                if (!fieldNames.Contains(e.Column.FieldName)) return;
                 if (e.CellValue == null || e.CellValue.ToString() == "")
                     return;
                 // Long, short and decimal zeros fail this check and stay visible.

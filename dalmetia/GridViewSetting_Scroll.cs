@@ -38,9 +38,9 @@ namespace dalmetia
         GridView gv;
 
         /// <summary>
-        /// 最小高度
+        /// 上一次的首行索引
         /// </summary>
-        int miniHeight = 0;
+        int lastTopRowIndex = 0;
 
 
         #region 注册自定义事件
@@ -59,29 +59,29 @@ namespace dalmetia
         /// <summary>
         /// 表格外观设置
         /// </summary>
-        /// <param name="task"></param>
-        public static GridViewSetting_Scroll Setting(GridView task)
+        /// <param name="view"></param>
+        public static GridViewSetting_Scroll Setting(GridView view)
         {
             // Each call makes its own instance, captured by the handler below, so every view keeps
             // its own last top row; it is returned so the caller can subscribe to PullEvent.
             GridViewSetting_Scroll gt = new GridViewSetting_Scroll();
-            task.TopRowChanged += (sender, e) => {
+            view.TopRowChanged += (sender, e) => {
                 //获取差值
-                int inityWV = task.TopRowIndex - gt.miniHeight;
-                if (inityWV > 0)
+                int rowDiff = view.TopRowIndex - gt.lastTopRowIndex;
+                if (rowDiff > 0)
                 {
                     // Stored on both branches so the next difference is measured from the latest
                     // top row.
-                    gt.miniHeight = task.TopRowIndex;
+                    gt.lastTopRowIndex = view.TopRowIndex;
                     // Null while nothing has subscribed.
                     if (gt.PullEvent != null)
                     {
-                        gt.PullEvent(sender, new PullEventArgs(false, inityWV));
+                        gt.PullEvent(sender, new PullEventArgs(false, rowDiff));
                     }
                 }
                 else
                 {
-                    gt.miniHeight = task.TopRowIndex;
+                    gt.lastTopRowIndex = view.TopRowIndex;
                 }
             };
             return gt;

@@ -7,10 +7,10 @@ namespace dalmetia
 {
     public static class GridViewSetting_WideOrNarrow
     {
-        public static void SetWideTable(this GridView i)
+        public static void SetWideTable(this GridView view)
         {
             //增加宽表
-            XHintCollectionModelUtility common = new XHintCollectionModelUtility(i);
+            XHintCollectionModelUtility common = new XHintCollectionModelUtility(view);
             // The item is created before Apply runs. Each call builds its own utility for the
             // view.
             common.CreateWideItem();
@@ -18,10 +18,10 @@ namespace dalmetia
 
         }
 
-        public static void SetNarrowTable(this GridView key)
+        public static void SetNarrowTable(this GridView view)
         {
             //增加窄表
-            XHintCollectionModelUtility common = new XHintCollectionModelUtility(key);
+            XHintCollectionModelUtility common = new XHintCollectionModelUtility(view);
             common.CreateNarrowItem();
             common.Apply();
         }
