@@ -27,17 +27,17 @@ namespace dalmetia
         /// <summary>
         /// 设置
         /// </summary>
-        /// <param name="i">The i</param>
-        public static void Setting(ListBoxControl i)
+        /// <param name="listBox">The listBox</param>
+        public static void Setting(ListBoxControl listBox)
         {
-            i.Resize += new System.EventHandler((sender, e) =>
+            listBox.Resize += new System.EventHandler((sender, e) =>
             {
                 // 总高度
-                int searchh = i.Height;
+                int height = listBox.Height;
                 // 间隔
-                int subh = i.GetItemRectangle(0).Height + 5;
+                int subh = listBox.GetItemRectangle(0).Height + 5;
                 // 计数
-                int totalnum = searchh / subh;
+                int totalnum = height / subh;
                 // Stops when not even one row of subh pixels fits, which also avoids dividing by
                 // zero.
                 if (totalnum == 0) return;
@@ -47,9 +47,9 @@ namespace dalmetia
 
                 // Example: height 200 with a 20-pixel row gives subh 25 and 8 rows, so (200 -
                 // 5*2)/8 = 23. Height 175 gives 7 rows, so (175 - 4*2)/7 = 23.86, truncated to 23.
-                i.ItemHeight = (int)(totalnum % 2 == 0 ?
-                                    (searchh - (totalnum / 2 + 1) * 2) / totalnum
-                                    : ((searchh - Math.Ceiling((double)totalnum / 2) * 2) / totalnum));
+                listBox.ItemHeight = (int)(totalnum % 2 == 0 ?
+                                    (height - (totalnum / 2 + 1) * 2) / totalnum
+                                    : ((height - Math.Ceiling((double)totalnum / 2) * 2) / totalnum));
             });
         }
 

@@ -12,15 +12,15 @@ namespace dalmetia
         /// <summary>
         /// DropDown控件的属性设置
         /// </summary>
-        public void Setting(PopupControlContainer setup)
+        public void Setting(PopupControlContainer container)
         {
-            setup.Appearance.BackColor = System.Drawing.Color.White;
+            container.Appearance.BackColor = System.Drawing.Color.White;
 
             #region About Show on LostFocus
             // Closes when focus leaves; an outside mouse click is not by itself a close trigger.
-            setup.ShowSizeGrip = false;
-            setup.CloseOnLostFocus = true;
-            setup.CloseOnOuterMouseClick = false;
+            container.ShowSizeGrip = false;
+            container.CloseOnLostFocus = true;
+            container.CloseOnOuterMouseClick = false;
             #endregion
 
 

@@ -9,17 +9,17 @@ namespace dalmetia
     public static class RepositoryPlug_LabelEdit
     {
         /// <summary>
-        /// Each call adds another Click handler, so calling it twice runs the visitor twice per
+        /// Each call adds another Click handler, so calling it twice runs the action twice per
         /// click.
         /// </summary>
-        public static void SettingActions(this RepositoryItemHypertextLabel value, Action visitor)
+        public static void SettingActions(this RepositoryItemHypertextLabel item, Action action)
         {
-            value.Click += delegate (System.Object sender, EventArgs e)
+            item.Click += delegate (System.Object sender, EventArgs e)
             {
-                // A null visitor is allowed; the click is then ignored.
-                if (visitor != null)
+                // A null action is allowed; the click is then ignored.
+                if (action != null)
                 {
-                    visitor();
+                    action();
                 }
             };
         }

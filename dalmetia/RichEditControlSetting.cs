@@ -7,13 +7,13 @@ namespace dalmetia
         /// <summary>
         /// RichEditControl控件的属性设置
         /// </summary>
-        public static bool Setting(RichEditControl value)
+        public static bool Setting(RichEditControl richEdit)
         {
             // Sets the document default, so only text without its own size gets 9 pt.
-            value.Document.DefaultCharacterProperties.FontSize = 9F;
+            richEdit.Document.DefaultCharacterProperties.FontSize = 9F;
 
-            value.Options.HorizontalRuler.Visibility = RichEditRulerVisibility.Visible;
-            value.Options.VerticalRuler.Visibility = RichEditRulerVisibility.Visible;
+            richEdit.Options.HorizontalRuler.Visibility = RichEditRulerVisibility.Visible;
+            richEdit.Options.VerticalRuler.Visibility = RichEditRulerVisibility.Visible;
 
 
 

@@ -4,8 +4,8 @@ using bstcs;
 
 public class XtraBarSetting
 {
-    /// <param name="config"></param>
-    public static void Setting(Bar config)
+    /// <param name="bar"></param>
+    public static void Setting(Bar bar)
     {
     }
 }
