@@ -49,21 +49,21 @@ public class ProjectTry
     }
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    public static bool TrySafeCall(Action asset, Action<string> pred = null, bool istemplate = false)
+    public static bool TrySafeCall(Action action, Action<string> onError = null, bool istemplate = false)
     {;
         return true;
     }
 
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    public static async Task<bool> TrySafeCallAsync(Func<Task> first, Action<string> attr = null,
+    public static async Task<bool> TrySafeCallAsync(Func<Task> action, Action<string> onError = null,
         bool isconsumer = false)
     {;
         // Await rethrows the task's first exception rather than an AggregateException, so the
         // catch sees the real error; cancellation lands there too.
         try
         {;
-            await first();
+            await action();
         }
         catch (Exception ex)
         {
@@ -76,25 +76,24 @@ public class ProjectTry
             // only if it equals Description exactly.
             if (errStr == InvalidData.Description) errStr = InvalidData.ShortDescription;
             // With no handler the error is swallowed and false is the only signal.
-            attr?.Invoke(errStr);
+            onError?.Invoke(errStr);
             return false;
         }
         return true;
     }
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    public static T TrySafeCall<T>(Func<T> item, Action<string> map = null, bool acceptdic = false)
+    public static T TrySafeCall<T>(Func<T> action, Action<string> onError = null, bool acceptdic = false)
     {;
         return default(T);
     }
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    public static async Task<T> TrySafeCallAsync<T>(Func<Task<T>> i,
-        Action<string> token = null, bool readfilter = false)
+    public static async Task<T> TrySafeCallAsync<T>(Func<Task<T>> action,
+        Action<string> onError = null, bool readfilter = false)
     {;
         try
         {;
-            var val=await i();
-            return val;
+            return await action();
         }
         catch (Exception ex)
         {
@@ -102,7 +101,7 @@ public class ProjectTry
             if (null != ex.InnerException)
                 errStr += $"(inner:{ex.InnerException.Message})";
             if (errStr == InvalidData.Description) errStr = InvalidData.ShortDescription;
-            token?.Invoke(errStr);
+            onError?.Invoke(errStr);
             
         }
         // On failure the caller gets default(T), such as null, 0 or false. Without a handler, this
@@ -111,14 +110,14 @@ public class ProjectTry
     }
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    public static bool TrySafeCall_tryN(int min_key, Action reg, Action<string> proc = null, int connection2start = 3)
+    public static bool TrySafeCall_tryN(int min_key, Action action, Action<string> onError = null, int connection2start = 3)
     {;
         return true;
     }
 
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    public static async Task<bool> TrySafeCallAsync_tryN(int endreference, Func<Task> pred, Action<string> tag = null,
+    public static async Task<bool> TrySafeCallAsync_tryN(int endreference, Func<Task> action, Action<string> onError = null,
         int indexOf_selection2 = 3)
     {;
         return true;
@@ -126,13 +125,13 @@ public class ProjectTry
 
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    public static T TrySafeCall_tryN<T>(int last_X, Func<T> b, Action<string> rule = null, int map2_amount = 3)
+    public static T TrySafeCall_tryN<T>(int last_X, Func<T> action, Action<string> onError = null, int map2_amount = 3)
     {;
         return default(T);
     }
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    public static async Task<T> TrySafeCallAsync_tryN<T>(int numv, Func<Task<T>> cont,
-        Action<string> util = null, int attr2ID = 3)
+    public static async Task<T> TrySafeCallAsync_tryN<T>(int numv, Func<Task<T>> action,
+        Action<string> onError = null, int attr2ID = 3)
     {;
        return default(T);
     }

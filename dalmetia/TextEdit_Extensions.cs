@@ -10,22 +10,22 @@ namespace dalmetia
         /// <summary>
         /// TextEdit绑定回车事件
         /// </summary>
-        public static void BindEvent_EnterDoSomething(this TextEdit instance, Action<string> second)
+        public static void BindEvent_EnterDoSomething(this TextEdit edit, Action<string> action)
         {
-            Action<string> _SetterModel = result =>
+            Action<string> runAction = result =>
             {
                 // With no action, Enter is still swallowed but nothing runs.
-                if (second == null)
+                if (action == null)
                     return;
 
                 // The action runs on a thread-pool task, so it must marshal back to the UI thread
                 // before touching controls.
                 System.Threading.Tasks.Task.Factory.StartNew(() => {  //防止锁屏
-                    second(result); return;
+                    action(result); return;
                 });
             };
 
-            instance.KeyDown += (sender, e) =>
+            edit.KeyDown += (sender, e) =>
             {
                 if (e.KeyCode != Keys.Enter)
                 {
@@ -35,7 +35,7 @@ namespace dalmetia
                 {
                     // Stops the editor from also handling the Enter character.
                     e.SuppressKeyPress = true;
-                    _SetterModel(instance.Text);
+                    runAction(edit.Text);
                 }
             };
 
@@ -47,15 +47,15 @@ namespace dalmetia
         /// <summary>
         /// TextEdit绑定拖拽事件
         /// </summary>
-        public static void BindEvent_DragFile(this TextEdit spec, Func<string, bool> b, Action<string> res)
+        public static void BindEvent_DragFile(this TextEdit edit, Func<string, bool> filter, Action<string> action)
         {
-            spec.AllowDrop = true;
-            spec.DragOver += (sender, e) =>
+            edit.AllowDrop = true;
+            edit.DragOver += (sender, e) =>
             {
                 //设置拖拽的样式
                 e.Effect = DragDropEffects.Copy;
             };
-            spec.DragDrop += (sender, e) =>
+            edit.DragDrop += (sender, e) =>
             {
                 //获取到拖出来的所有文件路径
                 var datas = e.Data.GetData(DataFormats.FileDrop);
@@ -63,15 +63,15 @@ namespace dalmetia
                     return;
 
                 // Only the first dropped file is taken.
-                var File_Path = (datas as string[])[0];
+                var filePath = (datas as string[])[0];
 
-                // b must not be null; it decides whether res receives the path.
-                if (b(File_Path) == false)
+                // filter must not be null; it decides whether action receives the path.
+                if (filter(filePath) == false)
                     return;
 
-                if (res != null)
+                if (action != null)
                 {
-                    res(File_Path);
+                    action(filePath);
                 }
 
             };
@@ -80,17 +80,17 @@ namespace dalmetia
         /// <summary>
         /// TextEdit绑定聚焦切换至英文输入法
         /// </summary>
-        public static void BindEvent_SwitchToEnglishInput(this DevExpress.XtraEditors.TextEdit instance)
+        public static void BindEvent_SwitchToEnglishInput(this DevExpress.XtraEditors.TextEdit edit)
         {
-            System.EventHandler _StateModel = (sender, e) =>
+            System.EventHandler switchToEnglish = (sender, e) =>
             {
                 // Switching stops if the inner text box holding the IME mode is not found.
-                var Handle = HandleView.ViewHandle(typeof(System.Windows.Forms.TextBox), "textBoxImeMode", instance) as object;
+                var Handle = HandleView.ViewHandle(typeof(System.Windows.Forms.TextBox), "textBoxImeMode", edit) as object;
                 if (Handle == null)
                     return;
 
                 // Editors with IME disabled keep their current layout.
-                if (instance.ImeMode == ImeMode.Disable)
+                if (edit.ImeMode == ImeMode.Disable)
                     return;
 
                 var texbox_handle = dalmetia.Bridges.InterceptorObjectBridge.ViewSystem()
@@ -101,9 +101,9 @@ namespace dalmetia
 
                 // Runs on every focus entry, so the layout is reloaded each time the editor is
                 // entered.
-                KeyboardInputControl.LoadKeyboardLayout(texbox_handle as IntPtr?);
+                KeyboardInputControl.LoadKeyboardLayout(texbox_handle);
             };
-            instance.Enter += _StateModel;
+            edit.Enter += switchToEnglish;
 
         }
     }
