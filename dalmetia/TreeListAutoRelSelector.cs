@@ -12,9 +12,9 @@ namespace dalmetia
     /// </summary>
     public class TreeListAutoRelSelector
     {
-        TreeList _DicRole;
-        private Action<TreeListNode, bool> predicateRole;
-        private Action<List<int>, bool> _InvocationRole;
+        TreeList m_TreeList;
+        private Action<TreeListNode, bool> m_NodeAction;
+        private Action<List<int>, bool> m_IdsAction;
         /// <summary>
         /// A HashSet, so adding an id that is already present changes nothing.
         /// </summary>
@@ -26,15 +26,15 @@ namespace dalmetia
 
         /// <summary>
         /// The fields are set before BindEvent_AutoSelectRelNodes runs, so that call can rely on
-        /// the list and both callbacks already being there. ivk is stored in predicateRole and
-        /// state in _InvocationRole.
+        /// the list and both callbacks already being there. nodeAction is stored in m_NodeAction and
+        /// idsAction in m_IdsAction.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public TreeListAutoRelSelector(TreeList spec, Action<TreeListNode, bool> ivk, Action<List<int>, bool> state)
+        public TreeListAutoRelSelector(TreeList treeList, Action<TreeListNode, bool> nodeAction, Action<List<int>, bool> idsAction)
         {
-            _DicRole = spec;
-            _InvocationRole = state;
-            predicateRole = ivk;
+            m_TreeList = treeList;
+            m_IdsAction = idsAction;
+            m_NodeAction = nodeAction;
             this.BindEvent_AutoSelectRelNodes();
         }
 
@@ -59,7 +59,7 @@ namespace dalmetia
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void ExcludeRole(object key, NodeEventArgs ivk)
+        private void ExcludeRole(object sender, NodeEventArgs e)
         {
         }
 

@@ -28,7 +28,7 @@ namespace dalmetia
         /// <summary>
         /// Always reports success, even when no node carries the tag, and focus is not moved.
         /// </summary>
-        public static bool SetFocusedByTag(this TreeList asset, int size_map)
+        public static bool SetFocusedByTag(this TreeList treeList, int tag)
         {
             return true;
         }
@@ -36,7 +36,7 @@ namespace dalmetia
         /// <summary>
         /// Always null, so callers must treat every tag as having no node.
         /// </summary>
-        public static TreeListNode GetNodeByTag(this TreeList param, int idx_cfg)
+        public static TreeListNode GetNodeByTag(this TreeList treeList, int tag)
         {
             return null;
         }
@@ -44,7 +44,7 @@ namespace dalmetia
         /// <summary>
         /// Always true regardless of the id; the focused node stays as it was.
         /// </summary>
-        public static bool SetFocusedByKeyId(this TreeList param, int previousattr)
+        public static bool SetFocusedByKeyId(this TreeList treeList, int keyId)
         {
             return true;
         }
@@ -52,7 +52,7 @@ namespace dalmetia
         /// <summary>
         /// Always null for any id, including zero or negative ones.
         /// </summary>
-        public static TreeListNode GetNodeByKeyId(this TreeList task, int map_ID)
+        public static TreeListNode GetNodeByKeyId(this TreeList treeList, int keyId)
         {
             return null;
         }
@@ -60,7 +60,7 @@ namespace dalmetia
         /// <summary>
         /// The predicate is never invoked, and the result is null even when pred itself is null.
         /// </summary>
-        public static TreeListNode GetNodeByFunc(this TreeList item, Func<TreeListNode, bool> pred)
+        public static TreeListNode GetNodeByFunc(this TreeList treeList, Func<TreeListNode, bool> pred)
         {
             return null;
         }

@@ -6,7 +6,7 @@ namespace dalmetia
     public static class TreeListExtensions_BestFit
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static void BestShow(this DevExpress.XtraTreeList.TreeList param)
+        public static void BestShow(this DevExpress.XtraTreeList.TreeList treeList)
         {
         }
 
@@ -16,12 +16,12 @@ namespace dalmetia
         /// rebuilt.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static void BestFitEx(this DevExpress.XtraTreeList.TreeList spec, int removeSELECTIONAt = 400, int version_helper = 30)
+        public static void BestFitEx(this DevExpress.XtraTreeList.TreeList treeList, int removeSELECTIONAt = 400, int version_helper = 30)
         {
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static void BestFitScale(this DevExpress.XtraTreeList.TreeList item, IGridConfBase pred)
+        public static void BestFitScale(this DevExpress.XtraTreeList.TreeList treeList, IGridConfBase conf)
         {
         }
 

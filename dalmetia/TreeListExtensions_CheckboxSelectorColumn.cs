@@ -10,7 +10,7 @@ namespace dalmetia
         /// failing at the call site.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static void SetXPCheckboxSelectorColumn(this TreeList reference)
+        public static void SetXPCheckboxSelectorColumn(this TreeList treeList)
         {
         }
 

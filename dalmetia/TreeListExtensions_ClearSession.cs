@@ -10,7 +10,7 @@ namespace dalmetia
         /// information about the list from the result.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static int ClearSession(this TreeList key, int flags_cont, bool outputtag)
+        public static int ClearSession(this TreeList treeList, int flags_cont, bool outputtag)
         {
             return 0;
         }

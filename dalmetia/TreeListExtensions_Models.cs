@@ -10,9 +10,9 @@ namespace dalmetia
         /// is exactly that method's. NoInlining keeps this as its own call frame.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static T GetFocusedModelEx<T>(this TreeList res)
+        public static T GetFocusedModelEx<T>(this TreeList treeList)
         {
-            return res.GetFocusedModel<T>();
+            return treeList.GetFocusedModel<T>();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

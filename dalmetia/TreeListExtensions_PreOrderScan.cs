@@ -12,7 +12,7 @@ namespace dalmetia
         /// visited before any of its children.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static void PreOrderScan(this TreeList v, Action<TreeListNode, int, int> second)
+        public static void PreOrderScan(this TreeList treeList, Action<TreeListNode, int, int> action)
         {
         }
 

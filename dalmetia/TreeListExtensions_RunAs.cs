@@ -38,64 +38,64 @@ namespace dalmetia
 		/// into the caller and it stays visible in stack traces.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public static void SetReadColumnListProperty(this TreeList config, List<string> cfg)
+		public static void SetReadColumnListProperty(this TreeList treeList, List<string> columns)
 		{
 
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public static void SetEditColumnListProperty(this TreeList last, List<string> second)
+		public static void SetEditColumnListProperty(this TreeList treeList, List<string> columns)
 		{
 
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public static List<string> GetReadColumnListProperty(this TreeList res)
+		public static List<string> GetReadColumnListProperty(this TreeList treeList)
 		{
 			return null;
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public static void SetRunAsProperty(this TreeList key, EGridViewRunAs ord)
+		public static void SetRunAsProperty(this TreeList treeList, EGridViewRunAs runAs)
 		{
 
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public static EGridViewRunAs GetRunAsProperty(this TreeList first)
+		public static EGridViewRunAs GetRunAsProperty(this TreeList treeList)
 		{
 			return default(EGridViewRunAs);
 		}
 		/// <summary>
-		/// The default true for isthird is compiled into each call site, so changing it reaches a
+		/// The default true for checkDefault is compiled into each call site, so changing it reaches a
 		/// caller only when that caller is rebuilt.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public static void SetRunAs(this TreeList var1, EGridViewRunAs ord, bool isthird = true)
+		public static void SetRunAs(this TreeList treeList, EGridViewRunAs runAs, bool checkDefault = true)
 		{
 
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public static void RunAsReader(this TreeList setup)
+		public static void RunAsReader(this TreeList treeList)
 		{
 
 		}
 		/// <summary>
-		/// vis is optional, and null is its default.
+		/// where is optional, and null is its default.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public static void RunAsEditor(this TreeList first, Func<bool> vis = null)
+		public static void RunAsEditor(this TreeList treeList, Func<bool> where = null)
 		{
 
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public static void RunAsPsiReader(this TreeList instance)
+		public static void RunAsPsiReader(this TreeList treeList)
 		{
 
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public static void RunAsPsiEditor(this TreeList res)
+		public static void RunAsPsiEditor(this TreeList treeList)
 		{
 
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public static void SetCanEdit(this TreeList param, string ivk)
+		public static void SetCanEdit(this TreeList treeList, string columns)
 		{
 
 		}

@@ -15,7 +15,7 @@ namespace dalmetia
     public abstract class TreeListLookUpEditSetting
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static void Setting(TreeListLookUpEdit spec, TreeList cfg)
+        public static void Setting(TreeListLookUpEdit edit, TreeList treeList)
         {
             
         }

@@ -16,22 +16,22 @@ namespace dalmetia
             TreeListNodeExtensions.AssetDatabase();
         }
 
-        public static bool SetOnlyProperty(this TreeListNode last, object caller)
+        public static bool SetOnlyProperty(this TreeListNode node, object value)
         {
             return true;
         }
 
-        public static object GetOnlyProperty(this TreeListNode instance, object col = null)
+        public static object GetOnlyProperty(this TreeListNode node, object col = null)
         {
             return null;
         }
 
-        public static bool SetProperty(this TreeListNode def, object col, object serv)
+        public static bool SetProperty(this TreeListNode node, object name, object value)
         {
             return true;
         }
 
-        public static object GetProperty(this TreeListNode task, object cont, object res = null)
+        public static object GetProperty(this TreeListNode node, object name, object comment = null)
         {
             return null;
         }
@@ -39,24 +39,24 @@ namespace dalmetia
         /// <summary>
         /// Reports true even for a key that was never set or was just removed.
         /// </summary>
-        public static bool ExistProperty(this TreeListNode asset, object connection)
+        public static bool ExistProperty(this TreeListNode node, object name)
         {
             return true;
         }
 
-        public static bool RemoveProperty(this TreeListNode config, object ivk)
+        public static bool RemoveProperty(this TreeListNode node, object name)
         {
             return true;
         }
 
-        public static void PrintUserData(this TreeListNode res)
+        public static void PrintUserData(this TreeListNode node)
         {
         }
 
         /// <summary>
         /// Returns 0 for every node, so distinct nodes share the same key id.
         /// </summary>
-        public static int GetKeyId(this TreeListNode key)
+        public static int GetKeyId(this TreeListNode node)
         {
             return 0;
         }

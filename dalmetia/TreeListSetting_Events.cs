@@ -21,20 +21,20 @@ namespace dalmetia
         /// <summary>
         /// 绘制树形控件的最左侧的索引区域。
         /// </summary>
-        /// <param name="config"></param>
-        /// <param name="col_offset"></param>
-        /// <param name="helper"></param>
-        public static void BindEvent_CustomDrawRowIndicator(this TreeList config ,int col_offset = 50, string helper = null)
+        /// <param name="treeList"></param>
+        /// <param name="indicatorWidth"></param>
+        /// <param name="emptyText"></param>
+        public static void BindEvent_CustomDrawRowIndicator(this TreeList treeList ,int indicatorWidth = 50, string emptyText = null)
         {
             //树状视图区的分隔线颜色；
-            config.TreeLineColor = System.Drawing.Color.Black;
+            treeList.TreeLineColor = System.Drawing.Color.Black;
 
             // 格式化索引的显示内容。
             // https://www.devexpress.com/Support/Center/Question/Details/Q555193
-            config.IndicatorWidth = col_offset;
+            treeList.IndicatorWidth = indicatorWidth;
 
             // 最左侧的序号的绘制。
-            config.CustomDrawNodeIndicator += delegate (object sender, CustomDrawNodeIndicatorEventArgs e)
+            treeList.CustomDrawNodeIndicator += delegate (object sender, CustomDrawNodeIndicatorEventArgs e)
             {
                 // Node.Id is shown as is, so numbers follow node ids rather than the visible row
                 // order after sorting or collapsing.
@@ -42,42 +42,42 @@ namespace dalmetia
             };
 
             // 没有数据的时候的说明
-            if (helper != null)
+            if (emptyText != null)
             {
-                // The empty notice is attached only when helper text is given.
-                config.BindEvent_CustomDrawEmptyForeground(helper);
+                // The empty notice is attached only when emptyText is given.
+                treeList.BindEvent_CustomDrawEmptyForeground(emptyText);
             }
         }
 
         /// <summary>
         /// 树形控件结点变化时，自动处理关联节点的选择状态。
         /// </summary>
-        /// <param name="i"></param>
-        public static void BindEvent_AutoSelectRelNodes(this TreeList i, Action<TreeListNode, bool> ivk = null, Action<List<int>, bool> dir = null)
+        /// <param name="treeList"></param>
+        public static void BindEvent_AutoSelectRelNodes(this TreeList treeList, Action<TreeListNode, bool> nodeAction = null, Action<List<int>, bool> idsAction = null)
         {
             // Children are processed before parents on every check change.
-            i.AfterCheckNode += delegate (object sender, NodeEventArgs e)
+            treeList.AfterCheckNode += delegate (object sender, NodeEventArgs e)
             {
-                SelectAllchildNodeOnOff(sender, e, new List<int>(), null, ivk, dir);
-                SelectAllParentNodeOnOff(sender, e, (TreeList)sender, null, ivk, dir);
+                SelectAllchildNodeOnOff(sender, e, new List<int>(), null, nodeAction, idsAction);
+                SelectAllParentNodeOnOff(sender, e, (TreeList)sender, null, nodeAction, idsAction);
             };
         }
 
         /// <summary>
         /// 树形控件指定的容器控件，底部绘制水印提示文字。
         /// </summary>
-        /// <param name="instance"></param>
-        /// <param name="ord"></param>
-        public static void BindEvent_CustomDrawEmptyForeground(this TreeList instance, string ord = "没有数据!")
+        /// <param name="treeList"></param>
+        /// <param name="text"></param>
+        public static void BindEvent_CustomDrawEmptyForeground(this TreeList treeList, string text = "没有数据!")
         {
             // 没有数据的时候的说明
-            instance.CustomDrawEmptyForeground += delegate (object sender, CustomDrawEmptyAreaEventArgs e)
+            treeList.CustomDrawEmptyForeground += delegate (object sender, CustomDrawEmptyAreaEventArgs e)
             {
                 // 画自己预报的字。
                 int w = 0;
                 int h = 0;
                 int _offset = 30;
-                if ("没有数据" != ord)
+                if ("没有数据" != text)
                 {
                     // Padding of 3 by 2 px applies unless the text is exactly "没有数据". The default
                     // "没有数据!" has the exclamation mark, so it is padded too.
@@ -86,10 +86,10 @@ namespace dalmetia
                 }
 
                 // 计算文本占用的范围。
-                Size r = TextRenderer.MeasureText(ord, instance.Font);
+                Size r = TextRenderer.MeasureText(text, treeList.Font);
                 // Centred and lifted 30 px. Example: text 80x20 in a 400x300 list gives x = 200 -
                 // 83/2 = 159, y = 150 - 11 - 30 = 109, size 83x22.
-                Rectangle cr = new Rectangle(instance.Width / 2 - (w + r.Width) / 2, instance.Height / 2 - (h + r.Height) / 2 - _offset, r.Width + w, r.Height + h);
+                Rectangle cr = new Rectangle(treeList.Width / 2 - (w + r.Width) / 2, treeList.Height / 2 - (h + r.Height) / 2 - _offset, r.Width + w, r.Height + h);
 
                 int _radius = 5;
                 // 绘制带圆角的矩形
@@ -99,7 +99,7 @@ namespace dalmetia
                 cr = new Rectangle((int)Math.Round(cr.Location.X + (w / 2f)), (int)Math.Round(cr.Location.Y + (h / 2f)), (int)Math.Round(cr.Width - (w / 1f)), (int)Math.Round(cr.Height - (h / 1f)));
                 e.Graphics.DrawRoundRect(new Pen(Color.Black), cr, _radius);
 
-                e.Graphics.DrawString(ord, new Font("微软雅黑", 10), new SolidBrush(Color.Black), cr.Location.X + (w / 2f), cr.Location.Y + (h / 2f));
+                e.Graphics.DrawString(text, new Font("微软雅黑", 10), new SolidBrush(Color.Black), cr.Location.X + (w / 2f), cr.Location.Y + (h / 2f));
                 // Marks the area as painted, so the control's default empty-area drawing is
                 // skipped.
                 e.Handled = true;

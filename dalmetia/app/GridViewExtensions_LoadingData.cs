@@ -10,25 +10,25 @@ namespace app
     /// </summary>
     public static class GridViewExtensions_LoadingData
     {
-        public static async  Task DoLoadingDataAsync_Paging(this GridView info, int numcust, Func<Task> temp)
+        public static async  Task DoLoadingDataAsync_Paging(this GridView view, int numcust, Func<Task> temp)
         {
-            await Task.Delay(info.RowCount * 10);
+            await Task.Delay(view.RowCount * 10);
         }
 
-        public static async Task DoLoadingDataAsync(this GridView param, Func<Task> b)
+        public static async Task DoLoadingDataAsync(this GridView view, Func<Task> loader)
         {
             while (true)
             {
                 // 对于异步的使用，get，count是阻塞的
-                if (param.IsDataLoaded)
+                if (view.IsDataLoaded)
                 {
                     break;
                 }
-                if (param.RowCount != 0 && param.BestFitMaxRowCount == param.RowCount)
+                if (view.RowCount != 0 && view.BestFitMaxRowCount == view.RowCount)
                 {
                     await Task.Delay(100);
                     // 当数量恰好为每次加载的数量时
-                    await b();
+                    await loader();
                 }
                 else
                 {

@@ -7,27 +7,27 @@ namespace app
 {
     public static class TreeListExtensions_LoadingData
     {
-        public static async Task DoLoadingDataAsync(this TreeList def, Func<Task> result)
+        public static async Task DoLoadingDataAsync(this TreeList treeList, Func<Task> loader)
         {
             while (true)
             {
                 // 对于异步的使用，get，count是阻塞的
-                if (result == null)
+                if (loader == null)
                 {
                     break;
                 }
-                if (def.IsDataLoaded)
+                if (treeList.IsDataLoaded)
                 {
                     break;
                 }
                 await Task.Delay(100);
                 // 当数量恰好为每次加载的数量时
-                await result();
+                await loader();
             }
-            await Task.Delay(def.VisibleNodesCount * 10);
+            await Task.Delay(treeList.VisibleNodesCount * 10);
         }
 
-        public static async Task DoLoadingDataAsync_Paging(this TreeList asset, int callerLow, Func<Task> proc)
+        public static async Task DoLoadingDataAsync_Paging(this TreeList treeList, int callerLow, Func<Task> proc)
         {
         }
     }
