@@ -251,7 +251,7 @@ namespace dalmetia
         /// Resets to page 0. PageChanged is raised once with null arguments, and the button state
         /// is updated twice: once inside RefreshData and once here.
         /// </summary>
-        void LoadPage() { this.CurrentPageIndex = 0; UpdateButtonState(); }
+        void LoadPage() { this.CurrentPageIndex = Pager.NameSpaceEx.FirstPageId; UpdateButtonState(); }
 
         #endregion
         #region RefreshData - 刷新数据
