@@ -88,8 +88,8 @@ namespace app.Tests
         {
             var lines = WhileOpen<FrmContentDialog, System.Collections.Generic.List<string>>(() => FrmContentDialog.GetInputList("关键词", "每行一个：", ""), box =>
             {
-                Ui.Field<MemoEdit>(box, "m_WriterServer").Text = "a\r\n\r\n b \r\n  \r\n";
-                Click(box, "_CollectionServer");
+                Ui.Field<MemoEdit>(box, "contentMemoEdit").Text = "a\r\n\r\n b \r\n  \r\n";
+                Click(box, "saveButton");
             });
             Assert.Equal(new[] { "a", " b" }, lines);
         }
@@ -97,7 +97,7 @@ namespace app.Tests
         [Fact]
         public void FrmContentDialog_GetInputText_ReturnsEmptyOnCancel()
         {
-            var text = WhileOpen<FrmContentDialog, string>(() => FrmContentDialog.GetInputText("备注", "内容：", "原文"), box => Click(box, "wrapperServer"));
+            var text = WhileOpen<FrmContentDialog, string>(() => FrmContentDialog.GetInputText("备注", "内容：", "原文"), box => Click(box, "cancelButton"));
             Assert.Equal("", text);
         }
 
@@ -119,10 +119,10 @@ namespace app.Tests
                 return dialog.ShowDialog();
             }, box =>
             {
-                var memo = Ui.Field<MemoEdit>(box, "_ConsumerServer");
+                var memo = Ui.Field<MemoEdit>(box, "contentMemoEdit");
                 editable = !memo.Properties.ReadOnly;
                 memo.Text = "夏季新品";
-                Click(box, "_CreatorServer");
+                Click(box, "okButton");
             });
             Assert.True(editable);
             Assert.Equal(DialogResult.Yes, result);
@@ -170,12 +170,12 @@ namespace app.Tests
                 return dialog.ShowDialog();
             }, box =>
             {
-                var view = Ui.Field<DevExpress.XtraGrid.Views.Grid.GridView>(box, "m_ProcServer");
+                var view = Ui.Field<DevExpress.XtraGrid.Views.Grid.GridView>(box, "gridView");
                 view.FocusedRowHandle = 0;
-                Click(box, "configurationRole");
+                Click(box, "hideColumnButton");
                 view.FocusedRowHandle = 1;
-                Ui.Field<DevExpress.XtraBars.BarButtonItem>(box, "initializerRole").PerformClick();
-                Click(box, "_ClassRole");
+                Ui.Field<DevExpress.XtraBars.BarButtonItem>(box, "moveUpItem").PerformClick();
+                Click(box, "saveButton");
             });
             // a stays hidden on open, so the rows are b, c, d: b is hidden, then d moves up past c.
             Assert.Equal("[{\"name\":\"a\",\"visible\":false},{\"name\":\"b\",\"visible\":false},{\"name\":\"d\",\"visible\":true},{\"name\":\"c\",\"visible\":true}]", saved);
@@ -193,9 +193,9 @@ namespace app.Tests
                 return dialog.ShowDialog();
             }, box =>
             {
-                Ui.Field<DevExpress.XtraGrid.Views.Grid.GridView>(box, "m_ProcServer").FocusedRowHandle = 1;
+                Ui.Field<DevExpress.XtraGrid.Views.Grid.GridView>(box, "gridView").FocusedRowHandle = 1;
                 using (Ui.Answer(message => { told = Ui.MessageText(message); message.Close(); }))
-                    Ui.Field<DevExpress.XtraBars.BarButtonItem>(box, "_SerializerRole").PerformClick();
+                    Ui.Field<DevExpress.XtraBars.BarButtonItem>(box, "moveDownItem").PerformClick();
                 box.Close();
             });
             Assert.Contains("末行列无法下移！", told);
