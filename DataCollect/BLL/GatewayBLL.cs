@@ -13,8 +13,7 @@ namespace DataCollect.BLL
         static GatewayBLL PushDic;
 
         /// <summary>
-        /// Runs once, before first use of GatewayBLL. InstantiateTask goes first and the remaining
-        /// steps run in the listed order.
+        /// Runs once, before first use of GatewayBLL. The steps run in the listed order.
         /// </summary>
         static GatewayBLL()
         {

@@ -15,8 +15,7 @@ namespace DataCollect.BLL
 		internal static LotterBLL ConcatDic;
 
 		/// <summary>
-		/// CheckException creates its instance only on the first call. Repeat calls from other
-		/// static constructors do nothing.
+		/// Runs once. RemoveDic does nothing.
 		/// </summary>
 		static LotterBLL()
 		{

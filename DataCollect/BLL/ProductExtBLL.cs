@@ -11,8 +11,7 @@ namespace DataCollect.BLL
 		internal static ProductExtBLL UpdateDic;
 
 		/// <summary>
-		/// Runs once per AppDomain. InstantiateTask precedes PrintTask and the two empty setup
-		/// calls.
+		/// Runs once per AppDomain. It makes the two empty setup calls.
 		/// </summary>
 		static ProductExtBLL()
 		{

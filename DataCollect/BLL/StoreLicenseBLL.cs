@@ -14,7 +14,7 @@ namespace DataCollect.BLL
          static StoreLicenseBLL RestartDic;
 
         /// <summary>
-        /// Runs once. InstantiateTask precedes the three empty setup calls.
+        /// Runs once. It makes the three empty setup calls.
         /// </summary>
         static StoreLicenseBLL()
         {

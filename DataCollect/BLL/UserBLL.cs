@@ -33,8 +33,7 @@ namespace DataCollect.BLL
 		internal static UserBLL CheckDic;
 
 		/// <summary>
-		/// Runs once. RateDic does nothing, CollectTask follows, and CheckException builds its
-		/// instance only on its first call across all classes.
+		/// Runs once. RateDic does nothing.
 		/// </summary>
 		static UserBLL()
 		{

@@ -14,7 +14,7 @@ namespace DataCollect.BLL
 		internal static VerNegoBLL OrderDic;
 
 		/// <summary>
-		/// Runs once. InstantiateTask precedes PatchList, RevertDic and InitList, which are empty.
+		/// Runs once. PatchList, RevertDic and InitList are empty.
 		/// </summary>
 		static VerNegoBLL()
 		{
@@ -32,7 +32,7 @@ namespace DataCollect.BLL
         }
 
         /// <summary>
-        /// Sets retProductModel to null and returns the enum value 0 for every request. Callers must check
+        /// Sets retProductModel to null and returns e_Sucess for every request. Callers must check
         /// retProductModel for null.
         /// </summary>
         public EVerNegoResult VerNegoReq(VerNegoModel verNego, out ProductModel retProductModel)

@@ -17,7 +17,7 @@ namespace DataCollect.BLL
          internal static VideoBLL NewList;
 
 		/// <summary>
-		/// Runs once. InstantiateTask precedes the three empty list setup calls.
+		/// Runs once. It makes the three empty list setup calls.
 		/// </summary>
 		static VideoBLL()
 		{
