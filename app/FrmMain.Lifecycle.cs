@@ -121,7 +121,7 @@ namespace app
         /// </summary>
         static void PostDeveloperInfo(object session)
         {
-            WcfCenter.Instance.UploadClientLogsAsync(SendType.RUN, "", 0, JsonConvert.SerializeObject(session), 0, "").Wait();
+            WcfCenter.GenerateAffiliateAsync.UploadClientLogsAsync(SendType.RUN, "", 0, JsonConvert.SerializeObject(session), 0, "").Wait();
         }
     }
 }

@@ -147,7 +147,7 @@ namespace app
         {
             m_ProductSpecification.RefreshMData();
             m_ProductSpecification.InitMydata();
-            Net51RespHead d = await WcfCenter.Instance.QueryClientInfoAsync();
+            Net51RespHead d = await WcfCenter.GenerateAffiliateAsync.QueryClientInfoAsync();
             richEditControl1.Text = d.Json;
             // The alert box is shown on its own thread, so it does not block the awaiting UI code;
             // MessageBox.Show blocks only that thread until it is dismissed.
@@ -276,7 +276,7 @@ namespace app
             if (strTag == "RunningClient" && _bLogin && strAppId != "")
             {
                 //爬虫运行结束
-                WcfCenter.Instance.UploadClientLogsAsync(SendType.RUN, strAppId, 1, "运行完成", 0, "");
+                WcfCenter.GenerateAffiliateAsync.UploadClientLogsAsync(SendType.RUN, strAppId, 1, "运行完成", 0, "");
 
                 //写一条记录
                 AddRichTextRecord("task_end", "========任务结束========");

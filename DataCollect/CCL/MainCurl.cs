@@ -18,7 +18,7 @@ namespace DataCollect.CCL
         /// </summary>
         public static async Task<int> RefreshMData()
         {
-            m_last = await WcfCenter.Instance.PostAsync("RefreshMData", new JObject { ["token"] = AppCcl.m_node.Token });
+            m_last = await WcfCenter.GenerateAffiliateAsync.PostAsync("RefreshMData", new JObject { ["token"] = AppCcl.m_node.Token });
             if (m_last.Code >= 0 && DateTime.TryParse(JObject.Parse(m_last.Json)["expire"] + "", out DateTime expire))
                 AppCcl.m_node.ExpireTime = expire;
             return m_last.Code;

@@ -30,7 +30,7 @@ namespace alvonor.WCF
     /// </summary>
     public class WcfCenter
     {
-        public static WcfCenter Instance { get; } = new WcfCenter();
+        public static WcfCenter GenerateAffiliateAsync { get; } = new WcfCenter();
 
         public Task<Net51RespHead> QueryClientInfoAsync()
         {
